@@ -1,0 +1,30 @@
+// Auto generated, do not modify.
+
+
+namespace SelreBex.CameraManagerXamarin
+{
+    public static class VersionInfo
+    {
+        /// <summary>
+        /// Generated values; the string forms below must stay consistent with these numbers.
+        /// </summary>
+        public const int VersionMajor        =    4;
+        public const int VersionMinor        =    7;
+        public const int VersionPoint        =   14;
+        public const int VersionRevision     = 1545;
+        public const string FullVersionString   = "4.7.14.1545";
+        public const string VersionString       = "4.7.14";
+        public const string ShortVersionString  = "4.7";
+        public const string AssemblyVersionString = "4.7.14.0";
+
+        /// <summary>
+        /// Empty release string and these labels are set at generation time, not at runtime.
+        /// </summary>
+        public static readonly string VersionChangeset = "c51ed4691b49";
+        public static readonly string VersionRelease = "";
+        public static readonly string RuntimeEnvironment = "Production";
+
+        public static readonly string DeployTag = "MakeupGenius-4.7";
+        public static readonly string[] Labels = {"PlatformXamarin", "Production", "Deployment", "EnvironmentXamarin", "ClientDelivery", "UnitTestingLevelCommitTests", "MakeupGenius", "UnitTestingEnabled"};
+    }
+}

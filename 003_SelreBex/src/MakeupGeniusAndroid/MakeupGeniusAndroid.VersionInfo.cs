@@ -1,0 +1,22 @@
+namespace SelreBex.MakeupGeniusAndroid
+{
+/// <summary>
+/// Build version constants; FullVersionString joins the major, minor, point and revision numbers.
+/// </summary>
+public static class VersionInfo
+{
+	public const int         VersionMajor         = 4;
+	public const int         VersionMinor         = 7;
+	public const int         VersionPoint         = 14;
+	public const int         VersionRevision      = 1545;
+	public const string      FullVersionString    = "4.7.14.1545";
+	public const string      VersionString        = "4.7.14";
+	public const string      ShortVersionString   = "4.7";
+	public const string      AssemblyVersionString= "4.7.14.0";
+	public readonly static string VersionChangeset     = "c51ed4691b49";
+	public readonly static string VersionRelease       = "";
+	public readonly static string RuntimeEnvironment   = "Production";
+	public readonly static string DeployTag            = "MakeupGenius-4.7";
+	public readonly static string[]          Labels               = new string[]{"PlatformXamarin", "Production", "Deployment", "EnvironmentXamarin", "ClientDelivery", "UnitTestingLevelCommitTests", "MakeupGenius", "UnitTestingEnabled"};
+}
+}

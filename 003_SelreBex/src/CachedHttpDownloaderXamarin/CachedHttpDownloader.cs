@@ -110,6 +110,7 @@ namespace SelreBex.CachedHttpDownloaderXamarin
                         }
                     }
                 });
+                _DownloadThreads[i].IsBackground = true;
                 _DownloadThreads[i].Start();
             }
 
@@ -561,11 +562,11 @@ namespace SelreBex.CachedHttpDownloaderXamarin
                                             entry.Content = memStream.ToArray();
                                         }
 
-                                        httpWebResponse.Close();
                                         foreach (var key in httpWebResponse.Headers.AllKeys)
                                         {
                                             entry.Headers.Add(key.ToLower(), httpWebResponse.Headers[key]);
                                         }
+                                        httpWebResponse.Close();
                                         // The unquoted tag (or null) replaces the raw header, so
                                         // the stored entry matches the format of the seeded
                                         // entries.

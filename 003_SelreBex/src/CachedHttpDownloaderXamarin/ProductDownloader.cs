@@ -14,7 +14,7 @@ using Serilog;
 namespace SelreBex.CachedHttpDownloaderXamarin
 {
     /// <summary>
-    /// Downloads a zip archive, extracts it into a target directory, and reports Started, Updated,
+    /// Downloads a zip archive, extracts it into a target directory, and reports Started, Progress,
     /// Completed or Failed to the registered listeners.
     /// </summary>
     public class ProductDownloader
@@ -182,7 +182,7 @@ namespace SelreBex.CachedHttpDownloaderXamarin
                 tmpListeners.AddRange(_DownloadListerners);
             }
             foreach (var listener in tmpListeners) {
-                listener.ProgressChanged(this, DownloadEvent.Updated, new Dictionary<string, object>() { 
+                listener.ProgressChanged(this, DownloadEvent.Progress, new Dictionary<string, object>() { 
                     { ContextKey, _Context }, 
                     { ProgressKey, progress },
                 });

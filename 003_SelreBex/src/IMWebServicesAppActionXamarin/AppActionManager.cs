@@ -34,6 +34,9 @@ namespace SelreBex.IMWebServicesAppActionXamarin
                     break;
             }
 
+            // The AppActionBaseUrl setting points the service at another server; the URLs above
+            // stay the defaults.
+            _BaseUrl = PreferencesUtils.GetStringPreference("AppActionBaseUrl", _BaseUrl);
             _PluginCode = pluginCode;
         }
 
@@ -86,7 +89,7 @@ namespace SelreBex.IMWebServicesAppActionXamarin
         /// </summary>
         public bool ShouldRunAppAction(AppActionModel appAction)
         {
-            if (appAction == null || appAction.identifier == null || appAction.verb == AppActionVerb.None)
+            if (appAction == null || appAction.identifier == null || appAction.verb == AppActionVerb.Unknown)
             {
                 return false;
             }

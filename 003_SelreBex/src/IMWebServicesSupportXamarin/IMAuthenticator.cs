@@ -52,12 +52,12 @@ namespace SelreBex.IMWebServicesSupportXamarin
             // parameters RestSharp actually sends.
             foreach (Parameter parameter in client.DefaultParameters.Where(p => p.Type == ParameterType.GetOrPost || p.Type == ParameterType.QueryString))
             {
-                parameters.Add(new Parameter { Name = parameter.Name, Value = parameter.Value });
+                parameters.Add(new Parameter(parameter.Name, parameter.Value, parameter.Type));
             }
 
             foreach (Parameter parameter in request.Parameters.Where(p => p.Type == ParameterType.GetOrPost || p.Type == ParameterType.QueryString))
             {
-                parameters.Add(new Parameter { Name = parameter.Name, Value = parameter.Value });
+                parameters.Add(new Parameter(parameter.Name, parameter.Value, parameter.Type));
             }
 
             string path = url.PathAndQuery;

@@ -1,0 +1,77 @@
+// Stand-in for android.content.pm: the stand-in device has the app's own package installed and
+// no other.
+using System;
+
+namespace Android.Content.PM
+{
+    public enum Permission
+    {
+        Denied = -1,
+        Granted = 0,
+    }
+
+    [Flags]
+    public enum PackageInfoFlags
+    {
+        Activities = 1,
+        MetaData = 128,
+        Signatures = 64,
+    }
+
+    public enum ScreenOrientation
+    {
+        Unspecified = -1,
+        Landscape = 0,
+        Portrait = 1,
+        SensorPortrait = 7,
+        Sensor = 4,
+    }
+
+    [Flags]
+    public enum ConfigChanges
+    {
+        Keyboard = 16,
+        KeyboardHidden = 32,
+        Locale = 4,
+        Orientation = 128,
+        ScreenLayout = 256,
+        ScreenSize = 1024,
+        UiMode = 512,
+    }
+
+    public class ApplicationInfo : Java.Lang.Object
+    {
+        public int LabelRes;
+        public string PackageName;
+        public string DataDir;
+        public string Name;
+    }
+
+    public class PackageInfo : Java.Lang.Object
+    {
+        public string PackageName;
+        public string VersionName;
+        public int VersionCode;
+        public ApplicationInfo ApplicationInfo;
+    }
+
+    public class PackageManager : Java.Lang.Object
+    {
+        internal static readonly PackageManager Instance = new PackageManager();
+
+        public string GetApplicationLabel(ApplicationInfo info) => info.PackageName;
+
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
+        {
+            if (packageName != AndroidStandIn.Device.PackageName)
+                throw new NameNotFoundException(packageName);
+            return new PackageInfo { PackageName = packageName, VersionName = AndroidStandIn.Device.VersionName, VersionCode = AndroidStandIn.Device.VersionCode, ApplicationInfo = Android.App.Application.Context.ApplicationInfo };
+        }
+
+        public class NameNotFoundException : Java.Lang.Exception
+        {
+            public NameNotFoundException() { }
+            public NameNotFoundException(string message) : base(message) { }
+        }
+    }
+}

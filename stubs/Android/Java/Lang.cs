@@ -1,0 +1,209 @@
+// Stand-in for the java.lang classes that the app and its libraries call (called members only).
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace Java.Lang
+{
+    public interface IRunnable : Android.Runtime.IJavaObject
+    {
+        void Run();
+    }
+
+    public interface ICharSequence : Android.Runtime.IJavaObject
+    {
+        int Length();
+        char CharAt(int index);
+    }
+
+    public sealed class Runnable : Object, IRunnable
+    {
+        readonly Action _Action;
+        public Runnable(Action action) { _Action = action; }
+        public void Run() => _Action();
+    }
+
+    public sealed class String : Object, ICharSequence
+    {
+        readonly string _Value;
+        public String(string value) { _Value = value; }
+        public int Length() => _Value.Length;
+        public char CharAt(int index) => _Value[index];
+        public override string ToJavaString() => _Value;
+        public override bool Equals(object obj) => obj is String other && other._Value == _Value;
+        public override int GetHashCode() => _Value.GetHashCode();
+    }
+
+    public sealed class StringBuilder : Object, ICharSequence
+    {
+        readonly System.Text.StringBuilder _Builder = new System.Text.StringBuilder();
+        public StringBuilder Append(string value) { _Builder.Append(value); return this; }
+        public int Length() => _Builder.Length;
+        public char CharAt(int index) => _Builder[index];
+        public override string ToJavaString() => _Builder.ToString();
+    }
+
+    public sealed class Boolean : Object
+    {
+        public Boolean(bool value) { Value = value; }
+        public bool Value { get; }
+        public bool BooleanValue() => Value;
+        public override string ToJavaString() => Value ? "true" : "false";
+        public static explicit operator bool(Boolean value) => value.Value;
+    }
+
+    public sealed class Integer : Object
+    {
+        public Integer(int value) { Value = value; }
+        public int Value { get; }
+        public int IntValue() => Value;
+        public override string ToJavaString() => Value.ToString();
+        public static explicit operator int(Integer value) => value.Value;
+    }
+
+    public sealed class Long : Object
+    {
+        public Long(long value) { Value = value; }
+        public long Value { get; }
+        public long LongValue() => Value;
+        public override string ToJavaString() => Value.ToString();
+        public static explicit operator long(Long value) => value.Value;
+    }
+
+    public sealed class Double : Object
+    {
+        public Double(double value) { Value = value; }
+        public double Value { get; }
+        public double DoubleValue() => Value;
+        public override string ToJavaString() => Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    public sealed class Float : Object
+    {
+        public Float(float value) { Value = value; }
+        public float Value { get; }
+        public float FloatValue() => Value;
+        public override string ToJavaString() => Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    public sealed class Class : Object
+    {
+        Class(System.Type type) { Type = type; }
+        public System.Type Type { get; }
+        public string Name => Type.FullName;
+        public string SimpleName => Type.Name;
+        public static Class FromType(System.Type type) => new Class(type);
+    }
+
+    public class Throwable : System.Exception, Android.Runtime.IJavaObject
+    {
+        readonly Object _Peer = new Object();
+        public Throwable() { }
+        public Throwable(string message) : base(message) { }
+        public Throwable(string message, System.Exception cause) : base(message, cause) { }
+        public IntPtr Handle => _Peer.Handle;
+        public void Dispose() => _Peer.Dispose();
+        public virtual string LocalizedMessage => Message;
+    }
+
+    public class Exception : Throwable
+    {
+        public Exception() { }
+        public Exception(string message) : base(message) { }
+        public Exception(string message, System.Exception cause) : base(message, cause) { }
+    }
+
+    public class RuntimeException : Exception
+    {
+        public RuntimeException() { }
+        public RuntimeException(string message) : base(message) { }
+    }
+
+    public class IllegalArgumentException : RuntimeException
+    {
+        public IllegalArgumentException() { }
+        public IllegalArgumentException(string message) : base(message) { }
+    }
+
+    public class IllegalStateException : RuntimeException
+    {
+        public IllegalStateException() { }
+        public IllegalStateException(string message) : base(message) { }
+    }
+
+    /// <summary>
+    /// One peer per managed thread, so the same thread always compares equal to itself.
+    /// </summary>
+    public class Thread : Object
+    {
+        static readonly ConditionalWeakTable<System.Threading.Thread, Thread> ThreadPeers = new ConditionalWeakTable<System.Threading.Thread, Thread>();
+
+        readonly System.Threading.Thread _Thread;
+
+        Thread(System.Threading.Thread thread) { _Thread = thread; }
+
+        public static Thread CurrentThread() => For(System.Threading.Thread.CurrentThread);
+
+        internal static Thread For(System.Threading.Thread thread) => ThreadPeers.GetValue(thread, t => new Thread(t));
+
+        public string Name => _Thread.Name;
+
+        public long Id => _Thread.ManagedThreadId;
+
+        public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
+    }
+
+    public sealed class Runtime : Object
+    {
+        static readonly Runtime Instance = new Runtime();
+
+        public static Runtime GetRuntime() => Instance;
+
+        public long MaxMemory() => GC.GetGCMemoryInfo().TotalAvailableMemoryBytes;
+
+        public long TotalMemory() => GC.GetGCMemoryInfo().HeapSizeBytes;
+
+        public long FreeMemory() => Math.Max(0, GC.GetGCMemoryInfo().HeapSizeBytes - GC.GetTotalMemory(false));
+
+        public int AvailableProcessors() => System.Environment.ProcessorCount;
+    }
+
+    public static class JavaSystem
+    {
+        public static void Gc() => GC.Collect();
+
+        public static long CurrentTimeMillis() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+
+        public static long NanoTime() => System.Diagnostics.Stopwatch.GetTimestamp() * (1000000000L / System.Diagnostics.Stopwatch.Frequency);
+    }
+
+    public static class Character
+    {
+        public const sbyte DirectionalityLeftToRight = 0;
+        public const sbyte DirectionalityRightToLeft = 1;
+        public const sbyte DirectionalityRightToLeftArabic = 2;
+        public const sbyte DirectionalityOtherNeutrals = 13;
+
+        /// <summary>
+        /// Hebrew letters are right-to-left, Arabic script is right-to-left Arabic, other letters
+        /// left-to-right and everything else neutral.
+        /// </summary>
+        public static sbyte GetDirectionality(char ch)
+        {
+            if (ch >= '\u0590' && ch <= '\u05FF')
+                return DirectionalityRightToLeft;
+            if ((ch >= '\u0600' && ch <= '\u06FF') || (ch >= '\u0750' && ch <= '\u077F') || (ch >= '\uFB50' && ch <= '\uFDFF') || (ch >= '\uFE70' && ch <= '\uFEFF'))
+                return DirectionalityRightToLeftArabic;
+            return char.IsLetter(ch) ? DirectionalityLeftToRight : DirectionalityOtherNeutrals;
+        }
+    }
+}
+
+namespace Java.Lang
+{
+    public class ClassCastException : RuntimeException
+    {
+        public ClassCastException() { }
+        public ClassCastException(string message) : base(message) { }
+    }
+}

@@ -36,7 +36,7 @@ namespace SelreBex.MakeupGeniusShared
 
 			// The app-info debug screens exist only outside the production environment; in
 			// production these properties stay null.
-			if (MakeupGeniusConfig.Instance.RuntimeEnvironment != RuntimeEnvironment.ProductionSelreBex)
+			if (MakeupGeniusConfig.Instance.RuntimeEnvironment != RuntimeEnvironment.Production)
 			{
 				AppInfoViewManager = new AppInfoViewManager(this);
 				AppInfoGeneralInfoViewManager = new AppInfoGeneralInfoViewManager(this);
@@ -329,7 +329,7 @@ namespace SelreBex.MakeupGeniusShared
 			this.LoggingLevelSwitch = new LoggingLevelSwitch(Serilog.Events.LogEventLevel.Information);
 			switch (MakeupGeniusConfig.Instance.RuntimeEnvironment)
 			{
-				case RuntimeEnvironment.ProductionSelreBex:
+				case RuntimeEnvironment.Production:
 					LoggingLevelSwitch.MinimumLevel = Serilog.Events.LogEventLevel.Information;
 					break;
 				default:

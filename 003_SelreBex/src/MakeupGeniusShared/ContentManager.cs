@@ -113,7 +113,7 @@ namespace SelreBex.MakeupGeniusShared {
 			return tcs.Task;
 		}
 
-		public Task<bool> RefreshMonolithicWithCountryCode(string countryCode, Action<int> progressAction) {
+		public Task<bool> RefreshMonolithicWithCountryCode(string countryCode, Action<int> progressAction = null) {
 			_Logger.Information("RefreshMonolithicWithCountryCode: {0}", countryCode);
 			TaskCompletionSource<bool> tcs = new TaskCompletionSource<bool>();
 

@@ -36,7 +36,7 @@ namespace SelreBex.MakeupGeniusShared {
 			return builder.ToString();
 		}
 
-		public Task<bool> RefreshFeed(string countryId, Action<int> progressAction) {
+		public Task<bool> RefreshFeed(string countryId, Action<int> progressAction = null) {
 			_Logger.Information("RefreshFeed");
 			TaskCompletionSource<bool> tcs = new TaskCompletionSource<bool>();
 			CachedHttpDownloader.DownloadUrl(GetFeedUrl(countryId), CachedHttpDownloader.Priority.High, CachedHttpDownloader.CachingPolicy.Default, progressAction,

@@ -181,7 +181,7 @@ namespace SelreBex.MakeupGeniusShared
     FavoritesManager FavoritesManager { get; set; }
 
     // ViewType
-    public interface ILookDetailView : IBaseView, ISaveLookUtilsTarget, LoginUtils.ILoginUtilsTarget, IAddToCartUtilsTarget
+    public interface ILookDetailView : IBaseView, SaveLookUtils.ISaveLookUtilsTarget, LoginUtils.ILoginUtilsTarget, AddToCartUtils.IAddToCartUtilsTarget
     {
       void UpdateLookThumbnail(string url);
       void UpdateLookNames(Tuple<string, string> names);

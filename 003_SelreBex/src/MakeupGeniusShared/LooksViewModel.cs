@@ -147,7 +147,7 @@ namespace SelreBex.MakeupGeniusShared
     List<LookModel> Looks { get; set; }
 
     // ViewType
-    public interface ILooksView : IBaseView, ISaveLookUtilsTarget, LoginUtils.ILoginUtilsTarget
+    public interface ILooksView : IBaseView, SaveLookUtils.ISaveLookUtilsTarget, LoginUtils.ILoginUtilsTarget
     {
       void LoadTabs(List<string> tabs);
       void UpdateSelectedTab(int index);

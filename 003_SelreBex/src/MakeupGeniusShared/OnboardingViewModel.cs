@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Serilog;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;
-using GarriRia.MiscUtils;
 using SelreBex.MiscUtilsXamarin;
 
 namespace SelreBex.MakeupGeniusShared

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GarriRia.MiscUtils;
 using SelreBex.MiscUtilsXamarin;
 
 namespace SelreBex.MakeupGeniusShared

@@ -72,7 +72,7 @@ namespace SelreBex.MakeupGeniusShared
             // The name has one-second resolution from UTC, e.g. IMG_20240102_030405.jpg. Two
             // captures in the same second map to the same path.
             string postfix = DateTime.UtcNow.ToString("yyyyMMdd_HHmmss");
-            return Path.Combine(FileSystemUtils.GetCacheDir(), "IMG_" + postfix + ".jpg");
+            return System.IO.Path.Combine(FileSystemUtils.GetCacheDir(), "IMG_" + postfix + ".jpg");
         }
 
         public void OnUserTappedClose()

@@ -88,7 +88,7 @@ namespace SelreBex.MakeupGeniusShared
                 _OriginalDirectory = App.CameraManager.GetCurrentCameraDirection();
                 // Scanning needs the rear camera. When another camera is active, toggling switches
                 // to the rear one; otherwise the paused camera is resumed.
-                if (_OriginalDirectory != CameraManager.CameraDirection.Rear)
+                if (_OriginalDirectory != CameraManager.CameraDirection.Back)
                 {
                     App.CameraManager.ToggleCamera();
                 }
@@ -192,7 +192,7 @@ namespace SelreBex.MakeupGeniusShared
                     var error = MiscUtils.Localized("The product you selected is not in our catalog. Please try again.", "scan_product_not_found_message");
 
                     // append barcode number
-                    if (MakeupGeniusConfig.Instance.RuntimeEnvironment != MakeupGeniusConfig.Environment.Production)
+                    if (MakeupGeniusConfig.Instance.RuntimeEnvironment != RuntimeEnvironment.Production)
                     {
                         error = $"{error} - {barcode}";
                     }

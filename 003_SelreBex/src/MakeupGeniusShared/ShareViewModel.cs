@@ -5,8 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using SelreBex.GPUFilterManagerXamarin;
-using SelreBex.MakeupGeniusShared.ContentModels;
-using SelreBex.MakeupGeniusShared.Data;
 using SelreBex.RecordManagerXamarin;
 using static SelreBex.MakeupGeniusShared.UserLookManager;
 using SelreBex.MiscUtilsXamarin;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using SelreBex.MakeupGeniusShared.ContentModels;
 using SelreBex.GoogleTagManagerXamarin;
 
 using static SelreBex.MiscUtilsXamarin.MiscUtils;
@@ -161,7 +160,7 @@ namespace SelreBex.MakeupGeniusShared
 		{
 			var variant = App.ContentManager.GetProductVariantBySku(sku);
 			if (variant != null) {
-				if (await View.QueryUser(Localized("Warning", "alert_warning_title"), Localized("Are you sure you want to remove this item from your basket?", "shopping_cart_confirm_remove_item"))) {
+				if (await View.QueryUser("Warning".Localized("alert_warning_title"), "Are you sure you want to remove this item from your basket?".Localized("shopping_cart_confirm_remove_item"))) {
 					// callback item deleted
 					View.EvaluateJavaScript(string.Format("javascript:multiCart.deleteCallBack('{0}')", sku));
 
@@ -249,8 +248,8 @@ namespace SelreBex.MakeupGeniusShared
 
 		Task ShowNoConnectivityAlertView()
 		{
-			return View.ShowAlert(Localized("Error", "alert_error_title"), 
-				Localized("There was a problem checking out. Please check your internet connection and try again.", "shopping_cart_no_connectivity"));
+			return View.ShowAlert("Error".Localized("alert_error_title"), 
+				"There was a problem checking out. Please check your internet connection and try again.".Localized("shopping_cart_no_connectivity"));
 		}
 
 		/// <summary>

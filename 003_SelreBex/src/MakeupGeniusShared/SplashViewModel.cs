@@ -162,7 +162,7 @@ namespace SelreBex.MakeupGeniusShared {
         }
 
         private void StartupSequence () {
-            if (Config.AppFlavor == Flavor.MakeupGenius) {
+            if (Config.AppFlavor == AppFlavor.MakeupGenius) {
                 StartupSequenceMakeupGenius ();
             } else {
                 StartupSequenceLookbook ();
@@ -207,7 +207,7 @@ namespace SelreBex.MakeupGeniusShared {
                 // A null action means the request failed, which offers a retry; a non-null action
                 // with verb Empty, or one that should not run, goes straight on to startup.
                 if (appActionModel != null) {
-                    if (appActionModel.verb != AppActionVerb.Empty) {
+                    if (appActionModel.verb != AppActionVerb.Unknown) {
                         if (appActionManager.ShouldRunAppAction (appActionModel)) {
                             ShowAppActionAlert (appActionModel);
                             return;

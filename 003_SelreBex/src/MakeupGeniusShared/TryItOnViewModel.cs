@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using SelreBex.FacePaintSDKXamarin;
 using SelreBex.MiscUtilsXamarin;
 using SelreBex.RecordManagerXamarin;
-using MakeupGenius.Android;
-using SelreBex.LanribexXamarinSdk;
 using System.Threading.Tasks;
 using System.Threading;
 using System.ComponentModel;
 using System.Linq;
-using SelreBex.FacePaintSDKXamarin.DetectorProvider;
 
 namespace SelreBex.MakeupGeniusShared
 {

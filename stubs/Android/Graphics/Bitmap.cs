@@ -96,10 +96,7 @@ namespace Android.Graphics
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            base.Dispose(disposing);
-        }
+        public System.Threading.Tasks.Task<bool> CompressAsync(CompressFormat format, int quality, Stream stream) => System.Threading.Tasks.Task.Run(() => Compress(format, quality, stream));
     }
 
     public static class BitmapFactory

@@ -93,6 +93,12 @@ namespace Java.Lang
         public string Name => Type.FullName;
         public string SimpleName => Type.Name;
         public static Class FromType(System.Type type) => new Class(type);
+
+        public Reflect.Field GetDeclaredField(string name)
+        {
+            var field = Type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+            return field == null ? throw new NoSuchFieldException(name) : new Reflect.Field(field);
+        }
     }
 
     public class Throwable : System.Exception, Android.Runtime.IJavaObject
@@ -205,5 +211,42 @@ namespace Java.Lang
     {
         public ClassCastException() { }
         public ClassCastException(string message) : base(message) { }
+    }
+}
+namespace Java.Lang.Reflect
+{
+    /// <summary>
+    /// A field of a stand-in class, found by its Java name among the C# object's fields.
+    /// </summary>
+    public sealed class Field : AccessibleObject
+    {
+        readonly System.Reflection.FieldInfo _Field;
+
+        internal Field(System.Reflection.FieldInfo field) { _Field = field; }
+
+        public Java.Lang.Object Get(Java.Lang.Object obj)
+        {
+            if (!Accessible && !_Field.IsPublic)
+                throw new Java.Lang.IllegalAccessException(_Field.Name);
+            return _Field.GetValue(obj) as Java.Lang.Object;
+        }
+    }
+
+    public class AccessibleObject : Java.Lang.Object
+    {
+        public bool Accessible { get; set; }
+    }
+}
+
+namespace Java.Lang
+{
+    public class IllegalAccessException : Exception
+    {
+        public IllegalAccessException(string message) : base(message) { }
+    }
+
+    public class NoSuchFieldException : Exception
+    {
+        public NoSuchFieldException(string message) : base(message) { }
     }
 }

@@ -108,7 +108,7 @@ namespace Android.Widget
             public static readonly ScaleType CenterCrop = new ScaleType();
             public static readonly ScaleType CenterInside = new ScaleType();
             public static readonly ScaleType FitCenter = new ScaleType();
-            public static readonly ScaleType FitXY = new ScaleType();
+            public static readonly ScaleType FitXy = new ScaleType();
         }
 
         public Drawable Drawable { get; private set; }

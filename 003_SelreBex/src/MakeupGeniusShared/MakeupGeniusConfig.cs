@@ -21,6 +21,16 @@ namespace SelreBex.MakeupGeniusShared
 			return PreferencesUtils.GetStringPreference(key, defaultValue);
 		}
 
+		/// <summary>
+		/// The data folders exist from the start: their readers list and swap them as they stand.
+		/// </summary>
+		protected MakeupGeniusConfig()
+		{
+			Directory.CreateDirectory(RegionsDir);
+			Directory.CreateDirectory(TextureDir);
+			Directory.CreateDirectory(StickersDir);
+		}
+
 		public RuntimeEnvironment RuntimeEnvironment => (RuntimeEnvironment)Enum.Parse(typeof(RuntimeEnvironment), Setting("RuntimeEnvironment", IMWebServicesSupportXamarin.VersionInfo.RuntimeEnvironment));
 
 		public AppFlavor AppFlavor => AppFlavor.MakeupGenius;

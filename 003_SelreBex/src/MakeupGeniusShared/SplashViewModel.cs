@@ -205,7 +205,7 @@ namespace SelreBex.MakeupGeniusShared {
             var appActionManager = App.AppActionManager;
             appActionManager.GetStartupAppAction (appActionModel => {
                 // A null action means the request failed, which offers a retry; a non-null action
-                // with verb Empty, or one that should not run, goes straight on to startup.
+                // with verb Unknown, or one that should not run, goes straight on to startup.
                 if (appActionModel != null) {
                     if (appActionModel.verb != AppActionVerb.Unknown) {
                         if (appActionManager.ShouldRunAppAction (appActionModel)) {

@@ -92,6 +92,8 @@ namespace Android.Content.Res
             public NotFoundException() { }
             public NotFoundException(string message) : base(message) { }
         }
+
+        public AssetManager Assets => AssetManager.Instance;
     }
 }
 

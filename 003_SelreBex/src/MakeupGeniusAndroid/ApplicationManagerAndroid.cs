@@ -13,6 +13,7 @@ using Serilog;
 using Xamarin.GooglePlayServices.Analytics;
 
 using SelreBex.gl;
+using SelreBex.GoogleTagManagerXamarin;
 using SelreBex.IMAnalyticsXamarin;
 using SelreBex.MakeupGeniusShared;
 using SelreBex.MiscUtilsXamarin;

@@ -1,4 +1,5 @@
 using Android.Gms.Tagmanager;
+using SelreBex.GoogleTagManagerXamarin;
 using SelreBex.IMAnalyticsXamarin;
 using System.Collections.Generic;
 

@@ -1,0 +1,49 @@
+// Stand-in for Android.Runtime.JavaDictionary and JavaList (Mono.Android): a map and a list that
+// are also Java objects, as the bindings hand them over.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Android.Runtime
+{
+    public class JavaDictionary<K, V> : Java.Lang.Object, IDictionary<K, V>
+    {
+        readonly Dictionary<K, V> _Items = new Dictionary<K, V>();
+        ICollection<KeyValuePair<K, V>> Pairs => _Items;
+
+        public V this[K key] { get => _Items[key]; set => _Items[key] = value; }
+        public ICollection<K> Keys => _Items.Keys;
+        public ICollection<V> Values => _Items.Values;
+        public int Count => _Items.Count;
+        public bool IsReadOnly => false;
+        public void Add(K key, V value) => _Items.Add(key, value);
+        public void Add(KeyValuePair<K, V> item) => Pairs.Add(item);
+        public void Clear() => _Items.Clear();
+        public bool Contains(KeyValuePair<K, V> item) => Pairs.Contains(item);
+        public bool ContainsKey(K key) => _Items.ContainsKey(key);
+        public void CopyTo(KeyValuePair<K, V>[] array, int arrayIndex) => Pairs.CopyTo(array, arrayIndex);
+        public bool Remove(K key) => _Items.Remove(key);
+        public bool Remove(KeyValuePair<K, V> item) => Pairs.Remove(item);
+        public bool TryGetValue(K key, out V value) => _Items.TryGetValue(key, out value);
+        public IEnumerator<KeyValuePair<K, V>> GetEnumerator() => _Items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class JavaList<T> : Java.Lang.Object, IList<T>
+    {
+        readonly List<T> _Items = new List<T>();
+
+        public T this[int index] { get => _Items[index]; set => _Items[index] = value; }
+        public int Count => _Items.Count;
+        public bool IsReadOnly => false;
+        public void Add(T item) => _Items.Add(item);
+        public void Clear() => _Items.Clear();
+        public bool Contains(T item) => _Items.Contains(item);
+        public void CopyTo(T[] array, int arrayIndex) => _Items.CopyTo(array, arrayIndex);
+        public int IndexOf(T item) => _Items.IndexOf(item);
+        public void Insert(int index, T item) => _Items.Insert(index, item);
+        public bool Remove(T item) => _Items.Remove(item);
+        public void RemoveAt(int index) => _Items.RemoveAt(index);
+        public IEnumerator<T> GetEnumerator() => _Items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}

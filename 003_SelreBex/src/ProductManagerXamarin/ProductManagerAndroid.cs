@@ -17,13 +17,12 @@ using Xamarin.InAppBilling;
 using Xamarin.InAppBilling.Utilities;
 using SelreBex.IMWebServicesSupportXamarin;
 using SelreBex.MiscUtilsXamarin;
-using SelreBex.ProductManagerXamarin.SimpleJSON;
+using System.Security.Cryptography;
 using System.Text;
 using Newtonsoft.Json.Serialization;
 using RestSharp.Authenticators;
 using System.Threading.Tasks;
 using Serilog;
-using SelreBex.LogManagerXamarin;
 
 namespace SelreBex.ProductManagerXamarin
 {
@@ -406,6 +405,21 @@ namespace SelreBex.ProductManagerXamarin
 			}
 		}
 
+		/// <summary>
+		/// The billing service's RESPONSE_CODE; a bundle without one answers OK, and a code of
+		/// another type than int or long is a bad response.
+		/// </summary>
+		public static int GetResponseCodeFromBundle (Bundle bundle)
+		{
+			var code = bundle.Get ("RESPONSE_CODE");
+			if (code == null) {
+				return BillingResult.OK;
+			} else if (code is int || code is long) {
+				return Convert.ToInt32 (code);
+			}
+			return IABHELPER_ERROR_BASE - 2;
+		}
+
 		private void BuyProductError (int responseCode, string sku)
 		{
 			LogError (TAG, "BuyProductError {0} {1}", GetResponseDesc (responseCode), sku);
@@ -467,7 +481,7 @@ namespace SelreBex.ProductManagerXamarin
 				var dict = new Dictionary<string, object> ();
 				dict.Add ("receipt", JsonConvert.DeserializeObject<Dictionary<string, object>> (purchase.OriginalJson));
 				dict.Add ("signature", purchase.Signature);
-				request.AddJsonBody (dict);
+				request.AddParameter ("application/json", JsonConvert.SerializeObject (dict), ParameterType.RequestBody);
 
 				var response = await client.ExecuteTaskAsync (request);
 

@@ -1,0 +1,14 @@
+// Stand-in for android.app.Activity and the result codes an activity hands back.
+namespace Android.App
+{
+    public enum Result
+    {
+        Canceled = 0,
+        Ok = -1,
+        FirstUser = 1,
+    }
+
+    public class Activity : Android.Content.ContextWrapper
+    {
+    }
+}

@@ -100,6 +100,23 @@ namespace Android.Graphics
         {
             base.Dispose(disposing);
         }
+
+        public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Skia.Copy(), source._Config);
+
+        /// <summary>
+        /// Writes unpremultiplied ARGB colours (one int a pixel, stride ints a row) into the
+        /// rectangle at x, y.
+        /// </summary>
+        public unsafe void SetPixels(int[] pixels, int offset, int stride, int x, int y, int width, int height)
+        {
+            fixed (int* source = &pixels[offset])
+            using (var pixmap = new SKPixmap(new SKImageInfo(width, height, SKColorType.Bgra8888, SKAlphaType.Unpremul), (IntPtr)source, stride * 4))
+            {
+                var target = new SKImageInfo(width, height, Skia.ColorType, Skia.AlphaType);
+                pixmap.ReadPixels(target, Skia.GetPixels() + y * Skia.RowBytes + x * Skia.BytesPerPixel, Skia.RowBytes);
+            }
+            Skia.NotifyPixelsChanged();
+        }
     }
 
     public static class BitmapFactory

@@ -117,6 +117,16 @@ namespace Android.Graphics
             }
             Skia.NotifyPixelsChanged();
         }
+
+        /// <summary>
+        /// Copies the pixels as they lie in memory (R, G, B, A with premultiplied alpha for
+        /// Argb8888) into the buffer at its position, which moves past them.
+        /// </summary>
+        public void CopyPixelsToBuffer(Java.Nio.ByteBuffer dst)
+        {
+            var pixels = Skia.Bytes;
+            dst.Put(pixels, 0, pixels.Length);
+        }
     }
 
     public static class BitmapFactory

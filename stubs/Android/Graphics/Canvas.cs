@@ -238,5 +238,15 @@ namespace Android.Graphics
         public void Scale(float sx, float sy) => _Skia?.Scale(sx, sy);
 
         public void Rotate(float degrees) => _Skia?.RotateDegrees(degrees);
+
+        public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint)
+        {
+            if (_Skia == null)
+                return;
+            _Skia.Save();
+            _Skia.Concat(ref matrix.Skia);
+            _Skia.DrawBitmap(bitmap.Skia, 0, 0, Skia(paint));
+            _Skia.Restore();
+        }
     }
 }

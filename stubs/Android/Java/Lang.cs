@@ -104,6 +104,8 @@ namespace Java.Lang
         public IntPtr Handle => _Peer.Handle;
         public void Dispose() => _Peer.Dispose();
         public virtual string LocalizedMessage => Message;
+
+        public void PrintStackTrace() => Console.Error.WriteLine(this);
     }
 
     public class Exception : Throwable
@@ -151,6 +153,18 @@ namespace Java.Lang
         public long Id => _Thread.ManagedThreadId;
 
         public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
+
+        /// <summary>
+        /// A new thread that runs the action once started; it does not keep the process alive.
+        /// </summary>
+        public Thread(Action runnable) : this(new System.Threading.Thread(() => runnable()) { IsBackground = true })
+        {
+            ThreadPeers.AddOrUpdate(_Thread, this);
+        }
+
+        public int Priority { get; set; } = 5;
+
+        public void Start() => _Thread.Start();
     }
 
     public sealed class Runtime : Object

@@ -100,6 +100,33 @@ namespace Android.Graphics
         {
             base.Dispose(disposing);
         }
+
+        public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Skia.Copy(), source._Config);
+
+        /// <summary>
+        /// Writes unpremultiplied ARGB colours (one int a pixel, stride ints a row) into the
+        /// rectangle at x, y.
+        /// </summary>
+        public unsafe void SetPixels(int[] pixels, int offset, int stride, int x, int y, int width, int height)
+        {
+            fixed (int* source = &pixels[offset])
+            using (var pixmap = new SKPixmap(new SKImageInfo(width, height, SKColorType.Bgra8888, SKAlphaType.Unpremul), (IntPtr)source, stride * 4))
+            {
+                var target = new SKImageInfo(width, height, Skia.ColorType, Skia.AlphaType);
+                pixmap.ReadPixels(target, Skia.GetPixels() + y * Skia.RowBytes + x * Skia.BytesPerPixel, Skia.RowBytes);
+            }
+            Skia.NotifyPixelsChanged();
+        }
+
+        /// <summary>
+        /// Copies the pixels as they lie in memory (R, G, B, A with premultiplied alpha for
+        /// Argb8888) into the buffer at its position, which moves past them.
+        /// </summary>
+        public void CopyPixelsToBuffer(Java.Nio.ByteBuffer dst)
+        {
+            var pixels = Skia.Bytes;
+            dst.Put(pixels, 0, pixels.Length);
+        }
     }
 
     public static class BitmapFactory

@@ -37,10 +37,12 @@ namespace Tests.GPUFilter
         [Fact]
         public void AnEncryptedShaderAssetLoadsAndItsFilterGivesBackTheImage()
         {
-            Directory.CreateDirectory(Path.Combine(AndroidStandIn.Device.AssetsDir, "Shaders"));
-            File.WriteAllBytes(Path.Combine(AndroidStandIn.Device.AssetsDir, "Shaders", "warm.fsh"), Source.Aes256Encrypt("shader-key"));
-
+            // The shader is an asset only while the manager loads, so the app's own start finds none.
+            var shaders = Directory.CreateDirectory(Path.Combine(AndroidStandIn.Device.AssetsDir, "Shaders"));
+            File.WriteAllBytes(Path.Combine(shaders.FullName, "warm.fsh"), Source.Aes256Encrypt("shader-key"));
             var manager = new FilterManager("shader-key");
+            shaders.Delete(true);
+
             Assert.Equal(new[] { "Original", "Warm" }, manager.Filters.ConvertAll(f => f.Name));
             Assert.Same(manager.Filters[1], manager.GetImageFilterForThumbnailFilter(manager.ThumbnailFilters[1]));
 

@@ -38,7 +38,12 @@ namespace Android.OS
                     if (_Main == null)
                     {
                         var looper = new Looper(null);
-                        var thread = new System.Threading.Thread(() => { _Current = looper; looper.RunLoop(); }) { Name = "main", IsBackground = true };
+                        var thread = new System.Threading.Thread(() =>
+                        {
+                            _Current = looper;
+                            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(looper));
+                            looper.RunLoop();
+                        }) { Name = "main", IsBackground = true };
                         looper._Thread = thread;
                         _Main = looper;
                         thread.Start();
@@ -137,6 +142,29 @@ namespace Android.OS
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// The main thread's context, as Mono.Android installs it: an await started on the UI thread
+    /// continues there.
+    /// </summary>
+    sealed class LooperSynchronizationContext : SynchronizationContext
+    {
+        readonly Looper _Looper;
+
+        public LooperSynchronizationContext(Looper looper) { _Looper = looper; }
+
+        public override void Post(SendOrPostCallback d, object state) => _Looper.Enqueue(() => d(state), 0, null);
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            if (_Looper.IsCurrentThread)
+                d(state);
+            else
+                AndroidStandIn.Device.OnMainThread(() => d(state));
+        }
+
+        public override SynchronizationContext CreateCopy() => this;
     }
 
     public class Message : Java.Lang.Object

@@ -5,7 +5,6 @@ namespace Android.App
     {
         Canceled = 0,
         Ok = -1,
-        FirstUser = 1,
     }
 
     public class Activity : Android.Content.ContextWrapper

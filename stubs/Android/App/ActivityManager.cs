@@ -13,15 +13,10 @@ namespace Android.App
             outInfo.LowMemory = info.MemoryLoadBytes >= info.HighMemoryLoadThresholdBytes;
         }
 
-        public int MemoryClass => 256;
-
-        public int LargeMemoryClass => 512;
-
         public class MemoryInfo : Java.Lang.Object
         {
             public long AvailMem;
             public long TotalMem;
-            public long Threshold;
             public bool LowMemory;
         }
     }

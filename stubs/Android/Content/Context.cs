@@ -12,23 +12,14 @@ namespace Android.Content
     {
         Private = 0,
         Append = 32768,
-        MultiProcess = 4,
     }
 
     public abstract class Context : Java.Lang.Object
     {
         public const string ActivityService = "activity";
         public const string WindowService = "window";
-        public const string ConnectivityService = "connectivity";
         public const string LocationService = "location";
-        public const string InputMethodService = "input_method";
-        public const string AudioService = "audio";
-        public const string ClipboardService = "clipboard";
         public const string LayoutInflaterService = "layout_inflater";
-        public const string CameraService = "camera";
-        public const string VibratorService = "vibrator";
-        public const string NotificationService = "notification";
-        public const string TelephonyService = "phone";
 
         protected Context() { }
 
@@ -43,10 +34,6 @@ namespace Android.Content
         public virtual Java.IO.File FilesDir => Folder(Path.Combine(AndroidStandIn.Device.AppDataDir, "files"));
 
         public virtual Java.IO.File ExternalCacheDir => Folder(Path.Combine(AndroidStandIn.Device.ExternalStorageDir, "Android", "data", PackageName, "cache"));
-
-        public virtual Java.IO.File GetExternalFilesDir(string type) => Folder(Path.Combine(AndroidStandIn.Device.ExternalStorageDir, "Android", "data", PackageName, "files", type ?? string.Empty));
-
-        public virtual Java.IO.File GetDir(string name, FileCreationMode mode) => Folder(Path.Combine(AndroidStandIn.Device.AppDataDir, "app_" + name));
 
         static Java.IO.File Folder(string path)
         {
@@ -68,16 +55,12 @@ namespace Android.Content
 
         public string GetString(int resId) => Resources.GetString(resId);
 
-        public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
-
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => AndroidStandIn.SharedPreferencesFile.Open(name);
 
         public virtual Java.Lang.Object GetSystemService(string name) => AndroidStandIn.SystemServices.Get(name);
 
         public virtual void StartActivity(Intent intent) => AndroidStandIn.Device.ExternalIntents.Add(intent);
 
-        public virtual Android.Content.PM.Permission CheckSelfPermission(string permission) =>
-            AndroidStandIn.Device.GrantedPermissions.Contains(permission) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
     }
 
     public class ContextWrapper : Context
@@ -142,12 +125,6 @@ namespace Android.Content
 {
     public enum TrimMemory
     {
-        Complete = 80,
-        Moderate = 60,
         Background = 40,
-        UiHidden = 20,
-        RunningCritical = 15,
-        RunningLow = 10,
-        RunningModerate = 5,
     }
 }

@@ -8,30 +8,19 @@ namespace Android.Content
     [Flags]
     public enum ActivityFlags
     {
-        NoHistory = 1073741824,
         SingleTop = 536870912,
         NewTask = 268435456,
-        MultipleTask = 134217728,
         ClearTop = 67108864,
-        ForwardResult = 33554432,
-        NoAnimation = 65536,
-        ReorderToFront = 131072,
-        ClearTask = 32768,
-        GrantReadUriPermission = 1,
     }
 
     public class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionSend = "android.intent.action.SEND";
-        public const string ActionMain = "android.intent.action.MAIN";
-        public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraStream = "android.intent.extra.STREAM";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
-        public const string ExtraIntent = "android.intent.extra.INTENT";
-        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
         public const string CategoryDefault = "android.intent.category.DEFAULT";
         public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 
@@ -78,13 +67,9 @@ namespace Android.Content
 
         public Intent AddCategory(string category) { Categories.Add(category); return this; }
 
-        public Intent SetAction(string action) { Action = action; return this; }
-
         public Intent SetType(string type) { Type = type; return this; }
 
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
-
-        public Intent SetClass(Context packageContext, Type type) { Component = type; return this; }
 
         Android.OS.Bundle Bundle => Extras ?? (Extras = new Android.OS.Bundle());
 
@@ -106,41 +91,13 @@ namespace Android.Content
 
         public Intent PutExtra(string name, Android.OS.Bundle value) { Bundle.Put(name, value); return this; }
 
-        public Intent PutExtras(Android.OS.Bundle extras) { Bundle.PutAll(extras); return this; }
-
-        public Intent PutStringArrayListExtra(string name, IList<string> value) { Bundle.Put(name, value); return this; }
-
-        public bool HasExtra(string name) => Extras != null && Extras.ContainsKey(name);
-
         public string GetStringExtra(string name) => Extras?.GetString(name);
 
-        public bool GetBooleanExtra(string name, bool defaultValue) => Extras == null ? defaultValue : Extras.GetBoolean(name, defaultValue);
-
         public int GetIntExtra(string name, int defaultValue) => Extras == null ? defaultValue : Extras.GetInt(name, defaultValue);
-
-        public long GetLongExtra(string name, long defaultValue) => Extras == null ? defaultValue : Extras.GetLong(name, defaultValue);
-
-        public double GetDoubleExtra(string name, double defaultValue) => Extras == null ? defaultValue : Extras.GetDouble(name, defaultValue);
-
-        public float GetFloatExtra(string name, float defaultValue) => Extras == null ? defaultValue : Extras.GetFloat(name, defaultValue);
-
-        public string[] GetStringArrayExtra(string name) => Extras?.Get(name) as string[];
-
-        public IList<string> GetStringArrayListExtra(string name) => Extras?.Get(name) as IList<string>;
-
-        public Android.OS.Bundle GetBundleExtra(string name) => Extras?.Get(name) as Android.OS.Bundle;
 
         public T GetParcelableExtra<T>(string name) where T : class => Extras?.Get(name) as T;
 
         public Java.Lang.Object GetParcelableExtra(string name) => Extras?.Get(name) as Java.Lang.Object;
-
-        public static Intent CreateChooser(Intent target, string title)
-        {
-            var chooser = new Intent(ActionChooser);
-            chooser.Bundle.Put(ExtraIntent, target);
-            chooser.Bundle.PutString(ExtraTitle, title);
-            return chooser;
-        }
 
         public override string ToJavaString() => "Intent { " + string.Join(" ", new[] { Action == null ? null : "act=" + Action, Data == null ? null : "dat=" + Data, Type == null ? null : "typ=" + Type, Component == null ? null : "cmp=" + Component.Name }) .Trim() + " }";
     }
@@ -159,8 +116,6 @@ namespace Android.OS
         public Bundle() { }
 
         public Bundle(Bundle other) { PutAll(other); }
-
-        public ICollection<string> KeySet() => _Values.Keys;
 
         public bool ContainsKey(string key) => _Values.ContainsKey(key);
 
@@ -198,10 +153,6 @@ namespace Android.OS
 
         public void PutStringArrayList(string key, IList<string> value) => _Values[key] = value;
 
-        public void PutParcelable(string key, IParcelable value) => _Values[key] = value;
-
-        public void PutBundle(string key, Bundle value) => _Values[key] = value;
-
         public string GetString(string key) => Get<string>(key, null);
 
         public string GetString(string key, string defaultValue) => Get(key, defaultValue);
@@ -218,14 +169,9 @@ namespace Android.OS
 
         public long GetLong(string key, long defaultValue) => Get(key, defaultValue);
 
-        public double GetDouble(string key, double defaultValue) => Get(key, defaultValue);
-
         public float GetFloat(string key, float defaultValue) => Get(key, defaultValue);
 
         public IList<string> GetStringArrayList(string key) => Get<IList<string>>(key, null);
 
-        public Bundle GetBundle(string key) => Get<Bundle>(key, null);
-
-        public Java.Lang.Object GetParcelable(string key) => Get<Java.Lang.Object>(key, null);
     }
 }

@@ -14,29 +14,11 @@ namespace Android.Content.PM
     public enum PackageInfoFlags
     {
         Activities = 1,
-        MetaData = 128,
-        Signatures = 64,
     }
 
     public enum ScreenOrientation
     {
-        Unspecified = -1,
-        Landscape = 0,
         Portrait = 1,
-        SensorPortrait = 7,
-        Sensor = 4,
-    }
-
-    [Flags]
-    public enum ConfigChanges
-    {
-        Keyboard = 16,
-        KeyboardHidden = 32,
-        Locale = 4,
-        Orientation = 128,
-        ScreenLayout = 256,
-        ScreenSize = 1024,
-        UiMode = 512,
     }
 
     public class ApplicationInfo : Java.Lang.Object

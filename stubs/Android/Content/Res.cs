@@ -32,16 +32,12 @@ namespace Android.Content.Res
     public enum Access
     {
         Unknown = 0,
-        Random = 1,
-        Streaming = 2,
         Buffer = 3,
     }
 
     public enum Orientation
     {
-        Undefined = 0,
         Portrait = 1,
-        Landscape = 2,
     }
 
     public class Configuration : Java.Lang.Object
@@ -63,17 +59,7 @@ namespace Android.Content.Res
 
         public int GetIdentifier(string name, string defType, string defPackage) => AndroidStandIn.ResourceTable.Id(defType, name);
 
-        public string GetResourceEntryName(int resid) => AndroidStandIn.ResourceTable.Name(resid)?.Name ?? throw new NotFoundException("Resource ID #0x" + resid.ToString("x"));
-
-        public string GetResourceTypeName(int resid) => AndroidStandIn.ResourceTable.Name(resid)?.Type ?? throw new NotFoundException("Resource ID #0x" + resid.ToString("x"));
-
-        public string GetResourceName(int resid) => AndroidStandIn.Device.PackageName + ":" + GetResourceTypeName(resid) + "/" + GetResourceEntryName(resid);
-
         public string GetString(int id) => AndroidStandIn.ResourceTable.Value(id, "string") ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
-
-        public string GetString(int id, params Java.Lang.Object[] formatArgs) => AndroidStandIn.ResourceTable.Format(GetString(id), formatArgs.Select(a => (object)a?.ToString()).ToArray());
-
-        public string[] GetStringArray(int id) => AndroidStandIn.ResourceTable.Array(id) ?? throw new NotFoundException("String array resource ID #0x" + id.ToString("x"));
 
         public int GetInteger(int id) => int.Parse(AndroidStandIn.ResourceTable.Value(id, "integer") ?? throw new NotFoundException("Integer resource ID #0x" + id.ToString("x")));
 
@@ -84,8 +70,6 @@ namespace Android.Content.Res
         public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
 
         public int GetDimensionPixelOffset(int id) => (int)GetDimension(id);
-
-        public int GetColor(int id) => AndroidStandIn.ResourceTable.Color(id);
 
         public class NotFoundException : Java.Lang.RuntimeException
         {
@@ -102,11 +86,7 @@ namespace Android.Util
     public class DisplayMetrics : Java.Lang.Object
     {
         public float Density { get; set; } = AndroidStandIn.Device.Density;
-        public float ScaledDensity { get; set; } = AndroidStandIn.Device.Density;
-        public int DensityDpi { get; set; } = (int)(AndroidStandIn.Device.Density * 160);
         public int WidthPixels { get; set; } = AndroidStandIn.Device.ScreenWidth;
         public int HeightPixels { get; set; } = AndroidStandIn.Device.ScreenHeight;
-        public float Xdpi { get; set; } = AndroidStandIn.Device.Density * 160;
-        public float Ydpi { get; set; } = AndroidStandIn.Device.Density * 160;
     }
 }

@@ -47,8 +47,6 @@ namespace Android.Graphics
 
         public bool IsRecycled => Skia == null;
 
-        public bool IsMutable => true;
-
         public Config GetConfig() => _Config;
 
         public static Bitmap CreateBitmap(int width, int height, Config config)
@@ -143,16 +141,6 @@ namespace Android.Graphics
         /// Decodes PNG, JPEG, GIF, BMP or WebP data; null when the data is not an image. Bounds
         /// only fills OutWidth/OutHeight; a sample size of 2^n shrinks each side by 2^n.
         /// </summary>
-        public static Bitmap DecodeStream(Stream stream, Rect outPadding = null, Options opts = null)
-        {
-            using (var memory = new MemoryStream())
-            {
-                stream.CopyTo(memory);
-                var data = memory.ToArray();
-                return DecodeByteArray(data, 0, data.Length, opts);
-            }
-        }
-
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts = null)
         {
             using (var codec = SKCodec.Create(new SKMemoryStream(new ReadOnlySpan<byte>(data, offset, length).ToArray())))

@@ -26,8 +26,6 @@ namespace Android.Graphics
 
         public static Color ParseColor(string colorString) => new Color(AndroidStandIn.ResourceTable.ParseColor(colorString));
 
-        public static Color Argb(int alpha, int red, int green, int blue) => new Color((byte)red, (byte)green, (byte)blue, (byte)alpha);
-
         public static Color Rgb(int red, int green, int blue) => new Color((byte)red, (byte)green, (byte)blue);
 
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));
@@ -82,7 +80,6 @@ namespace Android.Graphics
         public enum Direction
         {
             Cw = 0,
-            Ccw = 1,
         }
 
         public void AddRoundRect(RectF rect, float rx, float ry, Direction dir) => Skia.AddRoundRect(rect.Skia, rx, ry, dir == Direction.Cw ? SKPathDirection.Clockwise : SKPathDirection.CounterClockwise);
@@ -153,7 +150,6 @@ namespace Android.Graphics
     {
         AntiAlias = 1,
         FilterBitmap = 2,
-        Dither = 4,
     }
 
     public class Paint : Java.Lang.Object
@@ -164,7 +160,6 @@ namespace Android.Graphics
         {
             Fill = 0,
             Stroke = 1,
-            FillAndStroke = 2,
         }
 
         public Paint() { }
@@ -236,8 +231,6 @@ namespace Android.Graphics
         public void Translate(float dx, float dy) => _Skia?.Translate(dx, dy);
 
         public void Scale(float sx, float sy) => _Skia?.Scale(sx, sy);
-
-        public void Rotate(float degrees) => _Skia?.RotateDegrees(degrees);
 
         public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint)
         {

@@ -47,7 +47,6 @@ namespace Java.Lang
     {
         public Boolean(bool value) { Value = value; }
         public bool Value { get; }
-        public bool BooleanValue() => Value;
         public override string ToJavaString() => Value ? "true" : "false";
         public static explicit operator bool(Boolean value) => value.Value;
     }
@@ -56,7 +55,6 @@ namespace Java.Lang
     {
         public Integer(int value) { Value = value; }
         public int Value { get; }
-        public int IntValue() => Value;
         public override string ToJavaString() => Value.ToString();
         public static explicit operator int(Integer value) => value.Value;
     }
@@ -65,7 +63,6 @@ namespace Java.Lang
     {
         public Long(long value) { Value = value; }
         public long Value { get; }
-        public long LongValue() => Value;
         public override string ToJavaString() => Value.ToString();
         public static explicit operator long(Long value) => value.Value;
     }
@@ -74,7 +71,6 @@ namespace Java.Lang
     {
         public Double(double value) { Value = value; }
         public double Value { get; }
-        public double DoubleValue() => Value;
         public override string ToJavaString() => Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -82,7 +78,6 @@ namespace Java.Lang
     {
         public Float(float value) { Value = value; }
         public float Value { get; }
-        public float FloatValue() => Value;
         public override string ToJavaString() => Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -91,7 +86,6 @@ namespace Java.Lang
         Class(System.Type type) { Type = type; }
         public System.Type Type { get; }
         public string Name => Type.FullName;
-        public string SimpleName => Type.Name;
         public static Class FromType(System.Type type) => new Class(type);
 
         public Reflect.Field GetDeclaredField(string name)
@@ -109,7 +103,6 @@ namespace Java.Lang
         public Throwable(string message, System.Exception cause) : base(message, cause) { }
         public IntPtr Handle => _Peer.Handle;
         public void Dispose() => _Peer.Dispose();
-        public virtual string LocalizedMessage => Message;
 
         public void PrintStackTrace() => Console.Error.WriteLine(this);
     }
@@ -185,7 +178,6 @@ namespace Java.Lang
 
         public long FreeMemory() => Math.Max(0, GC.GetGCMemoryInfo().HeapSizeBytes - GC.GetTotalMemory(false));
 
-        public int AvailableProcessors() => System.Environment.ProcessorCount;
     }
 
     public static class JavaSystem
@@ -194,7 +186,6 @@ namespace Java.Lang
 
         public static long CurrentTimeMillis() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 
-        public static long NanoTime() => System.Diagnostics.Stopwatch.GetTimestamp() * (1000000000L / System.Diagnostics.Stopwatch.Frequency);
     }
 
     public static class Character

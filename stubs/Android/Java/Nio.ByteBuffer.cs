@@ -22,8 +22,6 @@ namespace Java.Nio
         /// </summary>
         public byte[] Array() => _Array;
 
-        public int Capacity() => _Array.Length;
-
         public int Position() => _Position;
 
         public ByteBuffer Position(int newPosition)

@@ -29,10 +29,6 @@ namespace Java.Util
 
         public string DisplayName => Culture.DisplayName;
 
-        public string DisplayLanguage => Culture.Parent == null ? Culture.DisplayName : (Country.Length > 0 ? Culture.Parent.DisplayName : Culture.DisplayName);
-
-        public string DisplayCountry => Country.Length == 0 ? string.Empty : new RegionInfo(Country).DisplayName;
-
         CultureInfo Culture
         {
             get
@@ -70,29 +66,13 @@ namespace Java.IO
 
         public string AbsolutePath => System.IO.Path.GetFullPath(Path);
 
-        public string CanonicalPath => AbsolutePath;
-
         public string Name => System.IO.Path.GetFileName(Path);
 
         public string Parent => System.IO.Path.GetDirectoryName(Path);
 
-        public File ParentFile => Parent == null ? null : new File(Parent);
-
         public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
 
-        public bool IsDirectory => System.IO.Directory.Exists(Path);
-
-        public bool IsFile => System.IO.File.Exists(Path);
-
         public long Length() => System.IO.File.Exists(Path) ? new System.IO.FileInfo(Path).Length : 0;
-
-        public bool Mkdirs()
-        {
-            if (System.IO.Directory.Exists(Path))
-                return false;
-            System.IO.Directory.CreateDirectory(Path);
-            return true;
-        }
 
         public bool Delete()
         {
@@ -100,8 +80,6 @@ namespace Java.IO
             if (System.IO.Directory.Exists(Path) && !System.IO.Directory.EnumerateFileSystemEntries(Path).Any()) { System.IO.Directory.Delete(Path); return true; }
             return false;
         }
-
-        public File[] ListFiles() => System.IO.Directory.Exists(Path) ? System.IO.Directory.EnumerateFileSystemEntries(Path).Select(p => new File(p)).ToArray() : null;
 
         public override string ToJavaString() => Path;
     }

@@ -19,7 +19,6 @@ namespace Android.Provider
     public enum ThumbnailKind
     {
         MiniKind = 1,
-        FullScreenKind = 2,
         MicroKind = 3,
     }
 }

@@ -6,17 +6,8 @@ namespace Android.OS
 {
     public enum BuildVersionCodes
     {
-        IceCreamSandwich = 14,
-        JellyBean = 16,
-        JellyBeanMr1 = 17,
-        JellyBeanMr2 = 18,
-        Kitkat = 19,
         Lollipop = 21,
-        LollipopMr1 = 22,
-        M = 23,
         N = 24,
-        NMr1 = 25,
-        O = 26,
     }
 
     public class Build : Java.Lang.Object
@@ -24,8 +15,6 @@ namespace Android.OS
         public static string Model => AndroidStandIn.Device.Model;
 
         public static string Manufacturer => AndroidStandIn.Device.Manufacturer;
-
-        public static string Brand => AndroidStandIn.Device.Manufacturer;
 
         public static string Device => AndroidStandIn.Device.Model;
 
@@ -39,17 +28,11 @@ namespace Android.OS
 
             public static BuildVersionCodes SdkInt => (BuildVersionCodes)AndroidStandIn.Device.SdkInt;
 
-            public static int Sdk => AndroidStandIn.Device.SdkInt;
         }
     }
 
     public class Environment : Java.Lang.Object
     {
-        public const string MediaMounted = "mounted";
-
-        public static string DirectoryPictures = "Pictures";
-        public static string DirectoryMovies = "Movies";
-        public static string DirectoryDcim = "DCIM";
 
         public static Java.IO.File ExternalStorageDirectory
         {
@@ -60,9 +43,6 @@ namespace Android.OS
             }
         }
 
-        public static string ExternalStorageState => MediaMounted;
-
-        public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new Java.IO.File(Path.Combine(AndroidStandIn.Device.ExternalStorageDir, type));
     }
 
     /// <summary>
@@ -79,8 +59,6 @@ namespace Android.OS
         }
 
         public long AvailableBytes => _Drive.AvailableFreeSpace;
-
-        public long FreeBytes => _Drive.TotalFreeSpace;
 
         public long TotalBytes => _Drive.TotalSize;
     }

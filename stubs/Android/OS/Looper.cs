@@ -1,4 +1,4 @@
-// Stand-in for android.os.Looper, Handler and Message: each looper runs a message queue on its
+// Stand-in for android.os.Looper and Handler: each looper runs a message queue on its
 // own thread; the main looper's thread is the app's UI thread.
 using System;
 using System.Collections.Generic;
@@ -18,13 +18,11 @@ namespace Android.OS
             public long Due;
             public long Sequence;
             public Action Action;
-            public object Token;
         }
 
         readonly List<Item> _Queue = new List<Item>();
         long _Sequence;
         bool _Busy;
-        bool _Quit;
         System.Threading.Thread _Thread;
 
         Looper(System.Threading.Thread thread) { _Thread = thread; }
@@ -68,11 +66,6 @@ namespace Android.OS
 
         public bool IsCurrentThread => _Thread == System.Threading.Thread.CurrentThread;
 
-        public void Quit()
-        {
-            lock (_Queue) { _Quit = true; Monitor.PulseAll(_Queue); }
-        }
-
         /// <summary>
         /// True when no message is running and none is due now.
         /// </summary>
@@ -88,25 +81,15 @@ namespace Android.OS
             }
         }
 
-        internal void Enqueue(Action action, long delayMillis, object token)
+        internal void Enqueue(Action action, long delayMillis)
         {
             lock (_Queue)
             {
-                var item = new Item { Due = System.Environment.TickCount64 + Math.Max(0, delayMillis), Sequence = ++_Sequence, Action = action, Token = token };
+                var item = new Item { Due = System.Environment.TickCount64 + Math.Max(0, delayMillis), Sequence = ++_Sequence, Action = action };
                 int index = _Queue.FindIndex(i => i.Due > item.Due);
                 _Queue.Insert(index < 0 ? _Queue.Count : index, item);
                 Monitor.PulseAll(_Queue);
             }
-        }
-
-        internal void Remove(Predicate<object> token)
-        {
-            lock (_Queue) { _Queue.RemoveAll(i => token(i.Token)); }
-        }
-
-        internal bool Has(Predicate<object> token)
-        {
-            lock (_Queue) { return _Queue.Exists(i => token(i.Token)); }
         }
 
         void RunLoop()
@@ -119,8 +102,6 @@ namespace Android.OS
                     _Busy = false;
                     while (true)
                     {
-                        if (_Quit)
-                            return;
                         long now = System.Environment.TickCount64;
                         if (_Queue.Count > 0 && _Queue[0].Due <= now)
                             break;
@@ -154,7 +135,7 @@ namespace Android.OS
 
         public LooperSynchronizationContext(Looper looper) { _Looper = looper; }
 
-        public override void Post(SendOrPostCallback d, object state) => _Looper.Enqueue(() => d(state), 0, null);
+        public override void Post(SendOrPostCallback d, object state) => _Looper.Enqueue(() => d(state), 0);
 
         public override void Send(SendOrPostCallback d, object state)
         {
@@ -167,95 +148,24 @@ namespace Android.OS
         public override SynchronizationContext CreateCopy() => this;
     }
 
-    public class Message : Java.Lang.Object
-    {
-        public int What;
-        public int Arg1;
-        public int Arg2;
-        public Java.Lang.Object Obj;
-        public Handler Target { get; internal set; }
-
-        public static Message Obtain() => new Message();
-
-        public static Message Obtain(Handler handler, int what) => new Message { Target = handler, What = what };
-
-        public static Message Obtain(Handler handler, int what, Java.Lang.Object obj) => new Message { Target = handler, What = what, Obj = obj };
-
-        public void SendToTarget() => Target.SendMessage(this);
-    }
-
     public class Handler : Java.Lang.Object
     {
-        sealed class Token
-        {
-            public Handler Handler;
-            public object Callback;
-            public int What = -1;
-        }
-
-        readonly Action<Message> _Callback;
-
         public Handler() : this(Looper.MyLooper() ?? Looper.MainLooper) { }
 
         public Handler(Looper looper) { Looper = looper; }
-
-        public Handler(Action<Message> handler) : this() { _Callback = handler; }
-
-        public Handler(Looper looper, Action<Message> handler) : this(looper) { _Callback = handler; }
 
         public Looper Looper { get; }
 
         public bool Post(Action action) => PostDelayed(action, 0);
 
-        public bool Post(Java.Lang.IRunnable runnable) => PostDelayed(runnable, 0);
+        public bool Post(Java.Lang.IRunnable runnable) => PostDelayed(runnable.Run, 0);
 
         public bool PostDelayed(Action action, long delayMillis)
         {
-            Looper.Enqueue(action, delayMillis, new Token { Handler = this, Callback = action });
+            Looper.Enqueue(action, delayMillis);
             return true;
         }
 
-        public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis)
-        {
-            Looper.Enqueue(runnable.Run, delayMillis, new Token { Handler = this, Callback = runnable });
-            return true;
-        }
-
-        public void RemoveCallbacks(Action action) => Looper.Remove(t => t is Token token && token.Handler == this && Equals(token.Callback, action));
-
-        public void RemoveCallbacks(Java.Lang.IRunnable runnable) => Looper.Remove(t => t is Token token && token.Handler == this && token.Callback == runnable);
-
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token) => Looper.Remove(t => t is Token own && own.Handler == this);
-
-        public bool SendMessage(Message message) => SendMessageDelayed(message, 0);
-
-        public bool SendEmptyMessage(int what) => SendMessage(new Message { What = what });
-
-        public bool SendEmptyMessageDelayed(int what, long delayMillis) => SendMessageDelayed(new Message { What = what }, delayMillis);
-
-        public bool SendMessageDelayed(Message message, long delayMillis)
-        {
-            message.Target = this;
-            Looper.Enqueue(() => DispatchMessage(message), delayMillis, new Token { Handler = this, What = message.What });
-            return true;
-        }
-
-        public void RemoveMessages(int what) => Looper.Remove(t => t is Token token && token.Handler == this && token.What == what);
-
-        public bool HasMessages(int what) => Looper.Has(t => t is Token token && token.Handler == this && token.What == what);
-
-        public Message ObtainMessage(int what) => Message.Obtain(this, what);
-
-        public Message ObtainMessage(int what, Java.Lang.Object obj) => Message.Obtain(this, what, obj);
-
-        public virtual void DispatchMessage(Message message)
-        {
-            if (_Callback != null)
-                _Callback(message);
-            else
-                HandleMessage(message);
-        }
-
-        public virtual void HandleMessage(Message message) { }
+        public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis) => PostDelayed(runnable.Run, delayMillis);
     }
 }

@@ -66,8 +66,6 @@ namespace OpenTK.Graphics.ES20
 
         public static void CompileShader(int shader) { }
 
-        public static void DeleteShader(int shader) { }
-
         public static int CreateProgram()
         {
             lock (Lock)

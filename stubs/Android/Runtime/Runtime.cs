@@ -8,8 +8,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
-        DoNotRegister = 16,
     }
 
     public interface IJavaObject : IDisposable
@@ -26,7 +24,6 @@ namespace Android.Runtime
         public string Signature { get; set; }
         public string Connector { get; set; }
         public bool DoNotGenerateAcw { get; set; }
-        public int ApiSince { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.All)]

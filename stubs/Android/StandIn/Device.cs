@@ -169,7 +169,7 @@ namespace AndroidStandIn
                     try { result = function(); }
                     catch (Exception ex) { error = ex; }
                     finally { done.Set(); }
-                }, 0, null);
+                }, 0);
                 done.Wait();
             }
             if (error != null)

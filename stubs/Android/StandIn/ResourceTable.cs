@@ -160,29 +160,7 @@ namespace AndroidStandIn
             return text;
         }
 
-        public static string[] Array(int id)
-        {
-            var entry = Name(id);
-            var element = entry == null ? null : Element("array", entry.Name);
-            return element?.Elements("item").Select(i => Resolve(Unescape(i.Value))).ToArray();
-        }
-
         static string Unescape(string text) => text.Trim().Trim('"').Replace("\\'", "'").Replace("\\\"", "\"").Replace("\\n", "\n");
-
-        /// <summary>
-        /// Android's %1$s, %2$d and %s placeholders, filled from the arguments.
-        /// </summary>
-        public static string Format(string format, object[] args)
-        {
-            int next = 0;
-            return Regex.Replace(format, @"%(?:(\d+)\$)?[-#+ 0,(]*\d*(?:\.\d+)?([sdfx%])", m =>
-            {
-                if (m.Groups[2].Value == "%")
-                    return "%";
-                int index = m.Groups[1].Success ? int.Parse(m.Groups[1].Value) - 1 : next++;
-                return index < args.Length ? Convert.ToString(args[index], CultureInfo.InvariantCulture) : m.Value;
-            });
-        }
 
         /// <summary>
         /// A dimension in pixels: dp and sp scale with the screen density.
@@ -222,8 +200,6 @@ namespace AndroidStandIn
                 .SelectMany(d => Directory.EnumerateFiles(d, entry.Name + ".*"))
                 .FirstOrDefault(f => !f.EndsWith(".xml"));
         }
-
-        public static int Color(int id) => ParseColor(Value(id, "color") ?? throw new Android.Content.Res.Resources.NotFoundException("Color resource ID #0x" + id.ToString("x")));
 
         /// <summary>
         /// #RGB, #ARGB, #RRGGBB and #AARRGGBB as an ARGB integer.

@@ -91,8 +91,6 @@ namespace Android.Views
             return mode == MeasureSpecMode.Unspecified ? size : MeasureSpec.GetSize(measureSpec);
         }
 
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
-
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) =>
             SetMeasuredDimension(GetDefaultSize(0, widthMeasureSpec), GetDefaultSize(0, heightMeasureSpec));
 
@@ -117,8 +115,6 @@ namespace Android.Views
         public virtual void RequestLayout() => Parent?.RequestLayout();
 
         public void Invalidate() { }
-
-        public void PostInvalidate() { }
 
         public virtual void Draw(Canvas canvas)
         {
@@ -147,7 +143,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public int Width;
@@ -168,14 +163,6 @@ namespace Android.Views
             public MarginLayoutParams(int width, int height) : base(width, height) { }
 
             public MarginLayoutParams(LayoutParams source) : base(source) { }
-
-            public void SetMargins(int left, int top, int right, int bottom)
-            {
-                LeftMargin = left;
-                TopMargin = top;
-                RightMargin = right;
-                BottomMargin = bottom;
-            }
         }
 
         public int ChildCount => _Children.Count;

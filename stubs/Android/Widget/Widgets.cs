@@ -13,28 +13,10 @@ namespace Android.Widget
 {
     public enum LayoutRules
     {
-        LeftOf = 0,
-        RightOf = 1,
-        Above = 2,
         Below = 3,
-        AlignBaseline = 4,
-        AlignLeft = 5,
-        AlignTop = 6,
-        AlignRight = 7,
-        AlignBottom = 8,
-        AlignParentLeft = 9,
-        AlignParentTop = 10,
-        AlignParentRight = 11,
-        AlignParentBottom = 12,
         CenterInParent = 13,
         CenterHorizontal = 14,
         CenterVertical = 15,
-        StartOf = 16,
-        EndOf = 17,
-        AlignStart = 18,
-        AlignEnd = 19,
-        AlignParentStart = 20,
-        AlignParentEnd = 21,
     }
 
     public class RelativeLayout : ViewGroup
@@ -60,8 +42,6 @@ namespace Android.Widget
             public void AddRule(LayoutRules verb) => _Rules[(int)verb] = True;
 
             public void AddRule(LayoutRules verb, int subject) => _Rules[(int)verb] = subject;
-
-            public void RemoveRule(LayoutRules verb) => _Rules[(int)verb] = 0;
 
             public int[] GetRules() => _Rules;
         }

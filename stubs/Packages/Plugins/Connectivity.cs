@@ -7,12 +7,9 @@ namespace Plugin.Connectivity.Abstractions
 {
     public enum ConnectionType
     {
-        Cellular,
         WiFi,
-        Desktop,
         Wimax,
         Other,
-        Bluetooth,
     }
 
     public class ConnectivityChangedEventArgs : EventArgs

@@ -11,7 +11,6 @@ namespace Plugin.Geolocator.Abstractions
         public DateTimeOffset Timestamp { get; set; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
-        public double Altitude { get; set; }
         public double Accuracy { get; set; }
     }
 

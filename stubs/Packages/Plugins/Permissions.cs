@@ -11,26 +11,18 @@ namespace Plugin.Permissions.Abstractions
     public enum Permission
     {
         Unknown,
-        Calendar,
         Camera,
         Contacts,
         Location,
         Microphone,
         Phone,
-        Photos,
-        Reminders,
-        Sensors,
-        Sms,
         Storage,
-        Speech,
     }
 
     public enum PermissionStatus
     {
         Denied,
-        Disabled,
         Granted,
-        Restricted,
         Unknown,
     }
 

@@ -77,7 +77,7 @@ namespace SelreBex.MakeupGeniusAndroid
 		{
 			CameraManager = new CameraManagerXamarin.CameraManager(new CameraManagerXamarin.CameraManager.CameraSettings());
             CameraManager.VideoSampleAvailable += VideoSampleAvailable;
-			CameraManager.StartPreviewing(front? (int)CameraManager.Direction.Front : (int)CameraManager.Direction.Back);
+			CameraManager.StartPreviewing(front? (int)CameraManager.CameraDirection.Front : (int)CameraManager.CameraDirection.Back);
 			// The recording manager reads CameraManager.CurrentWidth and CurrentHeight, so it has
 			// to be created after previewing has started. It is still created when startCamera is
 			// false, and the preview is stopped only afterwards.

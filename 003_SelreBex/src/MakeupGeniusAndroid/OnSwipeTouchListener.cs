@@ -65,7 +65,7 @@ namespace SelreBex.MakeupGeniusAndroid
 
         public bool OnTouch(global::Android.Views.View v, MotionEvent e)
         {
-            if (MakeupGeniusConfig.Instance.RuntimeEnvironment != MakeupGeniusConfig.RuntimeEnvironmentType.Release)
+            if (MakeupGeniusConfig.Instance.RuntimeEnvironment != RuntimeEnvironment.Production)
             {
                 EasterEggOnTouch(v, e);
             }

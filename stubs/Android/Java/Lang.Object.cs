@@ -1,5 +1,7 @@
 // Stand-in for java.lang.Object as Mono.Android binds it. Each object gets a handle in the
-// process-wide handle table, which stays valid until the object is disposed.
+// process-wide handle table, which stays valid until the object is disposed. A binding's peer is
+// made on the handle of its Java object (AndroidStandIn.JavaVM); an object made in C# is its own
+// Java object.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -18,9 +20,14 @@ namespace Java.Lang
             _Handle = Register(this, IntPtr.Zero);
         }
 
+        /// <summary>
+        /// The peer of an existing Java object; with no handle, the subclass's constructor makes
+        /// the Java object and sets the handle.
+        /// </summary>
         public Object(IntPtr handle, JniHandleOwnership transfer)
         {
-            _Handle = Register(this, handle);
+            if (handle != IntPtr.Zero)
+                _Handle = Register(this, handle);
         }
 
         public IntPtr Handle => _Handle;
@@ -31,25 +38,37 @@ namespace Java.Lang
 
         public Class Class => Class.FromType(GetType());
 
+        internal static IntPtr NewHandle() => new IntPtr(System.Threading.Interlocked.Increment(ref _NextHandle));
+
         static IntPtr Register(Object peer, IntPtr handle)
         {
             lock (Peers)
             {
                 if (handle == IntPtr.Zero)
-                    handle = new IntPtr(++_NextHandle);
+                    handle = NewHandle();
                 Peers[handle] = new WeakReference<Object>(peer);
                 return handle;
             }
         }
 
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            _Handle = Register(this, value);
+        }
+
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class
         {
-            return PeerFor(handle) as T;
+            return (T)AndroidStandIn.JavaVM.PeerOf(handle, typeof(T));
         }
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class
         {
-            return PeerFor(handle) as T;
+            return GetObject<T>(handle, transfer);
+        }
+
+        public static Object GetObject(IntPtr handle, JniHandleOwnership transfer, Type type)
+        {
+            return (Object)AndroidStandIn.JavaVM.PeerOf(handle, type ?? typeof(Object));
         }
 
         internal static Object PeerFor(IntPtr handle)
@@ -70,7 +89,7 @@ namespace Java.Lang
         {
             lock (Peers)
             {
-                if (_Handle != IntPtr.Zero)
+                if (_Handle != IntPtr.Zero && Peers.TryGetValue(_Handle, out var reference) && reference.TryGetTarget(out var peer) && peer == this)
                     Peers.Remove(_Handle);
                 _Handle = IntPtr.Zero;
             }
@@ -78,7 +97,16 @@ namespace Java.Lang
 
         public virtual int JavaHashCode() => base.GetHashCode();
 
-        public virtual string ToJavaString() => GetType().FullName + "@" + JavaHashCode().ToString("x");
+        /// <summary>
+        /// Java's toString of the object: the Java object's own where this is a binding's peer.
+        /// </summary>
+        public virtual string ToJavaString()
+        {
+            var java = AndroidStandIn.JavaVM.ToJava(_Handle);
+            if (java != null && java != this)
+                return java.ToString();
+            return GetType().FullName + "@" + JavaHashCode().ToString("x");
+        }
 
         public override string ToString() => ToJavaString();
 

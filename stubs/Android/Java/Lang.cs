@@ -81,18 +81,34 @@ namespace Java.Lang
         public override string ToJavaString() => Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
+    /// <summary>
+    /// A Java class: its JNI name and the C# type that stands in for it (AndroidStandIn.JavaVM).
+    /// </summary>
     public sealed class Class : Object
     {
-        Class(System.Type type) { Type = type; }
+        internal Class(string jniName, System.Type type) { JniName = jniName; Type = type; }
+        internal string JniName { get; }
         public System.Type Type { get; }
-        public string Name => Type.FullName;
-        public static Class FromType(System.Type type) => new Class(type);
+        public string Name => JniName.Replace('/', '.');
+        public static Class FromType(System.Type type) => AndroidStandIn.JavaVM.ClassOf(type);
 
         public Reflect.Field GetDeclaredField(string name)
         {
             var field = Type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
             return field == null ? throw new NoSuchFieldException(name) : new Reflect.Field(field);
         }
+    }
+
+    /// <summary>
+    /// A Java enum constant's peer; its name and ordinal come from the Java object.
+    /// </summary>
+    public abstract class Enum : Object
+    {
+        protected Enum(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public string Name() => (string)AndroidStandIn.JavaVM.Call(AndroidStandIn.JavaVM.ToJava(Handle), "name", "()Ljava/lang/String;");
+
+        public int Ordinal() => (int)AndroidStandIn.JavaVM.Call(AndroidStandIn.JavaVM.ToJava(Handle), "ordinal", "()I");
     }
 
     public class Throwable : System.Exception, Android.Runtime.IJavaObject
@@ -118,6 +134,11 @@ namespace Java.Lang
     {
         public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
+    }
+
+    public class NullPointerException : RuntimeException
+    {
+        public NullPointerException(string message) : base(message) { }
     }
 
     public class IllegalArgumentException : RuntimeException
@@ -229,11 +250,15 @@ namespace Java.Lang.Reflect
 
         internal Field(System.Reflection.FieldInfo field) { _Field = field; }
 
+        /// <summary>
+        /// The field's value on the Java object behind obj, as its managed peer.
+        /// </summary>
         public Java.Lang.Object Get(Java.Lang.Object obj)
         {
             if (!Accessible && !_Field.IsPublic)
                 throw new Java.Lang.IllegalAccessException(_Field.Name);
-            return _Field.GetValue(obj) as Java.Lang.Object;
+            var value = _Field.GetValue(AndroidStandIn.JavaVM.ToJava(obj.Handle));
+            return Java.Lang.Object.GetObject(AndroidStandIn.JavaVM.ToHandle(value), Android.Runtime.JniHandleOwnership.DoNotTransfer, typeof(Java.Lang.Object));
         }
     }
 

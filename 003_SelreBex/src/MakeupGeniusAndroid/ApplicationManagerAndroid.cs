@@ -10,9 +10,7 @@ using Android.Webkit;
 using Java.Net;
 using Serilog;
 
-using Xamarin.GooglePlayServices.Analytics;
-
-using SelreBex.gl;
+using SelreBex.swig.ImCore;
 using SelreBex.GoogleTagManagerXamarin;
 using SelreBex.IMAnalyticsXamarin;
 using SelreBex.MakeupGeniusShared;

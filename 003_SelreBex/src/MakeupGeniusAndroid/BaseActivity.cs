@@ -159,7 +159,7 @@ namespace SelreBex.MakeupGeniusAndroid
             }
             
 #pragma warning disable CS0618
-            this.Window.DecorView.FindViewById(Android.Resource.Id.Content).UnbindDrawables();
+            ViewUtils.UnbindDrawables(this.Window.DecorView.FindViewById(Android.Resource.Id.Content));
             System.GC.Collect();
             Java.Lang.JavaSystem.Gc();
 #pragma warning restore CS0618

@@ -9,7 +9,6 @@ using Android.Support.V7.Widget;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using DissonanceApp.Android;
 using Akavache;
 using SelreBex.MakeupGeniusShared;
 using SelreBex.CachedHttpDownloaderXamarin;
@@ -28,7 +27,7 @@ namespace SelreBex.MakeupGeniusAndroid
         private RecyclerView CardsRecyclerView;
         private Adapter CardsRecyclerViewAdapter;
 
-        protected new HomeViewModel ViewModel { get { return ((BaseFragment)this).ViewModel as HomeViewModel; } }
+        protected new HomeViewModel ViewModel { get { return base.ViewModel as HomeViewModel; } }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {

@@ -15,8 +15,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using DissonanceApp.Android;
-
 using SelreBex.MiscUtilsXamarin;
 
 using Akavache;
@@ -54,7 +52,7 @@ namespace SelreBex.MakeupGeniusAndroid
         private const int SaveLookRequestCode = 1;
 
 
-        protected new LookDetailViewModel ViewModel { get { return ((BaseActivity)this).ViewModel as LookDetailViewModel; } }
+        protected new LookDetailViewModel ViewModel { get { return base.ViewModel as LookDetailViewModel; } }
 
 
         protected override void OnCreate(Bundle savedInstanceState)

@@ -2,7 +2,6 @@ using Android.App;
 using SelreBex.MakeupGeniusShared;
 using Android.OS;
 using Android.Content;
-using SelreBex.MakeupGeniusShared.Cart;
 using Android.Views;
 using Android.Content.PM;
 

@@ -13,7 +13,6 @@ using Android.Support.V7.Widget;
 using System.Runtime.CompilerServices;
 using Android.Graphics;
 using Android.Support.V4.Content;
-using SelreBex.MakeupGeniusShared.Cart;
 
 namespace SelreBex.MakeupGeniusAndroid
 {

@@ -5,7 +5,6 @@ namespace SelreBex.MakeupGeniusAndroid
 	/// <summary>
 	/// App resources.
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource
 	{
 		public partial class Drawable

@@ -5,7 +5,7 @@ namespace SelreBex.MakeupGeniusAndroid {
 	
 	public partial class Resource {
 		
-		public class Layout {
+		public partial class Layout {
 			
 			// aapt resource value: 0x7f030000
 			public const int abc_action_bar_title_item = 2130903040;
@@ -412,7 +412,7 @@ namespace SelreBex.MakeupGeniusAndroid {
 			}
 		}
 		
-		public class String {
+		public partial class String {
 			
 			// aapt resource value: 0x7f07002a
 			public const int abc_action_bar_home_description = 2131165226;

@@ -6,7 +6,7 @@ namespace SelreBex.MakeupGeniusAndroid {
 	/// <summary>AUTO-GENERATED Resource. DO NOT MODIFY.</summary>
 	public partial class Resource {
 		
-		public class Dimension {
+		public partial class Dimension {
 			
 			// aapt resource value: 0x7f0a0037
 			public const int abc_action_bar_content_inset_material = 2131361847;

@@ -26,7 +26,7 @@ using Android.Net;
 namespace SelreBex.MakeupGeniusAndroid
 {
 	[Activity(ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
-	public class ShareActivity : NativeShareActivity, ShareViewModel.IShareView, LoginUtils.ILoginUtilsTarget, SeekBar.IOnSeekBarChangeListener
+	public class ShareActivity : NativeShareActivity, ShareViewModel.IShareView, MakeupGeniusShared.LoginUtils.ILoginUtilsTarget, SeekBar.IOnSeekBarChangeListener
 	{
 		#region Vars
 
@@ -429,12 +429,12 @@ namespace SelreBex.MakeupGeniusAndroid
 
 		#region LoginUtils.ILoginUtilsTarget
 
-		Task<bool> LoginUtils.ILoginUtilsTarget.PromptForLogin(string title, string message)
+		Task<bool> MakeupGeniusShared.LoginUtils.ILoginUtilsTarget.PromptForLogin(string title, string message)
 		{
 			return LoginUtils.PromptForLogin(this, title, message);
 		}
 
-		void LoginUtils.ILoginUtilsTarget.ShowLoginFailureAlert(string title, string message, Action okAction)
+		void MakeupGeniusShared.LoginUtils.ILoginUtilsTarget.ShowLoginFailureAlert(string title, string message, Action okAction)
 		{
 			(this as ShareViewModel.IShareView).HideProgressView();
 			LoginUtils.ShowLoginFailureAlert(this, title, message, okAction);

@@ -7,7 +7,6 @@ using Android.Content;
 using System.Collections.Generic;
 using Android.Net;
 using Android.Support.V4.Content.Res;
-using SelreBex.MakeupGeniusXamarin.Droid;
 using SelreBex.MiscUtilsXamarin;
 
 namespace SelreBex.MakeupGeniusAndroid

@@ -21,7 +21,7 @@ namespace SelreBex.MakeupGeniusAndroid
 
     [Activity(ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class TryItOnActivity : BaseActivity, TryItOnViewModel.ITryItOnView, CameraViewModel.ICameraView,  
-                                   SaveLookUtils.ISaveLookUtilsTarget, LoginUtils.ILoginUtilsTarget, AddToCartUtils.IAddToCartUtilsTarget,
+                                   MakeupGeniusShared.SaveLookUtils.ISaveLookUtilsTarget, MakeupGeniusShared.LoginUtils.ILoginUtilsTarget, MakeupGeniusShared.AddToCartUtils.IAddToCartUtilsTarget,
                                    ViewTreeObserver.IOnGlobalLayoutListener
     {
         #region Private
@@ -1257,12 +1257,12 @@ namespace SelreBex.MakeupGeniusAndroid
             LookProductsRecyclerView.Clickable = true;
         }
 
-        Task<bool> LoginUtils.ILoginUtilsTarget.PromptForLogin(string title, string message)
+        Task<bool> MakeupGeniusShared.LoginUtils.ILoginUtilsTarget.PromptForLogin(string title, string message)
         {
             return LoginUtils.PromptForLogin(this, title, message);
         }
 
-        void LoginUtils.ILoginUtilsTarget.ShowLoginFailureAlert(string title, string message, Action okAction)
+        void MakeupGeniusShared.LoginUtils.ILoginUtilsTarget.ShowLoginFailureAlert(string title, string message, Action okAction)
         {
             LoginUtils.ShowLoginFailureAlert(this, title, message, okAction);
         }
@@ -1363,7 +1363,7 @@ namespace SelreBex.MakeupGeniusAndroid
         {
             Logger.Debug("ShowLooksView");
             var intent = new Intent(this, typeof(LooksActivity));
-            intent.PutExtra("Mode", (int)LooksCollectionViewModel.Mode.Apply);
+            intent.PutExtra("Mode", (int)LooksActivity.LooksActivityMode.TryOnSelect);
             StartActivity(intent);
         }
 
@@ -1371,7 +1371,7 @@ namespace SelreBex.MakeupGeniusAndroid
         {
             Logger.Debug("ShowProductCategoryView");
             var intent = new Intent(this, typeof(ProductsActivity));
-            intent.PutExtra("Mode", (int)ProductCategoryViewModel.Mode.Apply);
+            intent.PutExtra("Mode", (int)ProductCategoryActivity.Mode.TryOnSelect);
             StartActivity(intent);
         }
 
@@ -1415,14 +1415,14 @@ namespace SelreBex.MakeupGeniusAndroid
                   .Show();
         }
 
-        void SaveLookUtils.ISaveLookUtilsTarget.ShowSaveUserLookView(Action dismissAction)
+        void MakeupGeniusShared.SaveLookUtils.ISaveLookUtilsTarget.ShowSaveUserLookView(Action dismissAction)
         {
             // Only one pending dismiss action is kept; opening the save view again replaces it.
             _DismissAction = dismissAction;
             StartActivityForResult(typeof(SaveLookActivity), 1);
         }
 
-        Task<bool> SaveLookUtils.ISaveLookUtilsTarget.PromptToSaveLook(string title,
+        Task<bool> MakeupGeniusShared.SaveLookUtils.ISaveLookUtilsTarget.PromptToSaveLook(string title,
                                                                        string message,
                                                                        string saveButton,
                                                                        string deleteButton)
@@ -1430,7 +1430,7 @@ namespace SelreBex.MakeupGeniusAndroid
             return SaveLookUtils.PromptToSaveLook(this, title, message, saveButton, deleteButton);
         }
 
-        Task<bool> SaveLookUtils.ISaveLookUtilsTarget.PromptToOverrideLook(string title,
+        Task<bool> MakeupGeniusShared.SaveLookUtils.ISaveLookUtilsTarget.PromptToOverrideLook(string title,
                                                                            string message,
                                                                            string saveButton,
                                                                            string overrideButton)
@@ -1438,7 +1438,7 @@ namespace SelreBex.MakeupGeniusAndroid
             return SaveLookUtils.PromptToOverrideLook(this, title, message, saveButton, overrideButton);
         }
 
-        Task<bool> AddToCartUtils.IAddToCartUtilsTarget.PromptToCheckout(string title,
+        Task<bool> MakeupGeniusShared.AddToCartUtils.IAddToCartUtilsTarget.PromptToCheckout(string title,
                                                                          string message,
                                                                          string checkoutButton,
                                                                          string continueButton)

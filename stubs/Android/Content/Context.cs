@@ -59,7 +59,13 @@ namespace Android.Content
 
         public virtual Java.Lang.Object GetSystemService(string name) => AndroidStandIn.SystemServices.Get(name);
 
-        public virtual void StartActivity(Intent intent) => AndroidStandIn.Device.ExternalIntents.Add(intent);
+        public virtual void StartActivity(Intent intent) => AndroidStandIn.Device.StartActivity(new AndroidStandIn.ActivityStart { From = this, Intent = intent });
+
+        public void StartActivity(Type type) => StartActivity(new Intent(this, type));
+
+        public virtual Res.Resources.Theme Theme => new Res.Resources.Theme(0);
+
+        public Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => Theme.ObtainStyledAttributes(set, attrs, defStyleAttr, defStyleRes);
 
     }
 
@@ -89,6 +95,8 @@ namespace Android.Provider
 {
     public static class Settings
     {
+        public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
+
         public static class Secure
         {
             public const string AndroidId = "android_id";
@@ -103,7 +111,7 @@ namespace Android.App
     /// <summary>
     /// The process-wide application; Context is the running app's Application object.
     /// </summary>
-    public class Application : Android.Content.ContextWrapper
+    public partial class Application : Android.Content.ContextWrapper
     {
         public Application() { }
 

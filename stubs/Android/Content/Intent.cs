@@ -11,6 +11,7 @@ namespace Android.Content
         SingleTop = 536870912,
         NewTask = 268435456,
         ClearTop = 67108864,
+        ClearWhenTaskReset = 524288,
     }
 
     public class Intent : Java.Lang.Object
@@ -38,6 +39,7 @@ namespace Android.Content
             Data = other.Data;
             Component = other.Component;
             Flags = other.Flags;
+            Package = other.Package;
             Type = other.Type;
             Extras = other.Extras == null ? null : new Android.OS.Bundle(other.Extras);
         }
@@ -56,6 +58,19 @@ namespace Android.Content
         public Type Component { get; set; }
 
         public ActivityFlags Flags { get; set; }
+
+        /// <summary>
+        /// The package of the app an implicit intent is meant for.
+        /// </summary>
+        public string Package { get; private set; }
+
+        public Intent SetPackage(string packageName) { Package = packageName; return this; }
+
+        public Intent SetComponent(ComponentName component) { Component = component?.Type; return this; }
+
+        public Intent Selector { get; private set; }
+
+        public void SetSelector(Intent selector) => Selector = selector;
 
         public Android.OS.Bundle Extras { get; private set; }
 
@@ -100,6 +115,19 @@ namespace Android.Content
         public Java.Lang.Object GetParcelableExtra(string name) => Extras?.Get(name) as Java.Lang.Object;
 
         public override string ToJavaString() => "Intent { " + string.Join(" ", new[] { Action == null ? null : "act=" + Action, Data == null ? null : "dat=" + Data, Type == null ? null : "typ=" + Type, Component == null ? null : "cmp=" + Component.Name }) .Trim() + " }";
+    }
+}
+
+namespace Android.Content
+{
+    /// <summary>
+    /// An activity class of the app, by its type.
+    /// </summary>
+    public sealed class ComponentName : Java.Lang.Object
+    {
+        public ComponentName(Context packageContext, Type type) { Type = type; }
+
+        internal Type Type { get; }
     }
 }
 

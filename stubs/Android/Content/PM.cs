@@ -50,10 +50,31 @@ namespace Android.Content.PM
             return new PackageInfo { PackageName = packageName, VersionName = AndroidStandIn.Device.VersionName, VersionCode = AndroidStandIn.Device.VersionCode, ApplicationInfo = Android.App.Application.Context.ApplicationInfo };
         }
 
+        /// <summary>
+        /// The activities of other apps that handle the intent: the stand-in device has none.
+        /// </summary>
+        public System.Collections.Generic.IList<ResolveInfo> QueryIntentActivities(Android.Content.Intent intent, PackageInfoFlags flags) => new System.Collections.Generic.List<ResolveInfo>();
+
         public class NameNotFoundException : Java.Lang.Exception
         {
             public NameNotFoundException() { }
             public NameNotFoundException(string message) : base(message) { }
         }
+    }
+
+    public class ActivityInfo : Java.Lang.Object
+    {
+        public string PackageName;
+        public string Name;
+    }
+
+    public class ResolveInfo : Java.Lang.Object
+    {
+        public ActivityInfo ActivityInfo;
+        public string Label;
+
+        public string LoadLabel(PackageManager pm) => Label;
+
+        public Android.Graphics.Drawables.Drawable LoadIcon(PackageManager pm) => new Android.Graphics.Drawables.Drawable();
     }
 }

@@ -99,6 +99,11 @@ namespace Android.Graphics
         public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Skia.Copy(), source._Config);
 
         /// <summary>
+        /// A new bitmap holding only this one's alpha channel.
+        /// </summary>
+        public Bitmap ExtractAlpha() => new Bitmap(Skia.Copy(SKColorType.Alpha8), Config.Alpha8);
+
+        /// <summary>
         /// Writes unpremultiplied ARGB colours (one int a pixel, stride ints a row) into the
         /// rectangle at x, y.
         /// </summary>

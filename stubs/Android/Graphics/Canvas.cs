@@ -150,6 +150,37 @@ namespace Android.Graphics
     {
         AntiAlias = 1,
         FilterBitmap = 2,
+        UnderlineText = 8,
+    }
+
+    public enum TypefaceStyle
+    {
+        Normal = 0,
+        Bold = 1,
+        Italic = 2,
+    }
+
+    /// <summary>
+    /// A font read from a file of the app's assets.
+    /// </summary>
+    public class Typeface : Java.Lang.Object
+    {
+        Typeface(string path) { Path = path; }
+
+        internal string Path { get; }
+
+        public static Typeface CreateFromAsset(Android.Content.Res.AssetManager mgr, string path)
+        {
+            try
+            {
+                mgr.Open(path).Dispose();
+            }
+            catch (Java.IO.FileNotFoundException)
+            {
+                throw new Java.Lang.RuntimeException("Font asset not found " + path);
+            }
+            return new Typeface(path);
+        }
     }
 
     public class Paint : Java.Lang.Object

@@ -1,4 +1,4 @@
-// Stand-in for android.graphics.drawable Drawable and BitmapDrawable.
+// Stand-in for android.graphics.drawable Drawable, BitmapDrawable and ColorDrawable.
 namespace Android.Graphics.Drawables
 {
     public class Drawable : Java.Lang.Object
@@ -8,6 +8,20 @@ namespace Android.Graphics.Drawables
         }
 
         public ICallback Callback { get; set; }
+
+        /// <summary>
+        /// The drawable's own size; -1 for one that has none.
+        /// </summary>
+        public virtual int IntrinsicWidth => -1;
+
+        public virtual int IntrinsicHeight => -1;
+    }
+
+    public class ColorDrawable : Drawable
+    {
+        public ColorDrawable(Color color) { Color = color; }
+
+        public Color Color { get; }
     }
 
     public class BitmapDrawable : Drawable
@@ -17,5 +31,9 @@ namespace Android.Graphics.Drawables
         public BitmapDrawable(Android.Content.Res.Resources res, Bitmap bitmap) { Bitmap = bitmap; }
 
         public Bitmap Bitmap { get; }
+
+        public override int IntrinsicWidth => Bitmap?.Width ?? -1;
+
+        public override int IntrinsicHeight => Bitmap?.Height ?? -1;
     }
 }

@@ -29,6 +29,7 @@ namespace Java.Lang
         public String(string value) { _Value = value; }
         public int Length() => _Value.Length;
         public char CharAt(int index) => _Value[index];
+        public int IndexOf(char c) => _Value.IndexOf(c);
         public override string ToJavaString() => _Value;
         public override bool Equals(object obj) => obj is String other && other._Value == _Value;
         public override int GetHashCode() => _Value.GetHashCode();
@@ -36,8 +37,11 @@ namespace Java.Lang
 
     public sealed class StringBuilder : Object, ICharSequence
     {
-        readonly System.Text.StringBuilder _Builder = new System.Text.StringBuilder();
+        readonly System.Text.StringBuilder _Builder;
+        public StringBuilder() { _Builder = new System.Text.StringBuilder(); }
+        public StringBuilder(int capacity) { _Builder = new System.Text.StringBuilder(capacity); }
         public StringBuilder Append(string value) { _Builder.Append(value); return this; }
+        public StringBuilder Append(char value) { _Builder.Append(value); return this; }
         public int Length() => _Builder.Length;
         public char CharAt(int index) => _Builder[index];
         public override string ToJavaString() => _Builder.ToString();
@@ -233,6 +237,11 @@ namespace Java.Lang
 
 namespace Java.Lang
 {
+    public class UnsupportedOperationException : RuntimeException
+    {
+        public UnsupportedOperationException(string message) : base(message) { }
+    }
+
     public class ClassCastException : RuntimeException
     {
         public ClassCastException() { }

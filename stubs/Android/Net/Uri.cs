@@ -1,7 +1,7 @@
 // Stand-in for android.net.Uri: the text of a URI, as the app builds and hands it on.
 namespace Android.Net
 {
-    public class Uri : Java.Lang.Object
+    public class Uri : Java.Lang.Object, Android.OS.IParcelable
     {
         readonly string _Text;
 
@@ -10,6 +10,8 @@ namespace Android.Net
         public static Uri Parse(string uriString) => new Uri(uriString);
 
         public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
+
+        public static Uri FromParts(string scheme, string ssp, string fragment) => new Uri(scheme + ":" + ssp + (fragment == null ? string.Empty : "#" + fragment));
 
         public override string ToJavaString() => _Text;
 

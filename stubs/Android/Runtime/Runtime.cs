@@ -44,4 +44,26 @@ namespace Android.Runtime
             throw new InvalidCastException(string.Format("Unable to convert instance of type '{0}' to type '{1}'.", instance.GetType().FullName, typeof(TResult).FullName));
         }
     }
+
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+    public sealed class GeneratedEnumAttribute : Attribute
+    {
+    }
+
+    /// <summary>
+    /// Runs the app's Resource.UpdateIdValues once, which gives the libraries' resource classes the
+    /// app's ids.
+    /// </summary>
+    public static class ResourceIdManager
+    {
+        static bool _IdsUpdated;
+
+        public static void UpdateIdValues()
+        {
+            if (_IdsUpdated || AndroidStandIn.Device.ResourceType == null)
+                return;
+            _IdsUpdated = true;
+            AndroidStandIn.Device.ResourceType.GetMethod("UpdateIdValues", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)?.Invoke(null, null);
+        }
+    }
 }

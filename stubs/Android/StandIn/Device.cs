@@ -100,6 +100,59 @@ namespace AndroidStandIn
         public static List<Android.Content.Intent> ExternalIntents { get; } = new List<Android.Content.Intent>();
 
         /// <summary>
+        /// Starts of the app's own activities, in order, for the host to carry out.
+        /// </summary>
+        public static List<ActivityStart> ActivityStarts { get; } = new List<ActivityStart>();
+
+        /// <summary>
+        /// An explicit intent starts one of the app's activities; any other goes to the app that
+        /// handles it (ExternalIntents).
+        /// </summary>
+        public static void StartActivity(ActivityStart start)
+        {
+            if (start.Intent.Component == null)
+            {
+                lock (ExternalIntents)
+                    ExternalIntents.Add(start.Intent);
+                return;
+            }
+            lock (ActivityStarts)
+                ActivityStarts.Add(start);
+        }
+
+        /// <summary>
+        /// Activities that called Finish, for the host to close.
+        /// </summary>
+        public static List<Android.App.Activity> FinishedActivities { get; } = new List<Android.App.Activity>();
+
+        public static void FinishActivity(Android.App.Activity activity)
+        {
+            lock (FinishedActivities)
+                FinishedActivities.Add(activity);
+        }
+
+        /// <summary>
+        /// True once the app's task was sent to the background (the home screen shows).
+        /// </summary>
+        public static bool TaskInBackground { get; set; }
+
+        public static bool MoveTaskToBack(Android.App.Activity activity)
+        {
+            TaskInBackground = true;
+            return true;
+        }
+
+        /// <summary>
+        /// True once the app killed its own process.
+        /// </summary>
+        public static bool ProcessKilled { get; set; }
+
+        /// <summary>
+        /// Toasts on the screen, oldest first.
+        /// </summary>
+        public static List<Android.Widget.Toast> Toasts { get; } = new List<Android.Widget.Toast>();
+
+        /// <summary>
         /// Exceptions that escaped a message on the main thread; on a phone each would crash the app.
         /// </summary>
         public static List<Exception> Crashes { get; } = new List<Exception>();
@@ -178,5 +231,20 @@ namespace AndroidStandIn
         }
 
         public static void OnMainThread(Action action) => OnMainThread<object>(() => { action(); return null; });
+    }
+}
+
+namespace AndroidStandIn
+{
+    /// <summary>
+    /// A request to start an activity: who asked, the intent, the request code of a start for a
+    /// result (-1 for none) and the fragment the result goes back to.
+    /// </summary>
+    public sealed class ActivityStart
+    {
+        public Android.Content.Context From;
+        public Android.Content.Intent Intent;
+        public int RequestCode = -1;
+        public Android.App.Fragment Fragment;
     }
 }

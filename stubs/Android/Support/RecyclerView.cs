@@ -1,6 +1,11 @@
-// Stand-in for the support library's RecyclerView (Android.Support.V7.Widget): item decorations
-// and adapter positions of its child views.
+// Stand-in for the support library's RecyclerView (Android.Support.V7.Widget): its adapter, view
+// holders, layout managers (linear, grid, staggered grid), item decorations, scroll listeners and
+// item animator. Setting the adapter or a notify from it binds one holder per item, whose views
+// are the recycler's children in adapter order; the layout manager lays them out along its
+// orientation, and scrolling moves them.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
@@ -11,6 +16,19 @@ namespace Android.Support.V7.Widget
 {
     public partial class RecyclerView : ViewGroup
     {
+        public const int NoPosition = -1;
+        public const int ScrollStateIdle = 0;
+        public const int ScrollStateDragging = 1;
+        public const int ScrollStateSettling = 2;
+
+        Adapter _Adapter;
+        LayoutManager _LayoutManager;
+        ItemAnimator _ItemAnimator = new DefaultItemAnimator();
+        readonly List<ViewHolder> _Holders = new List<ViewHolder>();
+        readonly List<ItemDecoration> _Decorations = new List<ItemDecoration>();
+        readonly List<OnScrollListener> _ScrollListeners = new List<OnScrollListener>();
+        int _ScrollOffset;
+
         public RecyclerView(Context context) : base(context) { }
 
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -19,18 +37,346 @@ namespace Android.Support.V7.Widget
 
         protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        public void SetAdapter(Adapter adapter)
+        {
+            _Adapter?.Detach(this);
+            _Adapter = adapter;
+            _Adapter?.Attach(this);
+            Rebind();
+        }
+
+        public Adapter GetAdapter() => _Adapter;
+
+        public void SetLayoutManager(LayoutManager layout)
+        {
+            _LayoutManager = layout;
+            if (layout != null)
+                layout.RecyclerView = this;
+            Rebind();
+        }
+
+        public LayoutManager GetLayoutManager() => _LayoutManager;
+
+        public ItemAnimator GetItemAnimator() => _ItemAnimator;
+
+        public void SetItemAnimator(ItemAnimator animator) => _ItemAnimator = animator;
+
+        public void AddItemDecoration(ItemDecoration decor) => _Decorations.Add(decor);
+
+        public void AddOnScrollListener(OnScrollListener listener) => _ScrollListeners.Add(listener);
+
+        public void ClearOnScrollListeners() => _ScrollListeners.Clear();
+
         /// <summary>
         /// The child's position among the views the adapter bound; -1 for a view that is not a child.
         /// </summary>
-        public int GetChildAdapterPosition(View child) => IndexOfChild(child);
+        public int GetChildAdapterPosition(View child) => _Holders.FindIndex(h => h.ItemView == child);
+
+        public int GetChildLayoutPosition(View child) => GetChildAdapterPosition(child);
+
+        internal ViewHolder HolderAt(int position) => position >= 0 && position < _Holders.Count ? _Holders[position] : null;
+
+        internal int HolderCount => _Holders.Count;
+
+        /// <summary>
+        /// Makes and binds a holder for every item, reusing the holders there are.
+        /// </summary>
+        internal void Rebind()
+        {
+            int count = _Adapter == null || _LayoutManager == null ? 0 : _Adapter.ItemCount;
+            while (_Holders.Count > count)
+            {
+                var last = _Holders[_Holders.Count - 1];
+                _Holders.RemoveAt(_Holders.Count - 1);
+                last.Owner = null;
+                RemoveView(last.ItemView);
+            }
+            for (int position = 0; position < count; position++)
+                Bind(position);
+        }
+
+        internal void Bind(int position)
+        {
+            if (position < 0 || _Adapter == null || _LayoutManager == null || position >= _Adapter.ItemCount)
+                return;
+            if (position == _Holders.Count)
+            {
+                var holder = _Adapter.OnCreateViewHolder(this, _Adapter.GetItemViewType(position));
+                holder.Owner = this;
+                holder.ItemView.LayoutParameters = _LayoutManager.GenerateLayoutParams(holder.ItemView.LayoutParameters);
+                _Holders.Add(holder);
+                AddView(holder.ItemView);
+            }
+            _Adapter.OnBindViewHolder(_Holders[position], position);
+            RequestLayout();
+        }
+
+        /// <summary>
+        /// Lays the items out one after another along the layout manager's orientation, each
+        /// moved by its decorations' offsets and by the scrolled distance.
+        /// </summary>
+        protected override void OnLayout(bool changed, int l, int t, int r, int b)
+        {
+            bool horizontal = _LayoutManager is LinearLayoutManager linear && linear.Orientation == LinearLayoutManager.Horizontal;
+            int offset = (horizontal ? PaddingLeft : PaddingTop) - _ScrollOffset;
+            var state = new State { ItemCount = _Holders.Count };
+            foreach (var holder in _Holders)
+            {
+                var view = holder.ItemView;
+                var outRect = new Rect();
+                foreach (var decoration in _Decorations)
+                    decoration.GetItemOffsets(outRect, view, this, state);
+                var lp = view.LayoutParameters;
+                int width = lp == null || lp.Width == LayoutParams.MatchParent ? r - l : lp.Width == LayoutParams.WrapContent ? view.MeasuredWidth : lp.Width;
+                int height = lp == null || lp.Height == LayoutParams.MatchParent ? b - t : lp.Height == LayoutParams.WrapContent ? view.MeasuredHeight : lp.Height;
+                if (horizontal)
+                {
+                    view.Layout(offset + outRect.Left, outRect.Top, offset + outRect.Left + width, outRect.Top + height);
+                    offset += outRect.Left + width + outRect.Right;
+                }
+                else
+                {
+                    view.Layout(outRect.Left, offset + outRect.Top, outRect.Left + width, offset + outRect.Top + height);
+                    offset += outRect.Top + height + outRect.Bottom;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Scrolls along the layout's orientation, telling the scroll listeners.
+        /// </summary>
+        public void ScrollBy(int x, int y)
+        {
+            bool horizontal = _LayoutManager is LinearLayoutManager linear && linear.Orientation == LinearLayoutManager.Horizontal;
+            int delta = horizontal ? x : y;
+            if (delta == 0)
+                return;
+            _ScrollOffset += delta;
+            Layout(Left, Top, Right, Bottom);
+            foreach (var listener in _ScrollListeners.ToArray())
+                listener.OnScrolled(this, horizontal ? delta : 0, horizontal ? 0 : delta);
+        }
+
+        /// <summary>
+        /// A smooth scroll settles, moves, then comes to rest, as the listeners see it.
+        /// </summary>
+        public void SmoothScrollBy(int dx, int dy)
+        {
+            NotifyScrollState(ScrollStateSettling);
+            ScrollBy(dx, dy);
+            NotifyScrollState(ScrollStateIdle);
+        }
+
+        public void ScrollToPosition(int position)
+        {
+            var view = HolderAt(position)?.ItemView;
+            if (view != null)
+                ScrollBy(view.Left - PaddingLeft, view.Top - PaddingTop);
+        }
+
+        public void SmoothScrollToPosition(int position)
+        {
+            NotifyScrollState(ScrollStateSettling);
+            ScrollToPosition(position);
+            NotifyScrollState(ScrollStateIdle);
+        }
+
+        void NotifyScrollState(int newState)
+        {
+            foreach (var listener in _ScrollListeners.ToArray())
+                listener.OnScrollStateChanged(this, newState);
+        }
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
+        }
+
+        public abstract class Adapter : Java.Lang.Object
+        {
+            readonly List<RecyclerView> _Recyclers = new List<RecyclerView>();
+
+            internal void Attach(RecyclerView recycler) => _Recyclers.Add(recycler);
+
+            internal void Detach(RecyclerView recycler) => _Recyclers.Remove(recycler);
+
+            public abstract int ItemCount { get; }
+
+            public virtual int GetItemViewType(int position) => 0;
+
+            public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
+
+            public abstract void OnBindViewHolder(ViewHolder holder, int position);
+
+            public void NotifyDataSetChanged()
+            {
+                foreach (var recycler in _Recyclers.ToArray())
+                    recycler.Rebind();
+            }
+
+            public void NotifyItemChanged(int position)
+            {
+                foreach (var recycler in _Recyclers.ToArray())
+                    recycler.Bind(position);
+            }
+
+            public void NotifyItemRangeChanged(int positionStart, int itemCount)
+            {
+                for (int position = positionStart; position < positionStart + itemCount; position++)
+                    NotifyItemChanged(position);
+            }
+        }
+
+        public abstract class ViewHolder : Java.Lang.Object
+        {
+            protected ViewHolder(View itemView)
+            {
+                ItemView = itemView ?? throw new Java.Lang.IllegalArgumentException("itemView may not be null");
+            }
+
+            public View ItemView { get; }
+
+            internal RecyclerView Owner;
+
+            /// <summary>
+            /// The holder's item position; NoPosition while it is bound to none.
+            /// </summary>
+            public int AdapterPosition => Owner == null ? NoPosition : Owner._Holders.IndexOf(this);
+
+            public int LayoutPosition => AdapterPosition;
+        }
+
+        public abstract class LayoutManager : Java.Lang.Object
+        {
+            internal RecyclerView RecyclerView;
+
+            public virtual LayoutParams GenerateLayoutParams(ViewGroup.LayoutParams lp) => lp as LayoutParams ?? (lp == null ? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent) : new LayoutParams(lp));
+
+            public View FindViewByPosition(int position) => RecyclerView?.HolderAt(position)?.ItemView;
+        }
 
         public abstract class ItemDecoration : Java.Lang.Object
         {
             public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state) => outRect.Set(0, 0, 0, 0);
         }
 
+        public abstract class OnScrollListener : Java.Lang.Object
+        {
+            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState) { }
+
+            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy) { }
+        }
+
         public class State : Java.Lang.Object
         {
+            public int ItemCount { get; internal set; }
+        }
+
+        public abstract class ItemAnimator : Java.Lang.Object
+        {
+        }
+    }
+
+    public abstract class SimpleItemAnimator : RecyclerView.ItemAnimator
+    {
+        public bool SupportsChangeAnimations { get; set; } = true;
+    }
+
+    public class DefaultItemAnimator : SimpleItemAnimator
+    {
+    }
+
+    public class LinearLayoutManager : RecyclerView.LayoutManager
+    {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+
+        public LinearLayoutManager(Context context) : this(context, Vertical, false) { }
+
+        public LinearLayoutManager(Context context, int orientation, bool reverseLayout)
+        {
+            Orientation = orientation;
+            ReverseLayout = reverseLayout;
+        }
+
+        public int Orientation { get; set; }
+
+        public bool ReverseLayout { get; set; }
+
+        bool Shown(int position)
+        {
+            var view = FindViewByPosition(position);
+            var recycler = RecyclerView;
+            if (view == null)
+                return false;
+            return Orientation == Horizontal ? view.Right > 0 && view.Left < recycler.Width : view.Bottom > 0 && view.Top < recycler.Height;
+        }
+
+        /// <summary>
+        /// The first item on screen; NoPosition when none is.
+        /// </summary>
+        public int FindFirstVisibleItemPosition()
+        {
+            for (int i = 0; RecyclerView != null && i < RecyclerView.HolderCount; i++)
+            {
+                if (Shown(i))
+                    return i;
+            }
+            return RecyclerView.NoPosition;
+        }
+
+        public int FindLastVisibleItemPosition()
+        {
+            for (int i = (RecyclerView?.HolderCount ?? 0) - 1; i >= 0; i--)
+            {
+                if (Shown(i))
+                    return i;
+            }
+            return RecyclerView.NoPosition;
+        }
+    }
+
+    public class GridLayoutManager : LinearLayoutManager
+    {
+        public GridLayoutManager(Context context, int spanCount) : this(context, spanCount, Vertical, false) { }
+
+        public GridLayoutManager(Context context, int spanCount, int orientation, bool reverseLayout) : base(context, orientation, reverseLayout)
+        {
+            SpanCount = spanCount;
+        }
+
+        public int SpanCount { get; set; }
+    }
+
+    public class StaggeredGridLayoutManager : RecyclerView.LayoutManager
+    {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+
+        public StaggeredGridLayoutManager(int spanCount, int orientation)
+        {
+            SpanCount = spanCount;
+            Orientation = orientation;
+        }
+
+        public int SpanCount { get; set; }
+
+        public int Orientation { get; set; }
+
+        public override RecyclerView.LayoutParams GenerateLayoutParams(ViewGroup.LayoutParams lp) => lp as LayoutParams ?? (lp == null ? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent) : new LayoutParams(lp));
+
+        public new class LayoutParams : RecyclerView.LayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
+
+            /// <summary>
+            /// True for an item that spans all the columns.
+            /// </summary>
+            public bool FullSpan { get; set; }
         }
     }
 }

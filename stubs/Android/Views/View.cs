@@ -27,6 +27,30 @@ namespace Android.Views
     public interface IViewParent : IJavaObject
     {
         void RequestLayout();
+        void RequestDisallowInterceptTouchEvent(bool disallowIntercept);
+    }
+
+    public enum LayerType
+    {
+        None = 0,
+        Software = 1,
+        Hardware = 2,
+    }
+
+    [Flags]
+    public enum GravityFlags
+    {
+        NoGravity = 0,
+        Center = 17,
+        Start = 8388611,
+        End = 8388613,
+    }
+
+    public enum DescendantFocusability
+    {
+        BeforeDescendants = 131072,
+        AfterDescendants = 262144,
+        BlockDescendants = 393216,
     }
 
     public partial class View : Java.Lang.Object
@@ -38,6 +62,8 @@ namespace Android.Views
         public View(Context context, IAttributeSet attrs) : this(context) { }
 
         public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs) { }
+
+        public View(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context, attrs) { }
 
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
@@ -52,6 +78,204 @@ namespace Android.Views
         public IViewParent Parent { get; internal set; }
 
         public Drawable Background { get; set; }
+
+        public Android.Content.Res.Resources Resources => Context?.Resources;
+
+        public virtual bool Enabled { get; set; } = true;
+
+        public bool Clickable { get; set; }
+
+        public virtual bool Selected { get; set; }
+
+        public Java.Lang.Object Tag { get; set; }
+
+        public bool NestedScrollingEnabled { get; set; } = true;
+
+        public bool HorizontalScrollBarEnabled { get; set; } = true;
+
+        public float TranslationX { get; set; }
+
+        public float TranslationY { get; set; }
+
+        public LayerType LayerType { get; private set; }
+
+        public void SetLayerType(LayerType layerType, Android.Graphics.Paint paint) => LayerType = layerType;
+
+        public void SetBackgroundColor(Color color) => Background = new ColorDrawable(color);
+
+        public void SetBackgroundResource(int resid) => Background = resid == 0 ? null : Resources.GetDrawable(resid);
+
+        public int PaddingLeft { get; private set; }
+
+        public int PaddingTop { get; private set; }
+
+        public int PaddingRight { get; private set; }
+
+        public int PaddingBottom { get; private set; }
+
+        public virtual void SetPadding(int left, int top, int right, int bottom)
+        {
+            PaddingLeft = left;
+            PaddingTop = top;
+            PaddingRight = right;
+            PaddingBottom = bottom;
+            RequestLayout();
+        }
+
+        public int MinimumHeight { get; private set; }
+
+        public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
+
+        /// <summary>
+        /// The view itself when it has the id; a group also searches its children.
+        /// </summary>
+        public View FindViewById(int id) => FindViewTraversal(id);
+
+        public T FindViewById<T>(int id) where T : View => (T)FindViewTraversal(id);
+
+        protected internal virtual View FindViewTraversal(int id) => id != NoId && Id == id ? this : null;
+
+        /// <summary>
+        /// Called once the inflater has added the view's children from its layout.
+        /// </summary>
+        protected internal virtual void OnFinishInflate() { }
+
+        public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
+
+        ViewTreeObserver _ViewTreeObserver;
+
+        public ViewTreeObserver ViewTreeObserver => _ViewTreeObserver ?? (_ViewTreeObserver = new ViewTreeObserver());
+
+        /// <summary>
+        /// The view's top-left corner on the screen: its bounds and translation added up the parents.
+        /// </summary>
+        public void GetLocationOnScreen(int[] location)
+        {
+            float x = 0, y = 0;
+            for (View view = this; view != null; view = view.Parent as View)
+            {
+                x += view.Left + view.TranslationX;
+                y += view.Top + view.TranslationY;
+            }
+            location[0] = (int)x;
+            location[1] = (int)y;
+        }
+
+        public Android.Views.Animations.Animation Animation { get; set; }
+
+        public void StartAnimation(Android.Views.Animations.Animation animation) => Animation = animation;
+
+        public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
+
+        public interface IOnClickListener : IJavaObject
+        {
+            void OnClick(View v);
+        }
+
+        public interface IOnTouchListener : IJavaObject
+        {
+            bool OnTouch(View v, MotionEvent e);
+        }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled) { Handled = handled; }
+            public bool Handled { get; set; }
+        }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
+            public bool Handled { get; set; }
+            public MotionEvent Event { get; }
+        }
+
+        IOnClickListener _ClickListener;
+        IOnTouchListener _TouchListener;
+        EventHandler _Click;
+        EventHandler<LongClickEventArgs> _LongClick;
+        EventHandler<TouchEventArgs> _Touch;
+
+        public event EventHandler Click
+        {
+            add { _Click += value; Clickable = true; }
+            remove { _Click -= value; }
+        }
+
+        public event EventHandler<LongClickEventArgs> LongClick
+        {
+            add { _LongClick += value; }
+            remove { _LongClick -= value; }
+        }
+
+        public event EventHandler<TouchEventArgs> Touch
+        {
+            add { _Touch += value; }
+            remove { _Touch -= value; }
+        }
+
+        public void SetOnClickListener(IOnClickListener l)
+        {
+            _ClickListener = l;
+            if (l != null)
+                Clickable = true;
+        }
+
+        public void SetOnTouchListener(IOnTouchListener l) => _TouchListener = l;
+
+        /// <summary>
+        /// Calls the click listener and the Click handlers; false when the view has none.
+        /// </summary>
+        public virtual bool PerformClick()
+        {
+            if (_ClickListener == null && _Click == null)
+                return false;
+            _ClickListener?.OnClick(this);
+            _Click?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
+
+        /// <summary>
+        /// Raises LongClick; true when a handler consumed it.
+        /// </summary>
+        public virtual bool PerformLongClick()
+        {
+            if (_LongClick == null)
+                return false;
+            var args = new LongClickEventArgs(true);
+            _LongClick(this, args);
+            return args.Handled;
+        }
+
+        /// <summary>
+        /// The touch listener first, then the Touch handlers, then the view's own handling; a
+        /// disabled view only reaches its own handling.
+        /// </summary>
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            if (Enabled && _TouchListener != null && _TouchListener.OnTouch(this, e))
+                return true;
+            if (Enabled && _Touch != null)
+            {
+                var args = new TouchEventArgs(true, e);
+                _Touch(this, args);
+                if (args.Handled)
+                    return true;
+            }
+            return OnTouchEvent(e);
+        }
+
+        /// <summary>
+        /// A clickable, enabled view clicks when the touch is lifted.
+        /// </summary>
+        public virtual bool OnTouchEvent(MotionEvent e)
+        {
+            if (!Clickable)
+                return false;
+            if (Enabled && e.Action == MotionEventActions.Up)
+                PerformClick();
+            return true;
+        }
 
         public int Left { get; private set; }
 
@@ -75,6 +299,8 @@ namespace Android.Views
 
         public static class MeasureSpec
         {
+            public const MeasureSpecMode Exactly = MeasureSpecMode.Exactly;
+
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3FFFFFFF) | (int)mode;
 
             public static int GetSize(int measureSpec) => measureSpec & 0x3FFFFFFF;
@@ -132,11 +358,36 @@ namespace Android.Views
     {
         readonly List<View> _Children = new List<View>();
 
+        public DescendantFocusability DescendantFocusability { get; set; } = DescendantFocusability.BeforeDescendants;
+
+        public bool DisallowInterceptTouchEvent { get; private set; }
+
+        public virtual void RequestDisallowInterceptTouchEvent(bool disallowIntercept)
+        {
+            DisallowInterceptTouchEvent = disallowIntercept;
+            Parent?.RequestDisallowInterceptTouchEvent(disallowIntercept);
+        }
+
+        protected internal override View FindViewTraversal(int id)
+        {
+            if (base.FindViewTraversal(id) != null)
+                return this;
+            foreach (var child in _Children.ToArray())
+            {
+                var found = child.FindViewTraversal(id);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
         public ViewGroup(Context context) : base(context) { SetWillNotDraw(true); }
 
         public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs) { SetWillNotDraw(true); }
 
         public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { SetWillNotDraw(true); }
+
+        public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { SetWillNotDraw(true); }
 
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
@@ -227,7 +478,13 @@ namespace Android.Views
 
 namespace Android.Util
 {
+    /// <summary>
+    /// The attributes of a view's element in its layout XML, as the inflater read them.
+    /// </summary>
     public interface IAttributeSet : IJavaObject
     {
+        int AttributeCount { get; }
+        string GetAttributeName(int index);
+        string GetAttributeValue(int index);
     }
 }

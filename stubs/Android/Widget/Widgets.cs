@@ -1,5 +1,6 @@
-// Stand-in for the android.widget classes the app's views derive from or create: RelativeLayout,
-// TextView, ImageView, ProgressBar, VideoView and AdapterView.
+// Stand-in for the android.widget classes the app's views derive from or create: the layouts
+// (RelativeLayout, LinearLayout, FrameLayout, the scroll views), TextView and EditText, ImageView,
+// ProgressBar and VideoView.
 using System;
 using System.Linq;
 using Android.Content;
@@ -47,6 +48,80 @@ namespace Android.Widget
         }
     }
 
+    public enum Orientation
+    {
+        Horizontal = 0,
+        Vertical = 1,
+    }
+
+    public class LinearLayout : ViewGroup
+    {
+        public LinearLayout(Context context) : base(context) { }
+
+        public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+
+        protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Orientation Orientation { get; set; }
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public float Weight;
+
+            public LayoutParams(int width, int height) : base(width, height) { }
+
+            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
+
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
+        }
+    }
+
+    public class FrameLayout : ViewGroup
+    {
+        public FrameLayout(Context context) : base(context) { }
+
+        public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+        public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+        public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+
+        protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
+        }
+    }
+
+    public class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context) { }
+
+        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+        public ScrollView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+    }
+
+    public class HorizontalScrollView : FrameLayout
+    {
+        public HorizontalScrollView(Context context) : base(context) { }
+
+        public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+        public HorizontalScrollView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+        public HorizontalScrollView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+
+        public bool FillViewport { get; set; }
+    }
+
     public class TextView : View
     {
         public TextView(Context context) : base(context) { }
@@ -57,7 +132,65 @@ namespace Android.Widget
 
         protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public virtual string Text { get; set; } = string.Empty;
+        string _Text = string.Empty;
+
+        Android.Text.IInputFilter[] _Filters = new Android.Text.IInputFilter[0];
+
+        /// <summary>
+        /// The shown text; each input filter may change text that is set, as on a device.
+        /// </summary>
+        public virtual string Text
+        {
+            get => _Text;
+            set
+            {
+                var text = value ?? string.Empty;
+                foreach (var filter in _Filters)
+                {
+                    var filtered = filter.FilterFormatted(new Java.Lang.String(text), 0, text.Length, new Android.Text.SpannableString(new Java.Lang.String(string.Empty)), 0, 0);
+                    if (filtered != null)
+                        text = filtered.ToString();
+                }
+                _Text = text;
+            }
+        }
+
+        public Java.Lang.ICharSequence TextFormatted
+        {
+            get => new Java.Lang.String(Text);
+            set => Text = value?.ToString();
+        }
+
+        public void SetText(int resid) => Text = Resources.GetString(resid);
+
+        public void SetFilters(Android.Text.IInputFilter[] filters) => _Filters = filters ?? new Android.Text.IInputFilter[0];
+
+        public Color TextColor { get; private set; } = Color.Black;
+
+        public void SetTextColor(Color color) => TextColor = color;
+
+        public Color HighlightColor { get; private set; }
+
+        public void SetHighlightColor(Color color) => HighlightColor = color;
+
+        public Color LinkTextColor { get; private set; }
+
+        public void SetLinkTextColor(Color color) => LinkTextColor = color;
+
+        public GravityFlags Gravity { get; set; }
+
+        public PaintFlags PaintFlags { get; set; } = PaintFlags.AntiAlias;
+
+        public Typeface Typeface { get; private set; }
+
+        public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = tf;
+
+        /// <summary>
+        /// The drawables shown at the start, top, end and bottom of the text (0 for none).
+        /// </summary>
+        public int[] CompoundDrawables { get; private set; } = new int[4];
+
+        public void SetCompoundDrawablesRelativeWithIntrinsicBounds(int start, int top, int end, int bottom) => CompoundDrawables = new[] { start, top, end, bottom };
 
         public float TextSize { get; set; } = 14 * AndroidStandIn.Device.Density;
 
@@ -102,6 +235,16 @@ namespace Android.Widget
         public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
 
         public virtual void SetImageBitmap(Bitmap bm) => SetImageDrawable(bm == null ? null : new BitmapDrawable(Context?.Resources, bm));
+
+        public void SetImageResource(int resId) => SetImageDrawable(resId == 0 ? null : Resources.GetDrawable(resId));
+
+        public int MaxHeight { get; private set; } = int.MaxValue;
+
+        public void SetMaxHeight(int maxHeight) => MaxHeight = maxHeight;
+
+        public bool AdjustViewBounds { get; private set; }
+
+        public void SetAdjustViewBounds(bool adjustViewBounds) => AdjustViewBounds = adjustViewBounds;
     }
 
     public class ProgressBar : View
@@ -113,6 +256,40 @@ namespace Android.Widget
         public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
         protected ProgressBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        int _Max = 100;
+        int _Progress;
+
+        public virtual int Max
+        {
+            get => _Max;
+            set
+            {
+                _Max = Math.Max(0, value);
+                if (_Progress > _Max)
+                    Progress = _Max;
+            }
+        }
+
+        /// <summary>
+        /// Kept between 0 and Max.
+        /// </summary>
+        public virtual int Progress
+        {
+            get => _Progress;
+            set => SetProgress(value, false);
+        }
+
+        internal void SetProgress(int progress, bool fromUser)
+        {
+            progress = Math.Max(0, Math.Min(_Max, progress));
+            if (progress == _Progress)
+                return;
+            _Progress = progress;
+            OnProgressChanged(fromUser);
+        }
+
+        internal virtual void OnProgressChanged(bool fromUser) { }
     }
 
     public class VideoView : View
@@ -124,18 +301,65 @@ namespace Android.Widget
         public VideoView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
         protected VideoView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        Android.Media.MediaPlayer _Player;
+        int _Playback;
+
+        public event EventHandler Prepared;
+
+        public event EventHandler Completion;
+
+        public bool IsPlaying { get; private set; }
+
+        public int CurrentPosition { get; private set; }
+
+        /// <summary>
+        /// Opens the video and reports it prepared on the main thread, with its player as sender.
+        /// </summary>
+        public void SetVideoURI(Android.Net.Uri uri)
+        {
+            _Player = Android.Media.MediaPlayer.Open(uri.ToString().StartsWith("file://") ? uri.ToString().Substring(7) : uri.ToString());
+            IsPlaying = false;
+            CurrentPosition = 0;
+            var player = _Player;
+            if (player != null)
+                new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => Prepared?.Invoke(player, EventArgs.Empty));
+        }
+
+        public void SeekTo(int msec) => CurrentPosition = Math.Max(0, msec);
+
+        /// <summary>
+        /// Plays from the current position to the end, then starts over when the player loops or
+        /// reports completion.
+        /// </summary>
+        public void Start()
+        {
+            if (_Player == null)
+                return;
+            IsPlaying = true;
+            int playback = ++_Playback;
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).PostDelayed(() =>
+            {
+                if (playback != _Playback)
+                    return;
+                CurrentPosition = 0;
+                if (_Player.Looping)
+                {
+                    Start();
+                    return;
+                }
+                IsPlaying = false;
+                Completion?.Invoke(_Player, EventArgs.Empty);
+            }, Math.Max(0, _Player.Duration - CurrentPosition));
+        }
+
+        public void Pause()
+        {
+            _Playback++;
+            IsPlaying = false;
+        }
     }
 
-    public abstract class AdapterView : ViewGroup
-    {
-        protected AdapterView(Context context) : base(context) { }
-
-        protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public override void RemoveAllViews() => throw new Java.Lang.RuntimeException("removeAllViews() is not supported in AdapterView");
-    }
 }
 
 namespace Android.Text
@@ -159,6 +383,29 @@ namespace Android
         public sealed partial class Attribute
         {
             public const int ProgressBarStyle = 16842871;
+        }
+
+        public sealed partial class Id
+        {
+            public const int Content = 16908290;
+            public const int Home = 16908332;
+            public const int List = 16908298;
+        }
+
+        public sealed partial class Drawable
+        {
+            public const int IcDialogAlert = 17301543;
+        }
+
+        public sealed partial class String
+        {
+            public const int No = 17039369;
+            public const int Yes = 17039379;
+        }
+
+        public sealed partial class Integer
+        {
+            public const int ConfigMediumAnimTime = 17694721;
         }
     }
 }

@@ -47,6 +47,14 @@ namespace Plugin.Permissions
 
     public class PermissionsImplementation : IPermissions
     {
+        public static PermissionsImplementation Current => (PermissionsImplementation)CrossPermissions.Current;
+
+        /// <summary>
+        /// The answer of the platform's permission dialog; the stand-in device answers each
+        /// request at once, so none is left waiting for it.
+        /// </summary>
+        public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+
         readonly HashSet<Permission> _Asked = new HashSet<Permission>();
 
         /// <summary>

@@ -37,6 +37,35 @@ namespace IxdaZa.Android {
 		protected GSPluginFragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor_Landroid_os_Bundle_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSPluginFragment']/constructor[@name='GSPluginFragment' and count(parameter)=1 and parameter[1][@type='android.os.Bundle']]"
+		[global::Android.Runtime.RegisterAttribute (".ctor", "(Landroid/os/Bundle;)V", "")]
+		public unsafe GSPluginFragment (global::Android.OS.Bundle p0)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () != typeof (GSPluginFragment)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/os/Bundle;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/os/Bundle;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_os_Bundle_ == IntPtr.Zero)
+					id_ctor_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/os/Bundle;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_os_Bundle_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_os_Bundle_, __args);
+			} finally {
+			}
+		}
+
 		static IntPtr id_ctor;
 		[global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
 		public GSPluginFragment () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)

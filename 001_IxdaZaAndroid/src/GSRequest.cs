@@ -27,6 +27,368 @@ namespace IxdaZa.Android
 		static IntPtr id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_;
 		static IntPtr id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Z;
 
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public unsafe GSRequest (string apiKey, string secretKey, string apiMethod)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_secretKey = JNIEnv.NewString (secretKey);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_secretKey);
+				__args [2] = new JValue (native_apiMethod);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_secretKey);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='com.lanribex.socialize.GSObject'] and parameter[5][@type='boolean']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Z)V", "")]
+		public unsafe GSRequest (string apiKey, string secretKey, string apiMethod, global::IxdaZa.Android.GSObject clientParams, bool useHTTPS)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_secretKey = JNIEnv.NewString (secretKey);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			IntPtr native_clientParams = JNIEnv.ToLocalJniHandle (clientParams);
+			try {
+				JValue* __args = stackalloc JValue [5];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_secretKey);
+				__args [2] = new JValue (native_apiMethod);
+				__args [3] = new JValue (native_clientParams);
+				__args [4] = new JValue (useHTTPS);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Z)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Z)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Z == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Z = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Z)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Z, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Z, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_secretKey);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+				JNIEnv.DeleteLocalRef (native_clientParams);
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=6 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='java.lang.String'] and parameter[5][@type='com.lanribex.socialize.GSObject'] and parameter[6][@type='boolean']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Z)V", "")]
+		public unsafe GSRequest (string apiKey, string secretKey, string p2, string apiMethod, global::IxdaZa.Android.GSObject clientParams, bool useHTTPS)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_secretKey = JNIEnv.NewString (secretKey);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			IntPtr native_clientParams = JNIEnv.ToLocalJniHandle (clientParams);
+			try {
+				JValue* __args = stackalloc JValue [6];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_secretKey);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (native_apiMethod);
+				__args [4] = new JValue (native_clientParams);
+				__args [5] = new JValue (useHTTPS);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Z)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Z)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Z == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Z = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Z)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Z, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Z, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_secretKey);
+				JNIEnv.DeleteLocalRef (native_p2);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+				JNIEnv.DeleteLocalRef (native_clientParams);
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=6 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='com.lanribex.socialize.GSObject'] and parameter[5][@type='boolean'] and parameter[6][@type='java.lang.String']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLjava/lang/String;)V", "")]
+		public unsafe GSRequest (string apiKey, string secretKey, string apiMethod, global::IxdaZa.Android.GSObject clientParams, bool useHTTPS, string p5)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_secretKey = JNIEnv.NewString (secretKey);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			IntPtr native_clientParams = JNIEnv.ToLocalJniHandle (clientParams);
+			IntPtr native_p5 = JNIEnv.NewString (p5);
+			try {
+				JValue* __args = stackalloc JValue [6];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_secretKey);
+				__args [2] = new JValue (native_apiMethod);
+				__args [3] = new JValue (native_clientParams);
+				__args [4] = new JValue (useHTTPS);
+				__args [5] = new JValue (native_p5);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLjava/lang/String;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLjava/lang/String;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLjava_lang_String_ == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLjava/lang/String;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLjava_lang_String_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLjava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_secretKey);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+				JNIEnv.DeleteLocalRef (native_clientParams);
+				JNIEnv.DeleteLocalRef (native_p5);
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=7 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='java.lang.String'] and parameter[5][@type='com.lanribex.socialize.GSObject'] and parameter[6][@type='boolean'] and parameter[7][@type='java.lang.String']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLjava/lang/String;)V", "")]
+		public unsafe GSRequest (string apiKey, string secretKey, string p2, string apiMethod, global::IxdaZa.Android.GSObject clientParams, bool useHTTPS, string p6)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_secretKey = JNIEnv.NewString (secretKey);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			IntPtr native_clientParams = JNIEnv.ToLocalJniHandle (clientParams);
+			IntPtr native_p6 = JNIEnv.NewString (p6);
+			try {
+				JValue* __args = stackalloc JValue [7];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_secretKey);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (native_apiMethod);
+				__args [4] = new JValue (native_clientParams);
+				__args [5] = new JValue (useHTTPS);
+				__args [6] = new JValue (native_p6);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLjava/lang/String;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLjava/lang/String;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLjava_lang_String_ == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLjava/lang/String;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLjava_lang_String_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLjava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_secretKey);
+				JNIEnv.DeleteLocalRef (native_p2);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+				JNIEnv.DeleteLocalRef (native_clientParams);
+				JNIEnv.DeleteLocalRef (native_p6);
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public unsafe GSRequest (string apiKey, string apiMethod)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_apiMethod);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='com.lanribex.socialize.GSObject']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V", "")]
+		public unsafe GSRequest (string apiKey, string apiMethod, global::IxdaZa.Android.GSObject clientParams)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			IntPtr native_clientParams = JNIEnv.ToLocalJniHandle (clientParams);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_apiMethod);
+				__args [2] = new JValue (native_clientParams);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+				JNIEnv.DeleteLocalRef (native_clientParams);
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=4 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='com.lanribex.socialize.GSObject']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V", "")]
+		public unsafe GSRequest (string apiKey, string secretKey, string apiMethod, global::IxdaZa.Android.GSObject clientParams)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_secretKey = JNIEnv.NewString (secretKey);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			IntPtr native_clientParams = JNIEnv.ToLocalJniHandle (clientParams);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_secretKey);
+				__args [2] = new JValue (native_apiMethod);
+				__args [3] = new JValue (native_clientParams);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_secretKey);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+				JNIEnv.DeleteLocalRef (native_clientParams);
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/constructor[@name='GSRequest' and count(parameter)=4 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='boolean']]"
+		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Z)V", "")]
+		public unsafe GSRequest (string apiKey, string secretKey, string apiMethod, bool useHTTPS)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_secretKey = JNIEnv.NewString (secretKey);
+			IntPtr native_apiMethod = JNIEnv.NewString (apiMethod);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_apiKey);
+				__args [1] = new JValue (native_secretKey);
+				__args [2] = new JValue (native_apiMethod);
+				__args [3] = new JValue (useHTTPS);
+				if (GetType () != typeof (GSRequest)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Z)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Z)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Z == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Z)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Z, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Z, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_secretKey);
+				JNIEnv.DeleteLocalRef (native_apiMethod);
+			}
+		}
+
 		static IntPtr apiDomain_jfieldId;
 		[Register ("apiDomain")]
 		protected string ApiDomain {
@@ -243,6 +605,22 @@ namespace IxdaZa.Android
 				} finally {
 				}
 			}
+			[Register ("setLogger", "(Lcom/lanribex/socialize/GSLogger;)V", "GetSetLogger_Lcom_lanribex_socialize_GSLogger_Handler")]
+			set {
+				if (id_setLogger_Lcom_lanribex_socialize_GSLogger_ == IntPtr.Zero)
+					id_setLogger_Lcom_lanribex_socialize_GSLogger_ = JNIEnv.GetMethodID (class_ref, "setLogger", "(Lcom/lanribex/socialize/GSLogger;)V");
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLogger_Lcom_lanribex_socialize_GSLogger_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLogger", "(Lcom/lanribex/socialize/GSLogger;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getMethod;
@@ -304,6 +682,22 @@ namespace IxdaZa.Android
 				} finally {
 				}
 			}
+			[Register ("setMethod", "(Ljava/lang/String;)V", "GetSetMethod_Ljava_lang_String_Handler")]
+			set {
+				if (id_setMethod_Ljava_lang_String_ == IntPtr.Zero)
+					id_setMethod_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMethod", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setMethod_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMethod", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getParams;
@@ -362,10 +756,56 @@ namespace IxdaZa.Android
 				} finally {
 				}
 			}
+			[Register ("setParams", "(Lcom/lanribex/socialize/GSObject;)V", "GetSetParams_Lcom_lanribex_socialize_GSObject_Handler")]
+			set {
+				if (id_setParams_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+					id_setParams_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "setParams", "(Lcom/lanribex/socialize/GSObject;)V");
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setParams_Lcom_lanribex_socialize_GSObject_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setParams", "(Lcom/lanribex/socialize/GSObject;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static IntPtr id_UrlEncode_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='UrlEncode' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("UrlEncode", "(Ljava/lang/String;)Ljava/lang/String;", "")]
+		public static unsafe string UrlEncode (string value)
+		{
+			if (id_UrlEncode_Ljava_lang_String_ == IntPtr.Zero)
+				id_UrlEncode_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "UrlEncode", "(Ljava/lang/String;)Ljava/lang/String;");
+			IntPtr native_value = JNIEnv.NewString (value);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_value);
+				return JNIEnv.GetString (JNIEnv.CallStaticObjectMethod  (class_ref, id_UrlEncode_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_value);
+			}
+		}
 		static IntPtr id_buildQS_Lcom_lanribex_socialize_GSObject_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='buildQS' and count(parameter)=1 and parameter[1][@type='com.lanribex.socialize.GSObject']]"
+		[Register ("buildQS", "(Lcom/lanribex/socialize/GSObject;)Ljava/lang/String;", "")]
+		public static unsafe string BuildQS (global::IxdaZa.Android.GSObject requestObj)
+		{
+			if (id_buildQS_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+				id_buildQS_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetStaticMethodID (class_ref, "buildQS", "(Lcom/lanribex/socialize/GSObject;)Ljava/lang/String;");
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_requestObj);
+				return JNIEnv.GetString (JNIEnv.CallStaticObjectMethod  (class_ref, id_buildQS_Lcom_lanribex_socialize_GSObject_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestObj);
+			}
+		}
 
 		static Delegate cb_clearParams;
 		#pragma warning disable 0169
@@ -467,6 +907,24 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_send_Lcom_lanribex_socialize_GSResponseListener_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='send' and count(parameter)=1 and parameter[1][@type='com.lanribex.socialize.GSResponseListener']]"
+		[Register ("send", "(Lcom/lanribex/socialize/GSResponseListener;)V", "GetSend_Lcom_lanribex_socialize_GSResponseListener_Handler")]
+		public virtual unsafe void Send (global::IxdaZa.Android.IGSResponseListener listener)
+		{
+			if (id_send_Lcom_lanribex_socialize_GSResponseListener_ == IntPtr.Zero)
+				id_send_Lcom_lanribex_socialize_GSResponseListener_ = JNIEnv.GetMethodID (class_ref, "send", "(Lcom/lanribex/socialize/GSResponseListener;)V");
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_listener);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_send_Lcom_lanribex_socialize_GSResponseListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "send", "(Lcom/lanribex/socialize/GSResponseListener;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_listener);
+			}
+		}
 
 		static Delegate cb_send_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
 		#pragma warning disable 0169
@@ -491,6 +949,27 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_send_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='send' and count(parameter)=2 and parameter[1][@type='com.lanribex.socialize.GSResponseListener'] and parameter[2][@type='java.lang.Object']]"
+		[Register ("send", "(Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V", "GetSend_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Handler")]
+		public virtual unsafe void Send (global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context)
+		{
+			if (id_send_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ == IntPtr.Zero)
+				id_send_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "send", "(Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V");
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_listener);
+				__args [1] = new JValue (native_context);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_send_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "send", "(Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_send_I;
 		#pragma warning disable 0169
@@ -512,6 +991,24 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_send_I;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='send' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("send", "(I)Lcom/lanribex/socialize/GSResponse;", "GetSend_IHandler")]
+		public virtual unsafe global::IxdaZa.Android.GSResponse Send (int timeoutMS)
+		{
+			if (id_send_I == IntPtr.Zero)
+				id_send_I = JNIEnv.GetMethodID (class_ref, "send", "(I)Lcom/lanribex/socialize/GSResponse;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (timeoutMS);
+				global::IxdaZa.Android.GSResponse __ret;
+				if (GetType () == ThresholdType)
+					__ret = global::Java.Lang.Object.GetObject<global::IxdaZa.Android.GSResponse> (JNIEnv.CallObjectMethod  (Handle, id_send_I, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					__ret = global::Java.Lang.Object.GetObject<global::IxdaZa.Android.GSResponse> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "send", "(I)Lcom/lanribex/socialize/GSResponse;"), __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+			}
+		}
 
 		static Delegate cb_sendRequest_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Ljava_lang_String_Ljava_lang_String_ZZI;
 		#pragma warning disable 0169
@@ -542,6 +1039,44 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_sendRequest_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Ljava_lang_String_Ljava_lang_String_ZZI;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='sendRequest' and count(parameter)=9 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='com.lanribex.socialize.GSObject'] and parameter[5][@type='java.lang.String'] and parameter[6][@type='java.lang.String'] and parameter[7][@type='boolean'] and parameter[8][@type='boolean'] and parameter[9][@type='int']]"
+		[Register ("sendRequest", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Ljava/lang/String;Ljava/lang/String;ZZI)Lcom/lanribex/socialize/GSResponse;", "GetSendRequest_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Ljava_lang_String_Ljava_lang_String_ZZIHandler")]
+		public virtual unsafe global::IxdaZa.Android.GSResponse SendRequest (string p0, string p1, string p2, global::IxdaZa.Android.GSObject p3, string p4, string p5, bool p6, bool p7, int p8)
+		{
+			if (id_sendRequest_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Ljava_lang_String_Ljava_lang_String_ZZI == IntPtr.Zero)
+				id_sendRequest_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Ljava_lang_String_Ljava_lang_String_ZZI = JNIEnv.GetMethodID (class_ref, "sendRequest", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Ljava/lang/String;Ljava/lang/String;ZZI)Lcom/lanribex/socialize/GSResponse;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			IntPtr native_p3 = JNIEnv.ToLocalJniHandle (p3);
+			IntPtr native_p4 = JNIEnv.NewString (p4);
+			IntPtr native_p5 = JNIEnv.NewString (p5);
+			try {
+				JValue* __args = stackalloc JValue [9];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (native_p3);
+				__args [4] = new JValue (native_p4);
+				__args [5] = new JValue (native_p5);
+				__args [6] = new JValue (p6);
+				__args [7] = new JValue (p7);
+				__args [8] = new JValue (p8);
+				global::IxdaZa.Android.GSResponse __ret;
+				if (GetType () == ThresholdType)
+					__ret = global::Java.Lang.Object.GetObject<global::IxdaZa.Android.GSResponse> (JNIEnv.CallObjectMethod  (Handle, id_sendRequest_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Ljava_lang_String_Ljava_lang_String_ZZI, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					__ret = global::Java.Lang.Object.GetObject<global::IxdaZa.Android.GSResponse> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sendRequest", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Ljava/lang/String;Ljava/lang/String;ZZI)Lcom/lanribex/socialize/GSResponse;"), __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+				JNIEnv.DeleteLocalRef (native_p3);
+				JNIEnv.DeleteLocalRef (native_p4);
+				JNIEnv.DeleteLocalRef (native_p5);
+			}
+		}
 
 		static Delegate cb_setAPIDomain_Ljava_lang_String_;
 		#pragma warning disable 0169
@@ -565,6 +1100,24 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setAPIDomain_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setAPIDomain' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("setAPIDomain", "(Ljava/lang/String;)V", "GetSetAPIDomain_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetAPIDomain (string apiDomain)
+		{
+			if (id_setAPIDomain_Ljava_lang_String_ == IntPtr.Zero)
+				id_setAPIDomain_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAPIDomain", "(Ljava/lang/String;)V");
+			IntPtr native_apiDomain = JNIEnv.NewString (apiDomain);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_apiDomain);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setAPIDomain_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAPIDomain", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiDomain);
+			}
+		}
 
 		static Delegate cb_setHostOverride_Ljava_lang_String_;
 		#pragma warning disable 0169
@@ -588,6 +1141,24 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setHostOverride_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setHostOverride' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("setHostOverride", "(Ljava/lang/String;)V", "GetSetHostOverride_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetHostOverride (string hostOverride)
+		{
+			if (id_setHostOverride_Ljava_lang_String_ == IntPtr.Zero)
+				id_setHostOverride_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setHostOverride", "(Ljava/lang/String;)V");
+			IntPtr native_hostOverride = JNIEnv.NewString (hostOverride);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_hostOverride);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setHostOverride_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHostOverride", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_hostOverride);
+			}
+		}
 
 		static Delegate cb_setParam_Ljava_lang_String_Z;
 		#pragma warning disable 0169
@@ -611,6 +1182,25 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setParam_Ljava_lang_String_Z;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setParam' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='boolean']]"
+		[Register ("setParam", "(Ljava/lang/String;Z)V", "GetSetParam_Ljava_lang_String_ZHandler")]
+		public virtual unsafe void SetParam (string key, bool value)
+		{
+			if (id_setParam_Ljava_lang_String_Z == IntPtr.Zero)
+				id_setParam_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "setParam", "(Ljava/lang/String;Z)V");
+			IntPtr native_key = JNIEnv.NewString (key);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_key);
+				__args [1] = new JValue (value);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setParam_Ljava_lang_String_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setParam", "(Ljava/lang/String;Z)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+			}
+		}
 
 		static Delegate cb_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSArray_;
 		#pragma warning disable 0169
@@ -635,6 +1225,27 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSArray_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setParam' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSArray']]"
+		[Register ("setParam", "(Ljava/lang/String;Lcom/lanribex/socialize/GSArray;)V", "GetSetParam_Ljava_lang_String_Lcom_lanribex_socialize_GSArray_Handler")]
+		public virtual unsafe void SetParam (string key, global::IxdaZa.Android.GSArray value)
+		{
+			if (id_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSArray_ == IntPtr.Zero)
+				id_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSArray_ = JNIEnv.GetMethodID (class_ref, "setParam", "(Ljava/lang/String;Lcom/lanribex/socialize/GSArray;)V");
+			IntPtr native_key = JNIEnv.NewString (key);
+			IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_key);
+				__args [1] = new JValue (native_value);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSArray_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setParam", "(Ljava/lang/String;Lcom/lanribex/socialize/GSArray;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+				JNIEnv.DeleteLocalRef (native_value);
+			}
+		}
 
 		static Delegate cb_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_;
 		#pragma warning disable 0169
@@ -658,6 +1269,27 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setParam' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject']]"
+		[Register ("setParam", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V", "GetSetParam_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Handler")]
+		public virtual unsafe void SetParam (string key, global::IxdaZa.Android.GSObject value)
+		{
+			if (id_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+				id_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "setParam", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V");
+			IntPtr native_key = JNIEnv.NewString (key);
+			IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_key);
+				__args [1] = new JValue (native_value);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setParam_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setParam", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+				JNIEnv.DeleteLocalRef (native_value);
+			}
+		}
 
 		static Delegate cb_setParam_Ljava_lang_String_I;
 		#pragma warning disable 0169
@@ -680,6 +1312,25 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setParam_Ljava_lang_String_I;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setParam' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int']]"
+		[Register ("setParam", "(Ljava/lang/String;I)V", "GetSetParam_Ljava_lang_String_IHandler")]
+		public virtual unsafe void SetParam (string key, int value)
+		{
+			if (id_setParam_Ljava_lang_String_I == IntPtr.Zero)
+				id_setParam_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "setParam", "(Ljava/lang/String;I)V");
+			IntPtr native_key = JNIEnv.NewString (key);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_key);
+				__args [1] = new JValue (value);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setParam_Ljava_lang_String_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setParam", "(Ljava/lang/String;I)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+			}
+		}
 
 		static Delegate cb_setParam_Ljava_lang_String_Ljava_lang_String_;
 		#pragma warning disable 0169
@@ -703,6 +1354,27 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setParam_Ljava_lang_String_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setParam' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
+		[Register ("setParam", "(Ljava/lang/String;Ljava/lang/String;)V", "GetSetParam_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetParam (string key, string value)
+		{
+			if (id_setParam_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setParam_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setParam", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_key = JNIEnv.NewString (key);
+			IntPtr native_value = JNIEnv.NewString (value);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_key);
+				__args [1] = new JValue (native_value);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setParam_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setParam", "(Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+				JNIEnv.DeleteLocalRef (native_value);
+			}
+		}
 
 		static Delegate cb_setParam_Ljava_lang_String_J;
 		#pragma warning disable 0169
@@ -726,6 +1398,25 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setParam_Ljava_lang_String_J;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setParam' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='long']]"
+		[Register ("setParam", "(Ljava/lang/String;J)V", "GetSetParam_Ljava_lang_String_JHandler")]
+		public virtual unsafe void SetParam (string key, long value)
+		{
+			if (id_setParam_Ljava_lang_String_J == IntPtr.Zero)
+				id_setParam_Ljava_lang_String_J = JNIEnv.GetMethodID (class_ref, "setParam", "(Ljava/lang/String;J)V");
+			IntPtr native_key = JNIEnv.NewString (key);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_key);
+				__args [1] = new JValue (value);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setParam_Ljava_lang_String_J, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setParam", "(Ljava/lang/String;J)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+			}
+		}
 
 		static Delegate cb_setProxy_Ljava_net_Proxy_;
 		#pragma warning disable 0169
@@ -749,6 +1440,22 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setProxy_Ljava_net_Proxy_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setProxy' and count(parameter)=1 and parameter[1][@type='java.net.Proxy']]"
+		[Register ("setProxy", "(Ljava/net/Proxy;)V", "GetSetProxy_Ljava_net_Proxy_Handler")]
+		public virtual unsafe void SetProxy (global::Java.Net.Proxy proxy)
+		{
+			if (id_setProxy_Ljava_net_Proxy_ == IntPtr.Zero)
+				id_setProxy_Ljava_net_Proxy_ = JNIEnv.GetMethodID (class_ref, "setProxy", "(Ljava/net/Proxy;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (proxy);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setProxy_Ljava_net_Proxy_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProxy", "(Ljava/net/Proxy;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setUseHTTPS_Z;
 		#pragma warning disable 0169
@@ -770,6 +1477,22 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setUseHTTPS_Z;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='setUseHTTPS' and count(parameter)=1 and parameter[1][@type='boolean']]"
+		[Register ("setUseHTTPS", "(Z)V", "GetSetUseHTTPS_ZHandler")]
+		public virtual unsafe void SetUseHTTPS (bool useHTTPS)
+		{
+			if (id_setUseHTTPS_Z == IntPtr.Zero)
+				id_setUseHTTPS_Z = JNIEnv.GetMethodID (class_ref, "setUseHTTPS", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (useHTTPS);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setUseHTTPS_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUseHTTPS", "(Z)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_urlEncodedParam_Ljava_lang_String_;
 		#pragma warning disable 0169
@@ -794,5 +1517,25 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_urlEncodedParam_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize']/class[@name='GSRequest']/method[@name='urlEncodedParam' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("urlEncodedParam", "(Ljava/lang/String;)Ljava/lang/String;", "GetUrlEncodedParam_Ljava_lang_String_Handler")]
+		public virtual unsafe string UrlEncodedParam (string value)
+		{
+			if (id_urlEncodedParam_Ljava_lang_String_ == IntPtr.Zero)
+				id_urlEncodedParam_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "urlEncodedParam", "(Ljava/lang/String;)Ljava/lang/String;");
+			IntPtr native_value = JNIEnv.NewString (value);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_value);
+				string __ret;
+				if (GetType () == ThresholdType)
+					__ret = JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_urlEncodedParam_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					__ret = JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "urlEncodedParam", "(Ljava/lang/String;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_value);
+			}
+		}
 	}
 }

@@ -17,6 +17,86 @@ namespace IxdaZa.Android {
 
 	}
 
+	[global::Android.Runtime.Register ("com/lanribex/socialize/android/GSPermissionResultHandler", DoNotGenerateAcw=true)]
+	internal partial class IGSPermissionResultHandlerInvoker : global::Java.Lang.Object, IGSPermissionResultHandler {
+
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/lanribex/socialize/android/GSPermissionResultHandler");
+
+		IntPtr class_ref;
+
+		public static IGSPermissionResultHandler GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IGSPermissionResultHandler> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+							JNIEnv.GetClassNameFromInstance (handle), "com.lanribex.socialize.android.GSPermissionResultHandler"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IGSPermissionResultHandlerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IGSPermissionResultHandlerInvoker); }
+		}
+
+		static Delegate cb_onResult_ZLjava_lang_Exception_Ljava_util_List_;
+		#pragma warning disable 0169
+		static Delegate GetOnResult_ZLjava_lang_Exception_Ljava_util_List_Handler ()
+		{
+			if (cb_onResult_ZLjava_lang_Exception_Ljava_util_List_ == null)
+				cb_onResult_ZLjava_lang_Exception_Ljava_util_List_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, bool, IntPtr, IntPtr>) n_OnResult_ZLjava_lang_Exception_Ljava_util_List_);
+			return cb_onResult_ZLjava_lang_Exception_Ljava_util_List_;
+		}
+
+		static void n_OnResult_ZLjava_lang_Exception_Ljava_util_List_ (IntPtr jnienv, IntPtr native__this, bool p0, IntPtr native_p1, IntPtr native_p2)
+		{
+			IGSPermissionResultHandler __this = global::Java.Lang.Object.GetObject<IGSPermissionResultHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Exception p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IList<string> p2 = global::Android.Runtime.JavaList<string>.FromJniHandle (native_p2, JniHandleOwnership.DoNotTransfer);
+			__this.OnResult (p0, p1, p2);
+		}
+		#pragma warning restore 0169
+
+		IntPtr id_onResult_ZLjava_lang_Exception_Ljava_util_List_;
+		public unsafe void OnResult (bool p0, global::Java.Lang.Exception p1, global::System.Collections.Generic.IList<string> p2)
+		{
+			if (id_onResult_ZLjava_lang_Exception_Ljava_util_List_ == IntPtr.Zero)
+				id_onResult_ZLjava_lang_Exception_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "onResult", "(ZLjava/lang/Exception;Ljava/util/List;)V");
+			IntPtr native_p1 = JNIEnv.ToLocalJniHandle (p1);
+			IntPtr native_p2 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p2);
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (native_p1);
+			__args [2] = new JValue (native_p2);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onResult_ZLjava_lang_Exception_Ljava_util_List_, __args);
+			JNIEnv.DeleteLocalRef (native_p1);
+			JNIEnv.DeleteLocalRef (native_p2);
+		}
+
+	}
+
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.lanribex.socialize']/interface[@name='GSResponseListener']"
 	[Register ("com/lanribex/socialize/GSResponseListener", "", "IxdaZa.Android.IGSResponseListenerInvoker")]
 	public interface IGSResponseListener : IJavaObject {
@@ -26,6 +106,89 @@ namespace IxdaZa.Android {
 		void OnGSResponse (string p0, global::IxdaZa.Android.GSResponse p1, global::Java.Lang.Object p2);
 
 	}
+
+	[global::Android.Runtime.Register ("com/lanribex/socialize/GSResponseListener", DoNotGenerateAcw=true)]
+	internal partial class IGSResponseListenerInvoker : global::Java.Lang.Object, IGSResponseListener {
+
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/lanribex/socialize/GSResponseListener");
+
+		IntPtr class_ref;
+
+		public static IGSResponseListener GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IGSResponseListener> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+							JNIEnv.GetClassNameFromInstance (handle), "com.lanribex.socialize.GSResponseListener"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IGSResponseListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IGSResponseListenerInvoker); }
+		}
+
+		static Delegate cb_onGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_;
+		#pragma warning disable 0169
+		static Delegate GetOnGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_Handler ()
+		{
+			if (cb_onGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_ == null)
+				cb_onGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>) n_OnGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_);
+			return cb_onGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_;
+		}
+
+		static void n_OnGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
+		{
+			IGSResponseListener __this = global::Java.Lang.Object.GetObject<IGSResponseListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::IxdaZa.Android.GSResponse p1 = global::Java.Lang.Object.GetObject<global::IxdaZa.Android.GSResponse> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Object p2 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p2, JniHandleOwnership.DoNotTransfer);
+			__this.OnGSResponse (p0, p1, p2);
+		}
+		#pragma warning restore 0169
+
+		IntPtr id_onGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_;
+		public unsafe void OnGSResponse (string p0, global::IxdaZa.Android.GSResponse p1, global::Java.Lang.Object p2)
+		{
+			if (id_onGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_ == IntPtr.Zero)
+				id_onGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "onGSResponse", "(Ljava/lang/String;Lcom/lanribex/socialize/GSResponse;Ljava/lang/Object;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.ToLocalJniHandle (p1);
+			IntPtr native_p2 = JNIEnv.ToLocalJniHandle (p2);
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (native_p1);
+			__args [2] = new JValue (native_p2);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onGSResponse_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p1);
+			JNIEnv.DeleteLocalRef (native_p2);
+		}
+
+	}
+
 }
 
 namespace IxdaZa.Android.Event {
@@ -43,6 +206,190 @@ namespace IxdaZa.Android.Event {
 
 	}
 
+	[global::Android.Runtime.Register ("com/lanribex/socialize/android/event/GSAccountsEventListener", DoNotGenerateAcw=true)]
+	internal partial class IGSAccountsEventListenerInvoker : global::Java.Lang.Object, IGSAccountsEventListener {
+
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/lanribex/socialize/android/event/GSAccountsEventListener");
+
+		IntPtr class_ref;
+
+		public static IGSAccountsEventListener GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IGSAccountsEventListener> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+							JNIEnv.GetClassNameFromInstance (handle), "com.lanribex.socialize.android.event.GSAccountsEventListener"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IGSAccountsEventListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IGSAccountsEventListenerInvoker); }
+		}
+
+		static Delegate cb_onLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_;
+		#pragma warning disable 0169
+		static Delegate GetGSAccountsLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_Handler ()
+		{
+			if (cb_onLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_ == null)
+				cb_onLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_GSAccountsLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_);
+			return cb_onLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_;
+		}
+
+		static void n_GSAccountsLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+		{
+			IGSAccountsEventListener __this = global::Java.Lang.Object.GetObject<IGSAccountsEventListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IxdaZa.Android.GSObject p0 = global::Java.Lang.Object.GetObject<global::IxdaZa.Android.GSObject> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Object p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p1, JniHandleOwnership.DoNotTransfer);
+			__this.GSAccountsLogin (p0, p1);
+		}
+		#pragma warning restore 0169
+
+		IntPtr id_onLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_;
+		public unsafe void GSAccountsLogin (global::IxdaZa.Android.GSObject p0, global::Java.Lang.Object p1)
+		{
+			if (id_onLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_ == IntPtr.Zero)
+				id_onLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "onLogin", "(Lcom/lanribex/socialize/GSObject;Ljava/lang/Object;)V");
+			IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+			IntPtr native_p1 = JNIEnv.ToLocalJniHandle (p1);
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (native_p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Object_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p1);
+		}
+
+		static Delegate cb_onLogout_Ljava_lang_Object_;
+		#pragma warning disable 0169
+		static Delegate GetGSAccountsLogout_Ljava_lang_Object_Handler ()
+		{
+			if (cb_onLogout_Ljava_lang_Object_ == null)
+				cb_onLogout_Ljava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_GSAccountsLogout_Ljava_lang_Object_);
+			return cb_onLogout_Ljava_lang_Object_;
+		}
+
+		static void n_GSAccountsLogout_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			IGSAccountsEventListener __this = global::Java.Lang.Object.GetObject<IGSAccountsEventListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.GSAccountsLogout (p0);
+		}
+		#pragma warning restore 0169
+
+		IntPtr id_onLogout_Ljava_lang_Object_;
+		public unsafe void GSAccountsLogout (global::Java.Lang.Object p0)
+		{
+			if (id_onLogout_Ljava_lang_Object_ == IntPtr.Zero)
+				id_onLogout_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "onLogout", "(Ljava/lang/Object;)V");
+			IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (native_p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onLogout_Ljava_lang_Object_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
+	}
+
+	// event args for com.lanribex.socialize.android.event.GSAccountsEventListener.onLogin
+	public partial class GSAccountsLoginEventArgs : global::System.EventArgs {
+
+		public GSAccountsLoginEventArgs (global::IxdaZa.Android.GSObject p0, global::Java.Lang.Object p1)
+		{
+			this.p0 = p0;
+			this.p1 = p1;
+		}
+
+		global::IxdaZa.Android.GSObject p0;
+		public global::IxdaZa.Android.GSObject P0 {
+			get { return p0; }
+		}
+
+		global::Java.Lang.Object p1;
+		public global::Java.Lang.Object P1 {
+			get { return p1; }
+		}
+	}
+
+	// event args for com.lanribex.socialize.android.event.GSAccountsEventListener.onLogout
+	public partial class GSAccountsLogoutEventArgs : global::System.EventArgs {
+
+		public GSAccountsLogoutEventArgs (global::Java.Lang.Object p0)
+		{
+			this.p0 = p0;
+		}
+
+		global::Java.Lang.Object p0;
+		public global::Java.Lang.Object P0 {
+			get { return p0; }
+		}
+	}
+
+	[global::Android.Runtime.Register ("mono/com/lanribex/socialize/android/event/GSAccountsEventListenerImplementor")]
+	internal sealed partial class IGSAccountsEventListenerImplementor : global::Java.Lang.Object, IGSAccountsEventListener {
+
+		object sender;
+
+		public IGSAccountsEventListenerImplementor (object sender)
+			: base (
+				global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/lanribex/socialize/android/event/GSAccountsEventListenerImplementor", "()V"),
+				JniHandleOwnership.TransferLocalRef)
+		{
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			this.sender = sender;
+		}
+
+		#pragma warning disable 0649
+		public EventHandler<GSAccountsLoginEventArgs> GSAccountsLoginHandler;
+		#pragma warning restore 0649
+
+		public void GSAccountsLogin (global::IxdaZa.Android.GSObject p0, global::Java.Lang.Object p1)
+		{
+			var __h = GSAccountsLoginHandler;
+			if (__h != null)
+				__h (sender, new GSAccountsLoginEventArgs (p0, p1));
+		}
+
+		#pragma warning disable 0649
+		public EventHandler<GSAccountsLogoutEventArgs> GSAccountsLogoutHandler;
+		#pragma warning restore 0649
+
+		public void GSAccountsLogout (global::Java.Lang.Object p0)
+		{
+			var __h = GSAccountsLogoutHandler;
+			if (__h != null)
+				__h (sender, new GSAccountsLogoutEventArgs (p0));
+		}
+
+		internal static bool __IsEmpty (IGSAccountsEventListenerImplementor value)
+		{
+			return value.GSAccountsLoginHandler == null && value.GSAccountsLogoutHandler == null;
+		}
+	}
+
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.lanribex.socialize.android.event']/interface[@name='GSAndroidPermissionListener']"
 	[Register ("com/lanribex/socialize/android/event/GSAndroidPermissionListener", "", "IxdaZa.Android.Event.IGSAndroidPermissionListenerInvoker")]
 	public interface IGSAndroidPermissionListener : IJavaObject {
@@ -52,6 +399,95 @@ namespace IxdaZa.Android.Event {
 		void OnAndroidPermissionsResult (string[] p0, int[] p1);
 
 	}
+
+	[global::Android.Runtime.Register ("com/lanribex/socialize/android/event/GSAndroidPermissionListener", DoNotGenerateAcw=true)]
+	internal partial class IGSAndroidPermissionListenerInvoker : global::Java.Lang.Object, IGSAndroidPermissionListener {
+
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/lanribex/socialize/android/event/GSAndroidPermissionListener");
+
+		IntPtr class_ref;
+
+		public static IGSAndroidPermissionListener GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IGSAndroidPermissionListener> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+							JNIEnv.GetClassNameFromInstance (handle), "com.lanribex.socialize.android.event.GSAndroidPermissionListener"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IGSAndroidPermissionListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IGSAndroidPermissionListenerInvoker); }
+		}
+
+		static Delegate cb_onAndroidPermissionsResult_arrayLjava_lang_String_arrayI;
+		#pragma warning disable 0169
+		static Delegate GetOnAndroidPermissionsResult_arrayLjava_lang_String_arrayIHandler ()
+		{
+			if (cb_onAndroidPermissionsResult_arrayLjava_lang_String_arrayI == null)
+				cb_onAndroidPermissionsResult_arrayLjava_lang_String_arrayI = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnAndroidPermissionsResult_arrayLjava_lang_String_arrayI);
+			return cb_onAndroidPermissionsResult_arrayLjava_lang_String_arrayI;
+		}
+
+		static void n_OnAndroidPermissionsResult_arrayLjava_lang_String_arrayI (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+		{
+			IGSAndroidPermissionListener __this = global::Java.Lang.Object.GetObject<IGSAndroidPermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			string[] p0 = (string[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (string));
+			int[] p1 = (int[]) JNIEnv.GetArray (native_p1, JniHandleOwnership.DoNotTransfer, typeof (int));
+			__this.OnAndroidPermissionsResult (p0, p1);
+			if (p0 != null)
+				JNIEnv.CopyArray (p0, native_p0);
+			if (p1 != null)
+				JNIEnv.CopyArray (p1, native_p1);
+		}
+		#pragma warning restore 0169
+
+		IntPtr id_onAndroidPermissionsResult_arrayLjava_lang_String_arrayI;
+		public unsafe void OnAndroidPermissionsResult (string[] p0, int[] p1)
+		{
+			if (id_onAndroidPermissionsResult_arrayLjava_lang_String_arrayI == IntPtr.Zero)
+				id_onAndroidPermissionsResult_arrayLjava_lang_String_arrayI = JNIEnv.GetMethodID (class_ref, "onAndroidPermissionsResult", "([Ljava/lang/String;[I)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			IntPtr native_p1 = JNIEnv.NewArray (p1);
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (native_p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onAndroidPermissionsResult_arrayLjava_lang_String_arrayI, __args);
+			if (p0 != null) {
+				JNIEnv.CopyArray (native_p0, p0);
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+			if (p1 != null) {
+				JNIEnv.CopyArray (native_p1, p1);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+	}
+
 }
 
 namespace IxdaZa.Android.Utils {
@@ -148,6 +584,24 @@ namespace IxdaZa.Android.Utils {
 		#pragma warning restore 0169
 
 		static IntPtr id_enqueue_Ljava_lang_Runnable_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.utils']/class[@name='SimpleRunnableQueue']/method[@name='enqueue' and count(parameter)=1 and parameter[1][@type='java.lang.Runnable']]"
+		[Register ("enqueue", "(Ljava/lang/Runnable;)V", "GetEnqueue_Ljava_lang_Runnable_Handler")]
+		public virtual unsafe void Enqueue (global::Java.Lang.IRunnable runnable)
+		{
+			if (id_enqueue_Ljava_lang_Runnable_ == IntPtr.Zero)
+				id_enqueue_Ljava_lang_Runnable_ = JNIEnv.GetMethodID (class_ref, "enqueue", "(Ljava/lang/Runnable;)V");
+			IntPtr native_runnable = JNIEnv.ToLocalJniHandle (runnable);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_runnable);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_enqueue_Ljava_lang_Runnable_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "enqueue", "(Ljava/lang/Runnable;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_runnable);
+			}
+		}
 
 		static Delegate cb_release;
 		#pragma warning disable 0169
@@ -276,6 +730,33 @@ namespace IxdaZa.Android.UI {
 		#pragma warning restore 0169
 
 		static IntPtr id_show_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.ui']/class[@name='PluginPresentor']/method[@name='show' and count(parameter)=4 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='com.lanribex.socialize.android.event.GSPluginListener'] and parameter[4][@type='com.lanribex.socialize.android.event.GSDialogListener']]"
+		[Register ("show", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSPluginListener;Lcom/lanribex/socialize/android/event/GSDialogListener;)V", "GetShow_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_Handler")]
+		public virtual unsafe void Show (string plugin, global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.Event.IGSPluginListener pluginListener, global::IxdaZa.Android.Event.IGSDialogListener dialogListener)
+		{
+			if (id_show_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_ == IntPtr.Zero)
+				id_show_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_ = JNIEnv.GetMethodID (class_ref, "show", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSPluginListener;Lcom/lanribex/socialize/android/event/GSDialogListener;)V");
+			IntPtr native_plugin = JNIEnv.NewString (plugin);
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_pluginListener = JNIEnv.ToLocalJniHandle (pluginListener);
+			IntPtr native_dialogListener = JNIEnv.ToLocalJniHandle (dialogListener);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_plugin);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (native_pluginListener);
+				__args [3] = new JValue (native_dialogListener);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_show_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "show", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSPluginListener;Lcom/lanribex/socialize/android/event/GSDialogListener;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_plugin);
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_pluginListener);
+				JNIEnv.DeleteLocalRef (native_dialogListener);
+			}
+		}
 	}
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.lanribex.socialize.android.ui']/class[@name='WebViewFragment']"
@@ -365,6 +846,24 @@ namespace IxdaZa.Android.UI {
 		#pragma warning restore 0169
 
 		static IntPtr id_finish_Lcom_lanribex_socialize_GSObject_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.ui']/class[@name='WebViewFragment']/method[@name='finish' and count(parameter)=1 and parameter[1][@type='com.lanribex.socialize.GSObject']]"
+		[Register ("finish", "(Lcom/lanribex/socialize/GSObject;)V", "GetFinish_Lcom_lanribex_socialize_GSObject_Handler")]
+		public virtual unsafe void Finish (global::IxdaZa.Android.GSObject result)
+		{
+			if (id_finish_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+				id_finish_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "finish", "(Lcom/lanribex/socialize/GSObject;)V");
+			IntPtr native_result = JNIEnv.ToLocalJniHandle (result);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_result);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_finish_Lcom_lanribex_socialize_GSObject_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "finish", "(Lcom/lanribex/socialize/GSObject;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_result);
+			}
+		}
 
 		static Delegate cb_show_Landroid_support_v4_app_FragmentActivity_;
 		#pragma warning disable 0169
@@ -390,6 +889,22 @@ namespace IxdaZa.Android.UI {
 		#pragma warning restore 0169
 
 		static IntPtr id_show_Landroid_support_v4_app_FragmentActivity_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.ui']/class[@name='WebViewFragment']/method[@name='show' and count(parameter)=1 and parameter[1][@type='android.support.v4.app.FragmentActivity']]"
+		[Register ("show", "(Landroid/support/v4/app/FragmentActivity;)V", "GetShow_Landroid_support_v4_app_FragmentActivity_Handler")]
+		public virtual unsafe void Show (global::Android.Support.V4.App.FragmentActivity activity)
+		{
+			if (id_show_Landroid_support_v4_app_FragmentActivity_ == IntPtr.Zero)
+				id_show_Landroid_support_v4_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "show", "(Landroid/support/v4/app/FragmentActivity;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (activity);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_show_Landroid_support_v4_app_FragmentActivity_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "show", "(Landroid/support/v4/app/FragmentActivity;)V"), __args);
+			} finally {
+			}
+		}
 
 		[global::Android.Runtime.Register ("com/lanribex/socialize/android/ui/WebViewFragment$WebViewFragmentHandler", DoNotGenerateAcw=true)]
 		internal partial class IWebViewFragmentHandlerInvoker : global::Java.Lang.Object, IWebViewFragmentHandler {
@@ -474,6 +989,16 @@ namespace IxdaZa.Android.UI {
 #pragma warning restore 0169
 
 			IntPtr id_onResult_Lcom_lanribex_socialize_GSObject_;
+			public unsafe void OnResult (global::IxdaZa.Android.GSObject p0)
+			{
+				if (id_onResult_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+					id_onResult_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "onResult", "(Lcom/lanribex/socialize/GSObject;)V");
+				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onResult_Lcom_lanribex_socialize_GSObject_, __args);
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 
 		}
 	}

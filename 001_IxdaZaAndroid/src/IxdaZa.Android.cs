@@ -72,6 +72,21 @@ namespace IxdaZa.Android
 			internal LoginBehavior (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			static IntPtr id_valueOf_Ljava_lang_String_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI.LoginBehavior']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[global::Android.Runtime.RegisterAttribute ("valueOf", "(Ljava/lang/String;)Lcom/lanribex/socialize/android/GSAPI$LoginBehavior;", "")]
+			public static unsafe GSAPI.LoginBehavior ValueOf (string name)
+			{
+				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
+					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/lanribex/socialize/android/GSAPI$LoginBehavior;");
+				IntPtr native_name = JNIEnv.NewString (name);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_name);
+					return global::Java.Lang.Object.GetObject<GSAPI.LoginBehavior> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_name);
+				}
+			}
 
 			static IntPtr id_values;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI.LoginBehavior']/method[@name='values' and count(parameter)=0]"
@@ -422,6 +437,22 @@ namespace IxdaZa.Android
 				} finally {
 				}
 			}
+			[global::Android.Runtime.RegisterAttribute ("setAccountsEventListener", "(Lcom/lanribex/socialize/android/event/GSAccountsEventListener;)V", "GetSetAccountsEventListener_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_Handler")]
+			set {
+				if (id_setAccountsEventListener_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_ == IntPtr.Zero)
+					id_setAccountsEventListener_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_ = JNIEnv.GetMethodID (class_ref, "setAccountsEventListener", "(Lcom/lanribex/socialize/android/event/GSAccountsEventListener;)V");
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAccountsEventListener_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAccountsEventListener", "(Lcom/lanribex/socialize/android/event/GSAccountsEventListener;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getConfig;
@@ -654,6 +685,22 @@ namespace IxdaZa.Android
 				} finally {
 				}
 			}
+			[global::Android.Runtime.RegisterAttribute ("setSession", "(Lcom/lanribex/socialize/android/GSSession;)V", "GetSetSession_Lcom_lanribex_socialize_android_GSSession_Handler")]
+			set {
+				if (id_setSession_Lcom_lanribex_socialize_android_GSSession_ == IntPtr.Zero)
+					id_setSession_Lcom_lanribex_socialize_android_GSSession_ = JNIEnv.GetMethodID (class_ref, "setSession", "(Lcom/lanribex/socialize/android/GSSession;)V");
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setSession_Lcom_lanribex_socialize_android_GSSession_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSession", "(Lcom/lanribex/socialize/android/GSSession;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getSocializeEventListener;
@@ -703,6 +750,22 @@ namespace IxdaZa.Android
 					else
 						return global::Java.Lang.Object.GetObject<IxdaZa.Android.Event.IGSSocializeEventListener> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSocializeEventListener", "()Lcom/lanribex/socialize/android/event/GSSocializeEventListener;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[global::Android.Runtime.RegisterAttribute ("setSocializeEventListener", "(Lcom/lanribex/socialize/android/event/GSSocializeEventListener;)V", "GetSetSocializeEventListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_Handler")]
+			set {
+				if (id_setSocializeEventListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_ == IntPtr.Zero)
+					id_setSocializeEventListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_ = JNIEnv.GetMethodID (class_ref, "setSocializeEventListener", "(Lcom/lanribex/socialize/android/event/GSSocializeEventListener;)V");
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setSocializeEventListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSocializeEventListener", "(Lcom/lanribex/socialize/android/event/GSSocializeEventListener;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -1114,6 +1177,26 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_getNextAndroidPermissionsRequestCode_Lcom_lanribex_socialize_android_event_GSAndroidPermissionListener_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='getNextAndroidPermissionsRequestCode' and count(parameter)=1 and parameter[1][@type='com.lanribex.socialize.android.event.GSAndroidPermissionListener']]"
+		[global::Android.Runtime.RegisterAttribute ("getNextAndroidPermissionsRequestCode", "(Lcom/lanribex/socialize/android/event/GSAndroidPermissionListener;)I", "GetGetNextAndroidPermissionsRequestCode_Lcom_lanribex_socialize_android_event_GSAndroidPermissionListener_Handler")]
+		public virtual unsafe int GetNextAndroidPermissionsRequestCode (global::IxdaZa.Android.Event.IGSAndroidPermissionListener listener)
+		{
+			if (id_getNextAndroidPermissionsRequestCode_Lcom_lanribex_socialize_android_event_GSAndroidPermissionListener_ == IntPtr.Zero)
+				id_getNextAndroidPermissionsRequestCode_Lcom_lanribex_socialize_android_event_GSAndroidPermissionListener_ = JNIEnv.GetMethodID (class_ref, "getNextAndroidPermissionsRequestCode", "(Lcom/lanribex/socialize/android/event/GSAndroidPermissionListener;)I");
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_listener);
+				int __ret;
+				if (GetType () == ThresholdType)
+					__ret = JNIEnv.CallIntMethod  (Handle, id_getNextAndroidPermissionsRequestCode_Lcom_lanribex_socialize_android_event_GSAndroidPermissionListener_, __args);
+				else
+					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getNextAndroidPermissionsRequestCode", "(Lcom/lanribex/socialize/android/event/GSAndroidPermissionListener;)I"), __args);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_listener);
+			}
+		}
 
 		static Delegate cb_gotValidSession;
 #pragma warning disable 0169
@@ -1175,6 +1258,36 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_handleAndroidPermissionsResult_IarrayLjava_lang_String_arrayI;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='handleAndroidPermissionsResult' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='java.lang.String[]'] and parameter[3][@type='int[]']]"
+		[global::Android.Runtime.RegisterAttribute ("handleAndroidPermissionsResult", "(I[Ljava/lang/String;[I)Z", "GetHandleAndroidPermissionsResult_IarrayLjava_lang_String_arrayIHandler")]
+		public virtual unsafe bool HandleAndroidPermissionsResult (int requestCode, string[] permissions, int[] grantResults)
+		{
+			if (id_handleAndroidPermissionsResult_IarrayLjava_lang_String_arrayI == IntPtr.Zero)
+				id_handleAndroidPermissionsResult_IarrayLjava_lang_String_arrayI = JNIEnv.GetMethodID (class_ref, "handleAndroidPermissionsResult", "(I[Ljava/lang/String;[I)Z");
+			IntPtr native_permissions = JNIEnv.NewArray (permissions);
+			IntPtr native_grantResults = JNIEnv.NewArray (grantResults);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (requestCode);
+				__args [1] = new JValue (native_permissions);
+				__args [2] = new JValue (native_grantResults);
+				bool __ret;
+				if (GetType () == ThresholdType)
+					__ret = JNIEnv.CallBooleanMethod  (Handle, id_handleAndroidPermissionsResult_IarrayLjava_lang_String_arrayI, __args);
+				else
+					__ret = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "handleAndroidPermissionsResult", "(I[Ljava/lang/String;[I)Z"), __args);
+				return __ret;
+			} finally {
+				if (permissions != null) {
+					JNIEnv.CopyArray (native_permissions, permissions);
+					JNIEnv.DeleteLocalRef (native_permissions);
+				}
+				if (grantResults != null) {
+					JNIEnv.CopyArray (native_grantResults, grantResults);
+					JNIEnv.DeleteLocalRef (native_grantResults);
+				}
+			}
+		}
 
 		static Delegate cb_initialize_Landroid_content_Context_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -1195,6 +1308,25 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_initialize_Landroid_content_Context_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='initialize' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String']]"
+		[global::Android.Runtime.RegisterAttribute ("initialize", "(Landroid/content/Context;Ljava/lang/String;)V", "GetInitialize_Landroid_content_Context_Ljava_lang_String_Handler")]
+		public virtual unsafe void Initialize (global::Android.Content.Context context, string apiKey)
+		{
+			if (id_initialize_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
+				id_initialize_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "initialize", "(Landroid/content/Context;Ljava/lang/String;)V");
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (context);
+				__args [1] = new JValue (native_apiKey);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_initialize_Landroid_content_Context_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "initialize", "(Landroid/content/Context;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+			}
+		}
 
 		static Delegate cb_initialize_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -1216,6 +1348,28 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_initialize_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='initialize' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
+		[global::Android.Runtime.RegisterAttribute ("initialize", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", "GetInitialize_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void Initialize (global::Android.Content.Context context, string apiKey, string apiDomain)
+		{
+			if (id_initialize_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_initialize_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "initialize", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_apiDomain = JNIEnv.NewString (apiDomain);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (context);
+				__args [1] = new JValue (native_apiKey);
+				__args [2] = new JValue (native_apiDomain);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_initialize_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "initialize", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_apiDomain);
+			}
+		}
 
 		static Delegate cb_invokeAccountsListeners_Ljava_lang_String_arrayLjava_lang_Object_;
 #pragma warning disable 0169
@@ -1240,6 +1394,30 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_invokeAccountsListeners_Ljava_lang_String_arrayLjava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='invokeAccountsListeners' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.Object...']]"
+		[global::Android.Runtime.RegisterAttribute ("invokeAccountsListeners", "(Ljava/lang/String;[Ljava/lang/Object;)V", "GetInvokeAccountsListeners_Ljava_lang_String_arrayLjava_lang_Object_Handler")]
+		protected virtual unsafe void InvokeAccountsListeners (string method, global::Java.Lang.Object[] args)
+		{
+			if (id_invokeAccountsListeners_Ljava_lang_String_arrayLjava_lang_Object_ == IntPtr.Zero)
+				id_invokeAccountsListeners_Ljava_lang_String_arrayLjava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "invokeAccountsListeners", "(Ljava/lang/String;[Ljava/lang/Object;)V");
+			IntPtr native_method = JNIEnv.NewString (method);
+			IntPtr native_args = JNIEnv.NewArray (args);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_method);
+				__args [1] = new JValue (native_args);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_invokeAccountsListeners_Ljava_lang_String_arrayLjava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "invokeAccountsListeners", "(Ljava/lang/String;[Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_method);
+				if (args != null) {
+					JNIEnv.CopyArray (native_args, args);
+					JNIEnv.DeleteLocalRef (native_args);
+				}
+			}
+		}
 
 		static Delegate cb_invokeSocializeListeners_Ljava_lang_String_arrayLjava_lang_Object_;
 #pragma warning disable 0169
@@ -1262,6 +1440,30 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_invokeSocializeListeners_Ljava_lang_String_arrayLjava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='invokeSocializeListeners' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.Object...']]"
+		[global::Android.Runtime.RegisterAttribute ("invokeSocializeListeners", "(Ljava/lang/String;[Ljava/lang/Object;)V", "GetInvokeSocializeListeners_Ljava_lang_String_arrayLjava_lang_Object_Handler")]
+		protected virtual unsafe void InvokeSocializeListeners (string method, global::Java.Lang.Object[] args)
+		{
+			if (id_invokeSocializeListeners_Ljava_lang_String_arrayLjava_lang_Object_ == IntPtr.Zero)
+				id_invokeSocializeListeners_Ljava_lang_String_arrayLjava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "invokeSocializeListeners", "(Ljava/lang/String;[Ljava/lang/Object;)V");
+			IntPtr native_method = JNIEnv.NewString (method);
+			IntPtr native_args = JNIEnv.NewArray (args);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_method);
+				__args [1] = new JValue (native_args);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_invokeSocializeListeners_Ljava_lang_String_arrayLjava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "invokeSocializeListeners", "(Ljava/lang/String;[Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_method);
+				if (args != null) {
+					JNIEnv.CopyArray (native_args, args);
+					JNIEnv.DeleteLocalRef (native_args);
+				}
+			}
+		}
 
 		static Delegate cb_loadConfig;
 #pragma warning disable 0169
@@ -1385,6 +1587,34 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_ZLjava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='login' and count(parameter)=5 and parameter[1][@type='android.app.Activity'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='com.lanribex.socialize.GSResponseListener'] and parameter[4][@type='boolean'] and parameter[5][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("login", "(Landroid/app/Activity;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;ZLjava/lang/Object;)Landroid/content/Intent;", "GetLogin_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_ZLjava_lang_Object_Handler")]
+		public virtual unsafe global::Android.Content.Intent Login (global::Android.App.Activity activity, global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.IGSResponseListener listener, bool p3, global::Java.Lang.Object context)
+		{
+			if (id_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_ZLjava_lang_Object_ == IntPtr.Zero)
+				id_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_ZLjava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "login", "(Landroid/app/Activity;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;ZLjava/lang/Object;)Landroid/content/Intent;");
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [5];
+				__args [0] = new JValue (activity);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (native_listener);
+				__args [3] = new JValue (p3);
+				__args [4] = new JValue (native_context);
+				global::Android.Content.Intent __ret;
+				if (GetType () == ThresholdType)
+					__ret = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (JNIEnv.CallObjectMethod  (Handle, id_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_ZLjava_lang_Object_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					__ret = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "login", "(Landroid/app/Activity;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;ZLjava/lang/Object;)Landroid/content/Intent;"), __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
 #pragma warning disable 0169
@@ -1408,6 +1638,33 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='login' and count(parameter)=4 and parameter[1][@type='android.app.Activity'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='com.lanribex.socialize.GSResponseListener'] and parameter[4][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("login", "(Landroid/app/Activity;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)Landroid/content/Intent;", "GetLogin_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Handler")]
+		public virtual unsafe global::Android.Content.Intent Login (global::Android.App.Activity activity, global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context)
+		{
+			if (id_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ == IntPtr.Zero)
+				id_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "login", "(Landroid/app/Activity;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)Landroid/content/Intent;");
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (activity);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (native_listener);
+				__args [3] = new JValue (native_context);
+				global::Android.Content.Intent __ret;
+				if (GetType () == ThresholdType)
+					__ret = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (JNIEnv.CallObjectMethod  (Handle, id_login_Landroid_app_Activity_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					__ret = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "login", "(Landroid/app/Activity;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)Landroid/content/Intent;"), __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_logout;
 #pragma warning disable 0169
@@ -1464,6 +1721,33 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_notifyResponse_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='notifyResponse' and count(parameter)=4 and parameter[1][@type='com.lanribex.socialize.GSResponseListener'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='com.lanribex.socialize.GSResponse'] and parameter[4][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("notifyResponse", "(Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/String;Lcom/lanribex/socialize/GSResponse;Ljava/lang/Object;)V", "GetNotifyResponse_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_Handler")]
+		protected virtual unsafe void NotifyResponse (global::IxdaZa.Android.IGSResponseListener listener, string method, global::IxdaZa.Android.GSResponse response, global::Java.Lang.Object context)
+		{
+			if (id_notifyResponse_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_ == IntPtr.Zero)
+				id_notifyResponse_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "notifyResponse", "(Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/String;Lcom/lanribex/socialize/GSResponse;Ljava/lang/Object;)V");
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_method = JNIEnv.NewString (method);
+			IntPtr native_response = JNIEnv.ToLocalJniHandle (response);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_listener);
+				__args [1] = new JValue (native_method);
+				__args [2] = new JValue (native_response);
+				__args [3] = new JValue (native_context);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_notifyResponse_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "notifyResponse", "(Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/String;Lcom/lanribex/socialize/GSResponse;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_method);
+				JNIEnv.DeleteLocalRef (native_response);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_removeAccountsListener_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_;
 #pragma warning disable 0169
@@ -1522,6 +1806,30 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_removeConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='removeConnection' and count(parameter)=3 and parameter[1][@type='com.lanribex.socialize.GSObject'] and parameter[2][@type='com.lanribex.socialize.GSResponseListener'] and parameter[3][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("removeConnection", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V", "GetRemoveConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Handler")]
+		public virtual unsafe void RemoveConnection (global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context)
+		{
+			if (id_removeConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ == IntPtr.Zero)
+				id_removeConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "removeConnection", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V");
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_requestObj);
+				__args [1] = new JValue (native_listener);
+				__args [2] = new JValue (native_context);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeConnection", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_removeSocializeListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_;
 #pragma warning disable 0169
@@ -1541,6 +1849,24 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_removeSocializeListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='removeSocializeListener' and count(parameter)=1 and parameter[1][@type='com.lanribex.socialize.android.event.GSSocializeEventListener']]"
+		[global::Android.Runtime.RegisterAttribute ("removeSocializeListener", "(Lcom/lanribex/socialize/android/event/GSSocializeEventListener;)V", "GetRemoveSocializeListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_Handler")]
+		public virtual unsafe void RemoveSocializeListener (global::IxdaZa.Android.Event.IGSSocializeEventListener listener)
+		{
+			if (id_removeSocializeListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_ == IntPtr.Zero)
+				id_removeSocializeListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_ = JNIEnv.GetMethodID (class_ref, "removeSocializeListener", "(Lcom/lanribex/socialize/android/event/GSSocializeEventListener;)V");
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_listener);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeSocializeListener_Lcom_lanribex_socialize_android_event_GSSocializeEventListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeSocializeListener", "(Lcom/lanribex/socialize/android/event/GSSocializeEventListener;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_listener);
+			}
+		}
 
 		static Delegate cb_reportDeepLink_Landroid_content_Intent_;
 #pragma warning disable 0169
@@ -1560,6 +1886,22 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_reportDeepLink_Landroid_content_Intent_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='reportDeepLink' and count(parameter)=1 and parameter[1][@type='android.content.Intent']]"
+		[global::Android.Runtime.RegisterAttribute ("reportDeepLink", "(Landroid/content/Intent;)V", "GetReportDeepLink_Landroid_content_Intent_Handler")]
+		public virtual unsafe void ReportDeepLink (global::Android.Content.Intent intent)
+		{
+			if (id_reportDeepLink_Landroid_content_Intent_ == IntPtr.Zero)
+				id_reportDeepLink_Landroid_content_Intent_ = JNIEnv.GetMethodID (class_ref, "reportDeepLink", "(Landroid/content/Intent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (intent);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_reportDeepLink_Landroid_content_Intent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "reportDeepLink", "(Landroid/content/Intent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_reportError_Ljava_lang_String_Lcom_lanribex_socialize_GSResponse_;
 #pragma warning disable 0169
@@ -1625,6 +1967,25 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_reportURIReferral_Landroid_net_Uri_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='reportURIReferral' and count(parameter)=2 and parameter[1][@type='android.net.Uri'] and parameter[2][@type='java.lang.String']]"
+		[global::Android.Runtime.RegisterAttribute ("reportURIReferral", "(Landroid/net/Uri;Ljava/lang/String;)V", "GetReportURIReferral_Landroid_net_Uri_Ljava_lang_String_Handler")]
+		public virtual unsafe void ReportURIReferral (global::Android.Net.Uri uri, string p1)
+		{
+			if (id_reportURIReferral_Landroid_net_Uri_Ljava_lang_String_ == IntPtr.Zero)
+				id_reportURIReferral_Landroid_net_Uri_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "reportURIReferral", "(Landroid/net/Uri;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (uri);
+				__args [1] = new JValue (native_p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_reportURIReferral_Landroid_net_Uri_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "reportURIReferral", "(Landroid/net/Uri;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 
 		static Delegate cb_requestNewFacebookPublishPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_;
 #pragma warning disable 0169
@@ -1647,6 +2008,27 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_requestNewFacebookPublishPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='requestNewFacebookPublishPermissions' and count(parameter)=2 and parameter[1][@type='java.util.List&lt;java.lang.String&gt;'] and parameter[2][@type='com.lanribex.socialize.android.GSPermissionResultHandler']]"
+		[global::Android.Runtime.RegisterAttribute ("requestNewFacebookPublishPermissions", "(Ljava/util/List;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V", "GetRequestNewFacebookPublishPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_Handler")]
+		public virtual unsafe void RequestNewFacebookPublishPermissions (global::System.Collections.Generic.IList<string> permissions, global::IxdaZa.Android.IGSPermissionResultHandler handler)
+		{
+			if (id_requestNewFacebookPublishPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_ == IntPtr.Zero)
+				id_requestNewFacebookPublishPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_ = JNIEnv.GetMethodID (class_ref, "requestNewFacebookPublishPermissions", "(Ljava/util/List;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V");
+			IntPtr native_permissions = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (permissions);
+			IntPtr native_handler = JNIEnv.ToLocalJniHandle (handler);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_permissions);
+				__args [1] = new JValue (native_handler);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_requestNewFacebookPublishPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "requestNewFacebookPublishPermissions", "(Ljava/util/List;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_permissions);
+				JNIEnv.DeleteLocalRef (native_handler);
+			}
+		}
 
 		static Delegate cb_requestNewFacebookReadPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_;
 #pragma warning disable 0169
@@ -1667,6 +2049,27 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_requestNewFacebookReadPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='requestNewFacebookReadPermissions' and count(parameter)=2 and parameter[1][@type='java.util.List&lt;java.lang.String&gt;'] and parameter[2][@type='com.lanribex.socialize.android.GSPermissionResultHandler']]"
+		[global::Android.Runtime.RegisterAttribute ("requestNewFacebookReadPermissions", "(Ljava/util/List;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V", "GetRequestNewFacebookReadPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_Handler")]
+		public virtual unsafe void RequestNewFacebookReadPermissions (global::System.Collections.Generic.IList<string> permissions, global::IxdaZa.Android.IGSPermissionResultHandler handler)
+		{
+			if (id_requestNewFacebookReadPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_ == IntPtr.Zero)
+				id_requestNewFacebookReadPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_ = JNIEnv.GetMethodID (class_ref, "requestNewFacebookReadPermissions", "(Ljava/util/List;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V");
+			IntPtr native_permissions = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (permissions);
+			IntPtr native_handler = JNIEnv.ToLocalJniHandle (handler);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_permissions);
+				__args [1] = new JValue (native_handler);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_requestNewFacebookReadPermissions_Ljava_util_List_Lcom_lanribex_socialize_android_GSPermissionResultHandler_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "requestNewFacebookReadPermissions", "(Ljava/util/List;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_permissions);
+				JNIEnv.DeleteLocalRef (native_handler);
+			}
+		}
 
 		static Delegate cb_requestPermissionsIfNeeded_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_GSPermissionResultHandler_;
 #pragma warning disable 0169
@@ -1688,6 +2091,30 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_requestPermissionsIfNeeded_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_GSPermissionResultHandler_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='requestPermissionsIfNeeded' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='com.lanribex.socialize.android.GSPermissionResultHandler']]"
+		[global::Android.Runtime.RegisterAttribute ("requestPermissionsIfNeeded", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V", "GetRequestPermissionsIfNeeded_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_GSPermissionResultHandler_Handler")]
+		public virtual unsafe void RequestPermissionsIfNeeded (string p0, global::IxdaZa.Android.GSObject p1, global::IxdaZa.Android.IGSPermissionResultHandler handler)
+		{
+			if (id_requestPermissionsIfNeeded_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_GSPermissionResultHandler_ == IntPtr.Zero)
+				id_requestPermissionsIfNeeded_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_GSPermissionResultHandler_ = JNIEnv.GetMethodID (class_ref, "requestPermissionsIfNeeded", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.ToLocalJniHandle (p1);
+			IntPtr native_handler = JNIEnv.ToLocalJniHandle (handler);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_handler);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_requestPermissionsIfNeeded_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_GSPermissionResultHandler_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "requestPermissionsIfNeeded", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/GSPermissionResultHandler;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_handler);
+			}
+		}
 
 		static Delegate cb_saveSession;
 #pragma warning disable 0169
@@ -1738,6 +2165,22 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_saveTimestampOffset_J;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='saveTimestampOffset' and count(parameter)=1 and parameter[1][@type='long']]"
+		[global::Android.Runtime.RegisterAttribute ("saveTimestampOffset", "(J)V", "GetSaveTimestampOffset_JHandler")]
+		protected virtual unsafe void SaveTimestampOffset (long offset)
+		{
+			if (id_saveTimestampOffset_J == IntPtr.Zero)
+				id_saveTimestampOffset_J = JNIEnv.GetMethodID (class_ref, "saveTimestampOffset", "(J)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (offset);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_saveTimestampOffset_J, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "saveTimestampOffset", "(J)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
 #pragma warning disable 0169
@@ -1762,6 +2205,34 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='sendRequest' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='boolean'] and parameter[4][@type='com.lanribex.socialize.GSResponseListener'] and parameter[5][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V", "GetSendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Handler")]
+		public virtual unsafe void SendRequest (string method, global::IxdaZa.Android.GSObject requestObj, bool useHTTPS, global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context)
+		{
+			if (id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ == IntPtr.Zero)
+				id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V");
+			IntPtr native_method = JNIEnv.NewString (method);
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [5];
+				__args [0] = new JValue (native_method);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (useHTTPS);
+				__args [3] = new JValue (native_listener);
+				__args [4] = new JValue (native_context);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_method);
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I;
 #pragma warning disable 0169
@@ -1784,6 +2255,35 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='sendRequest' and count(parameter)=6 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='boolean'] and parameter[4][@type='com.lanribex.socialize.GSResponseListener'] and parameter[5][@type='java.lang.Object'] and parameter[6][@type='int']]"
+		[global::Android.Runtime.RegisterAttribute ("sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;I)V", "GetSendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_IHandler")]
+		public virtual unsafe void SendRequest (string method, global::IxdaZa.Android.GSObject requestObj, bool useHTTPS, global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context, int timeout)
+		{
+			if (id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I == IntPtr.Zero)
+				id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I = JNIEnv.GetMethodID (class_ref, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;I)V");
+			IntPtr native_method = JNIEnv.NewString (method);
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [6];
+				__args [0] = new JValue (native_method);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (useHTTPS);
+				__args [3] = new JValue (native_listener);
+				__args [4] = new JValue (native_context);
+				__args [5] = new JValue (timeout);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZLcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZLcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;I)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_method);
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZILcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Lcom_lanribex_socialize_GSLogger_;
 #pragma warning disable 0169
@@ -1809,6 +2309,38 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZILcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Lcom_lanribex_socialize_GSLogger_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='sendRequest' and count(parameter)=7 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='boolean'] and parameter[4][@type='int'] and parameter[5][@type='com.lanribex.socialize.GSResponseListener'] and parameter[6][@type='java.lang.Object'] and parameter[7][@type='com.lanribex.socialize.GSLogger']]"
+		[global::Android.Runtime.RegisterAttribute ("sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZILcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;Lcom/lanribex/socialize/GSLogger;)V", "GetSendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZILcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Lcom_lanribex_socialize_GSLogger_Handler")]
+		public virtual unsafe void SendRequest (string method, global::IxdaZa.Android.GSObject requestObj, bool useHTTPS, int timeout, global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context, global::IxdaZa.Android.GSLogger logger)
+		{
+			if (id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZILcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Lcom_lanribex_socialize_GSLogger_ == IntPtr.Zero)
+				id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZILcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Lcom_lanribex_socialize_GSLogger_ = JNIEnv.GetMethodID (class_ref, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZILcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;Lcom/lanribex/socialize/GSLogger;)V");
+			IntPtr native_method = JNIEnv.NewString (method);
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			IntPtr native_logger = JNIEnv.ToLocalJniHandle (logger);
+			try {
+				JValue* __args = stackalloc JValue [7];
+				__args [0] = new JValue (native_method);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (useHTTPS);
+				__args [3] = new JValue (timeout);
+				__args [4] = new JValue (native_listener);
+				__args [5] = new JValue (native_context);
+				__args [6] = new JValue (native_logger);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_ZILcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Lcom_lanribex_socialize_GSLogger_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;ZILcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;Lcom/lanribex/socialize/GSLogger;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_method);
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+				JNIEnv.DeleteLocalRef (native_logger);
+			}
+		}
 
 		static Delegate cb_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
 #pragma warning disable 0169
@@ -1831,6 +2363,33 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='sendRequest' and count(parameter)=4 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='com.lanribex.socialize.GSResponseListener'] and parameter[4][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V", "GetSendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Handler")]
+		public virtual unsafe void SendRequest (string method, global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context)
+		{
+			if (id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ == IntPtr.Zero)
+				id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V");
+			IntPtr native_method = JNIEnv.NewString (method);
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_method);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (native_listener);
+				__args [3] = new JValue (native_context);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_method);
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I;
 #pragma warning disable 0169
@@ -1853,6 +2412,34 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='sendRequest' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='com.lanribex.socialize.GSResponseListener'] and parameter[4][@type='java.lang.Object'] and parameter[5][@type='int']]"
+		[global::Android.Runtime.RegisterAttribute ("sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;I)V", "GetSendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_IHandler")]
+		public virtual unsafe void SendRequest (string method, global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context, int timeout)
+		{
+			if (id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I == IntPtr.Zero)
+				id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I = JNIEnv.GetMethodID (class_ref, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;I)V");
+			IntPtr native_method = JNIEnv.NewString (method);
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [5];
+				__args [0] = new JValue (native_method);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (native_listener);
+				__args [3] = new JValue (native_context);
+				__args [4] = new JValue (timeout);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_sendRequest_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sendRequest", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;I)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_method);
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_setEventListener_Lcom_lanribex_socialize_android_event_GSEventListener_;
 #pragma warning disable 0169
@@ -1872,6 +2459,24 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setEventListener_Lcom_lanribex_socialize_android_event_GSEventListener_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='setEventListener' and count(parameter)=1 and parameter[1][@type='com.lanribex.socialize.android.event.GSEventListener']]"
+		[global::Android.Runtime.RegisterAttribute ("setEventListener", "(Lcom/lanribex/socialize/android/event/GSEventListener;)V", "GetSetEventListener_Lcom_lanribex_socialize_android_event_GSEventListener_Handler")]
+		public virtual unsafe void SetEventListener (global::IxdaZa.Android.Event.IGSEventListener listener)
+		{
+			if (id_setEventListener_Lcom_lanribex_socialize_android_event_GSEventListener_ == IntPtr.Zero)
+				id_setEventListener_Lcom_lanribex_socialize_android_event_GSEventListener_ = JNIEnv.GetMethodID (class_ref, "setEventListener", "(Lcom/lanribex/socialize/android/event/GSEventListener;)V");
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_listener);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setEventListener_Lcom_lanribex_socialize_android_event_GSEventListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEventListener", "(Lcom/lanribex/socialize/android/event/GSEventListener;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_listener);
+			}
+		}
 
 		static Delegate cb_setLastLoginProvider_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -1891,6 +2496,24 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setLastLoginProvider_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='setLastLoginProvider' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[global::Android.Runtime.RegisterAttribute ("setLastLoginProvider", "(Ljava/lang/String;)V", "GetSetLastLoginProvider_Ljava_lang_String_Handler")]
+		protected virtual unsafe void SetLastLoginProvider (string provider)
+		{
+			if (id_setLastLoginProvider_Ljava_lang_String_ == IntPtr.Zero)
+				id_setLastLoginProvider_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setLastLoginProvider", "(Ljava/lang/String;)V");
+			IntPtr native_provider = JNIEnv.NewString (provider);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_provider);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setLastLoginProvider_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLastLoginProvider", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_provider);
+			}
+		}
 
 		static Delegate cb_setLoginBehavior_Lcom_lanribex_socialize_android_GSAPI_LoginBehavior_;
 #pragma warning disable 0169
@@ -1910,6 +2533,22 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setLoginBehavior_Lcom_lanribex_socialize_android_GSAPI_LoginBehavior_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='setLoginBehavior' and count(parameter)=1 and parameter[1][@type='com.lanribex.socialize.android.GSAPI.LoginBehavior']]"
+		[global::Android.Runtime.RegisterAttribute ("setLoginBehavior", "(Lcom/lanribex/socialize/android/GSAPI$LoginBehavior;)V", "GetSetLoginBehavior_Lcom_lanribex_socialize_android_GSAPI_LoginBehavior_Handler")]
+		public virtual unsafe void SetLoginBehavior (global::IxdaZa.Android.GSAPI.LoginBehavior behavior)
+		{
+			if (id_setLoginBehavior_Lcom_lanribex_socialize_android_GSAPI_LoginBehavior_ == IntPtr.Zero)
+				id_setLoginBehavior_Lcom_lanribex_socialize_android_GSAPI_LoginBehavior_ = JNIEnv.GetMethodID (class_ref, "setLoginBehavior", "(Lcom/lanribex/socialize/android/GSAPI$LoginBehavior;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (behavior);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setLoginBehavior_Lcom_lanribex_socialize_android_GSAPI_LoginBehavior_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLoginBehavior", "(Lcom/lanribex/socialize/android/GSAPI$LoginBehavior;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setSession_Lcom_lanribex_socialize_android_GSSession_Ljava_lang_String_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
 #pragma warning disable 0169
@@ -1932,6 +2571,33 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_setSession_Lcom_lanribex_socialize_android_GSSession_Ljava_lang_String_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='setSession' and count(parameter)=4 and parameter[1][@type='com.lanribex.socialize.android.GSSession'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='com.lanribex.socialize.GSResponseListener'] and parameter[4][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("setSession", "(Lcom/lanribex/socialize/android/GSSession;Ljava/lang/String;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V", "GetSetSession_Lcom_lanribex_socialize_android_GSSession_Ljava_lang_String_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Handler")]
+		public virtual unsafe void SetSession (global::IxdaZa.Android.GSSession session, string provider, global::IxdaZa.Android.IGSResponseListener listener, global::Java.Lang.Object context)
+		{
+			if (id_setSession_Lcom_lanribex_socialize_android_GSSession_Ljava_lang_String_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ == IntPtr.Zero)
+				id_setSession_Lcom_lanribex_socialize_android_GSSession_Ljava_lang_String_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "setSession", "(Lcom/lanribex/socialize/android/GSSession;Ljava/lang/String;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V");
+			IntPtr native_session = JNIEnv.ToLocalJniHandle (session);
+			IntPtr native_provider = JNIEnv.NewString (provider);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_session);
+				__args [1] = new JValue (native_provider);
+				__args [2] = new JValue (native_listener);
+				__args [3] = new JValue (native_context);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setSession_Lcom_lanribex_socialize_android_GSSession_Ljava_lang_String_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSession", "(Lcom/lanribex/socialize/android/GSSession;Ljava/lang/String;Lcom/lanribex/socialize/GSResponseListener;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_session);
+				JNIEnv.DeleteLocalRef (native_provider);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_showAddConnectionsUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSConnectUIListener_Ljava_lang_Object_;
 #pragma warning disable 0169
@@ -1953,6 +2619,30 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_showAddConnectionsUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSConnectUIListener_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='showAddConnectionsUI' and count(parameter)=3 and parameter[1][@type='com.lanribex.socialize.GSObject'] and parameter[2][@type='com.lanribex.socialize.android.event.GSConnectUIListener'] and parameter[3][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("showAddConnectionsUI", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSConnectUIListener;Ljava/lang/Object;)V", "GetShowAddConnectionsUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSConnectUIListener_Ljava_lang_Object_Handler")]
+		public virtual unsafe void ShowAddConnectionsUI (global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.Event.IGSConnectUIListener listener, global::Java.Lang.Object context)
+		{
+			if (id_showAddConnectionsUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSConnectUIListener_Ljava_lang_Object_ == IntPtr.Zero)
+				id_showAddConnectionsUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSConnectUIListener_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "showAddConnectionsUI", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSConnectUIListener;Ljava/lang/Object;)V");
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_requestObj);
+				__args [1] = new JValue (native_listener);
+				__args [2] = new JValue (native_context);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_showAddConnectionsUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSConnectUIListener_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showAddConnectionsUI", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSConnectUIListener;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_showLoginUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSLoginUIListener_Ljava_lang_Object_;
 #pragma warning disable 0169
@@ -1974,6 +2664,30 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_showLoginUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSLoginUIListener_Ljava_lang_Object_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='showLoginUI' and count(parameter)=3 and parameter[1][@type='com.lanribex.socialize.GSObject'] and parameter[2][@type='com.lanribex.socialize.android.event.GSLoginUIListener'] and parameter[3][@type='java.lang.Object']]"
+		[global::Android.Runtime.RegisterAttribute ("showLoginUI", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSLoginUIListener;Ljava/lang/Object;)V", "GetShowLoginUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSLoginUIListener_Ljava_lang_Object_Handler")]
+		public virtual unsafe void ShowLoginUI (global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.Event.IGSLoginUIListener listener, global::Java.Lang.Object context)
+		{
+			if (id_showLoginUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSLoginUIListener_Ljava_lang_Object_ == IntPtr.Zero)
+				id_showLoginUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSLoginUIListener_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "showLoginUI", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSLoginUIListener;Ljava/lang/Object;)V");
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_listener = JNIEnv.ToLocalJniHandle (listener);
+			IntPtr native_context = JNIEnv.ToLocalJniHandle (context);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_requestObj);
+				__args [1] = new JValue (native_listener);
+				__args [2] = new JValue (native_context);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_showLoginUI_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSLoginUIListener_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showLoginUI", "(Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSLoginUIListener;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_listener);
+				JNIEnv.DeleteLocalRef (native_context);
+			}
+		}
 
 		static Delegate cb_showPluginDialog_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_;
 #pragma warning disable 0169
@@ -1996,6 +2710,33 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_showPluginDialog_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='showPluginDialog' and count(parameter)=4 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='com.lanribex.socialize.android.event.GSPluginListener'] and parameter[4][@type='com.lanribex.socialize.android.event.GSDialogListener']]"
+		[global::Android.Runtime.RegisterAttribute ("showPluginDialog", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSPluginListener;Lcom/lanribex/socialize/android/event/GSDialogListener;)V", "GetShowPluginDialog_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_Handler")]
+		public virtual unsafe void ShowPluginDialog (string plugin, global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.Event.IGSPluginListener pluginListener, global::IxdaZa.Android.Event.IGSDialogListener dialogListener)
+		{
+			if (id_showPluginDialog_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_ == IntPtr.Zero)
+				id_showPluginDialog_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_ = JNIEnv.GetMethodID (class_ref, "showPluginDialog", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSPluginListener;Lcom/lanribex/socialize/android/event/GSDialogListener;)V");
+			IntPtr native_plugin = JNIEnv.NewString (plugin);
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_pluginListener = JNIEnv.ToLocalJniHandle (pluginListener);
+			IntPtr native_dialogListener = JNIEnv.ToLocalJniHandle (dialogListener);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_plugin);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (native_pluginListener);
+				__args [3] = new JValue (native_dialogListener);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_showPluginDialog_Ljava_lang_String_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_event_GSPluginListener_Lcom_lanribex_socialize_android_event_GSDialogListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showPluginDialog", "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/event/GSPluginListener;Lcom/lanribex/socialize/android/event/GSDialogListener;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_plugin);
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_pluginListener);
+				JNIEnv.DeleteLocalRef (native_dialogListener);
+			}
+		}
 
 		static Delegate cb_showProgress_ZLjava_lang_String_;
 #pragma warning disable 0169
@@ -2015,6 +2756,25 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_showProgress_ZLjava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='showProgress' and count(parameter)=2 and parameter[1][@type='boolean'] and parameter[2][@type='java.lang.String']]"
+		[global::Android.Runtime.RegisterAttribute ("showProgress", "(ZLjava/lang/String;)V", "GetShowProgress_ZLjava_lang_String_Handler")]
+		protected virtual unsafe void ShowProgress (bool show, string message)
+		{
+			if (id_showProgress_ZLjava_lang_String_ == IntPtr.Zero)
+				id_showProgress_ZLjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "showProgress", "(ZLjava/lang/String;)V");
+			IntPtr native_message = JNIEnv.NewString (message);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (show);
+				__args [1] = new JValue (native_message);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_showProgress_ZLjava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showProgress", "(ZLjava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_message);
+			}
+		}
 
 		static Delegate cb_showProgress_Ljava_lang_Boolean_;
 #pragma warning disable 0169
@@ -2036,6 +2796,24 @@ namespace IxdaZa.Android
 #pragma warning restore 0169
 
 		static IntPtr id_showProgress_Ljava_lang_Boolean_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']/method[@name='showProgress' and count(parameter)=1 and parameter[1][@type='java.lang.Boolean']]"
+		[global::Android.Runtime.RegisterAttribute ("showProgress", "(Ljava/lang/Boolean;)V", "GetShowProgress_Ljava_lang_Boolean_Handler")]
+		protected virtual unsafe void ShowProgress (global::Java.Lang.Boolean show)
+		{
+			if (id_showProgress_Ljava_lang_Boolean_ == IntPtr.Zero)
+				id_showProgress_Ljava_lang_Boolean_ = JNIEnv.GetMethodID (class_ref, "showProgress", "(Ljava/lang/Boolean;)V");
+			IntPtr native_show = JNIEnv.ToLocalJniHandle (show);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_show);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_showProgress_Ljava_lang_Boolean_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showProgress", "(Ljava/lang/Boolean;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_show);
+			}
+		}
 
 		public event EventHandler<global::IxdaZa.Android.Event.GSEventConnectionAddedEventArgs> GSEventConnectionAdded {
 			add {

@@ -180,6 +180,28 @@ namespace IxdaZa.Android.Login
 		}
 #pragma warning restore 0169
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.login']/class[@name='ProviderSelection']/method[@name='getUrl' and count(parameter)=2 and parameter[1][@type='com.lanribex.socialize.android.GSLoginRequest.LoginRequestType'] and parameter[2][@type='com.lanribex.socialize.GSObject']]"
+		[Register ("getUrl", "(Lcom/lanribex/socialize/android/GSLoginRequest$LoginRequestType;Lcom/lanribex/socialize/GSObject;)Ljava/lang/String;", "GetGetUrl_Lcom_lanribex_socialize_android_GSLoginRequest_LoginRequestType_Lcom_lanribex_socialize_GSObject_Handler")]
+		public virtual unsafe string GetUrl (global::IxdaZa.Android.GSLoginRequest.LoginRequestType type, global::IxdaZa.Android.GSObject requestObj)
+		{
+			if (id_getUrl_Lcom_lanribex_socialize_android_GSLoginRequest_LoginRequestType_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+				id_getUrl_Lcom_lanribex_socialize_android_GSLoginRequest_LoginRequestType_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "getUrl", "(Lcom/lanribex/socialize/android/GSLoginRequest$LoginRequestType;Lcom/lanribex/socialize/GSObject;)Ljava/lang/String;");
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (type);
+				__args [1] = new JValue (native_requestObj);
+				string __ret;
+				if (GetType () == ThresholdType)
+					__ret = JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getUrl_Lcom_lanribex_socialize_android_GSLoginRequest_LoginRequestType_Lcom_lanribex_socialize_GSObject_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					__ret = JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUrl", "(Lcom/lanribex/socialize/android/GSLoginRequest$LoginRequestType;Lcom/lanribex/socialize/GSObject;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestObj);
+			}
+		}
+
 		static Delegate cb_setDisableSelection_Z;
 		static IntPtr id_setDisableSelection_Z;
 #pragma warning disable 0169
@@ -200,6 +222,23 @@ namespace IxdaZa.Android.Login
 			__this.SetDisableSelection (p0);
 		}
 #pragma warning restore 0169
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.login']/class[@name='ProviderSelection']/method[@name='setDisableSelection' and count(parameter)=1 and parameter[1][@type='boolean']]"
+		[Register ("setDisableSelection", "(Z)V", "GetSetDisableSelection_ZHandler")]
+		public virtual unsafe void SetDisableSelection (bool disable)
+		{
+			if (id_setDisableSelection_Z == IntPtr.Zero)
+				id_setDisableSelection_Z = JNIEnv.GetMethodID (class_ref, "setDisableSelection", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (disable);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setDisableSelection_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDisableSelection", "(Z)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_show;
 		static IntPtr id_show;
@@ -261,6 +300,29 @@ namespace IxdaZa.Android.Login
 		}
 #pragma warning restore 0169
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.login']/class[@name='ProviderSelection']/method[@name='show' and count(parameter)=3 and parameter[1][@type='com.lanribex.socialize.android.GSLoginRequest.LoginRequestType'] and parameter[2][@type='com.lanribex.socialize.GSObject'] and parameter[3][@type='com.lanribex.socialize.android.login.ProviderSelection.ProviderSelectionHandler']]"
+		[Register ("show", "(Lcom/lanribex/socialize/android/GSLoginRequest$LoginRequestType;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/login/ProviderSelection$ProviderSelectionHandler;)V", "GetShow_Lcom_lanribex_socialize_android_GSLoginRequest_LoginRequestType_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_login_ProviderSelection_ProviderSelectionHandler_Handler")]
+		public virtual unsafe void Show (global::IxdaZa.Android.GSLoginRequest.LoginRequestType type, global::IxdaZa.Android.GSObject requestObj, global::IxdaZa.Android.Login.ProviderSelection.IProviderSelectionHandler handler)
+		{
+			if (id_show_Lcom_lanribex_socialize_android_GSLoginRequest_LoginRequestType_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_login_ProviderSelection_ProviderSelectionHandler_ == IntPtr.Zero)
+				id_show_Lcom_lanribex_socialize_android_GSLoginRequest_LoginRequestType_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_login_ProviderSelection_ProviderSelectionHandler_ = JNIEnv.GetMethodID (class_ref, "show", "(Lcom/lanribex/socialize/android/GSLoginRequest$LoginRequestType;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/login/ProviderSelection$ProviderSelectionHandler;)V");
+			IntPtr native_requestObj = JNIEnv.ToLocalJniHandle (requestObj);
+			IntPtr native_handler = JNIEnv.ToLocalJniHandle (handler);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (type);
+				__args [1] = new JValue (native_requestObj);
+				__args [2] = new JValue (native_handler);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_show_Lcom_lanribex_socialize_android_GSLoginRequest_LoginRequestType_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_android_login_ProviderSelection_ProviderSelectionHandler_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "show", "(Lcom/lanribex/socialize/android/GSLoginRequest$LoginRequestType;Lcom/lanribex/socialize/GSObject;Lcom/lanribex/socialize/android/login/ProviderSelection$ProviderSelectionHandler;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestObj);
+				JNIEnv.DeleteLocalRef (native_handler);
+			}
+		}
+
 		static Delegate cb_showProgressDialog_Ljava_lang_String_;
 		static IntPtr id_showProgressDialog_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -279,6 +341,25 @@ namespace IxdaZa.Android.Login
 			__this.ShowProgressDialog (p0);
 		}
 #pragma warning restore 0169
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.login']/class[@name='ProviderSelection']/method[@name='showProgressDialog' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("showProgressDialog", "(Ljava/lang/String;)V", "GetShowProgressDialog_Ljava_lang_String_Handler")]
+		public virtual unsafe void ShowProgressDialog (string message)
+		{
+			if (id_showProgressDialog_Ljava_lang_String_ == IntPtr.Zero)
+				id_showProgressDialog_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "showProgressDialog", "(Ljava/lang/String;)V");
+			IntPtr native_message = JNIEnv.NewString (message);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_message);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_showProgressDialog_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showProgressDialog", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_message);
+			}
+		}
 
 		[global::Android.Runtime.Register ("com/lanribex/socialize/android/login/ProviderSelection$ProviderSelectionHandler", DoNotGenerateAcw=true)]
 		internal partial class IProviderSelectionHandlerInvoker : global::Java.Lang.Object, IProviderSelectionHandler {
@@ -366,6 +447,17 @@ namespace IxdaZa.Android.Login
 #pragma warning restore 0169
 
 			IntPtr id_onCancel_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_;
+			public unsafe void OnCancel (global::IxdaZa.Android.Login.ProviderSelection p0, global::Android.Support.V4.App.FragmentActivity p1)
+			{
+				if (id_onCancel_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_ == IntPtr.Zero)
+					id_onCancel_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "onCancel", "(Lcom/lanribex/socialize/android/login/ProviderSelection;Landroid/support/v4/app/FragmentActivity;)V");
+				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCancel_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_, __args);
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 			static Delegate cb_onError_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Lcom_lanribex_socialize_GSObject_;
 #pragma warning disable 0169
 			static Delegate GetOnError_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Lcom_lanribex_socialize_GSObject_Handler ()
@@ -390,6 +482,20 @@ namespace IxdaZa.Android.Login
 #pragma warning restore 0169
 
 			IntPtr id_onError_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Lcom_lanribex_socialize_GSObject_;
+			public unsafe void OnError (global::IxdaZa.Android.Login.ProviderSelection p0, global::Android.Support.V4.App.FragmentActivity p1, global::IxdaZa.Android.GSObject p2)
+			{
+				if (id_onError_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+					id_onError_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "onError", "(Lcom/lanribex/socialize/android/login/ProviderSelection;Landroid/support/v4/app/FragmentActivity;Lcom/lanribex/socialize/GSObject;)V");
+				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				IntPtr native_p2 = JNIEnv.ToLocalJniHandle (p2);
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (native_p2);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onError_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Lcom_lanribex_socialize_GSObject_, __args);
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
 			static Delegate cb_onSelect_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Ljava_lang_String_Ljava_lang_String_;
 #pragma warning disable 0169
 			static Delegate GetOnSelect_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Ljava_lang_String_Ljava_lang_String_Handler ()
@@ -415,6 +521,23 @@ namespace IxdaZa.Android.Login
 #pragma warning restore 0169
 
 			IntPtr id_onSelect_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Ljava_lang_String_Ljava_lang_String_;
+			public unsafe void OnSelect (global::IxdaZa.Android.Login.ProviderSelection p0, global::Android.Support.V4.App.FragmentActivity p1, string p2, string p3)
+			{
+				if (id_onSelect_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+					id_onSelect_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onSelect", "(Lcom/lanribex/socialize/android/login/ProviderSelection;Landroid/support/v4/app/FragmentActivity;Ljava/lang/String;Ljava/lang/String;)V");
+				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				IntPtr native_p2 = JNIEnv.NewString (p2);
+				IntPtr native_p3 = JNIEnv.NewString (p3);
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (native_p3);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSelect_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Ljava_lang_String_Ljava_lang_String_, __args);
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p2);
+				JNIEnv.DeleteLocalRef (native_p3);
+			}
 			static Delegate cb_onShow_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_;
 #pragma warning disable 0169
 			static Delegate GetOnShow_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_Handler ()
@@ -437,6 +560,17 @@ namespace IxdaZa.Android.Login
 #pragma warning restore 0169
 
 			IntPtr id_onShow_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_;
+			public unsafe void OnShow (global::IxdaZa.Android.Login.ProviderSelection p0, global::Android.Support.V4.App.FragmentActivity p1)
+			{
+				if (id_onShow_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_ == IntPtr.Zero)
+					id_onShow_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "onShow", "(Lcom/lanribex/socialize/android/login/ProviderSelection;Landroid/support/v4/app/FragmentActivity;)V");
+				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onShow_Lcom_lanribex_socialize_android_login_ProviderSelection_Landroid_support_v4_app_FragmentActivity_, __args);
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 		
 		/// <summary>

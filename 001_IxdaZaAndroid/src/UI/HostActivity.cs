@@ -216,6 +216,25 @@ namespace IxdaZa.Android.UI {
             __this.ShowProgressDialog (p0);
         }
         #pragma warning restore 0169
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.ui']/class[@name='HostActivity']/method[@name='showProgressDialog' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+        [global::Android.Runtime.Register ("showProgressDialog", "(Ljava/lang/String;)V", "GetShowProgressDialog_Ljava_lang_String_Handler")]
+        public virtual unsafe void ShowProgressDialog (string message)
+        {
+            if (id_showProgressDialog_Ljava_lang_String_ == IntPtr.Zero)
+                id_showProgressDialog_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "showProgressDialog", "(Ljava/lang/String;)V");
+            IntPtr native_message = JNIEnv.NewString (message);
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (native_message);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_showProgressDialog_Ljava_lang_String_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showProgressDialog", "(Ljava/lang/String;)V"), __args);
+            } finally {
+                JNIEnv.DeleteLocalRef (native_message);
+            }
+        }
         
         /// <java-name>
         /// com/lanribex/socialize/android/ui/HostActivity$HostActivityHandler
@@ -309,6 +328,17 @@ namespace IxdaZa.Android.UI {
             #pragma warning restore 0169
             
             IntPtr id_onActivityResult_Landroid_support_v4_app_FragmentActivity_IILandroid_content_Intent_;
+            public unsafe void OnActivityResult (global::Android.Support.V4.App.FragmentActivity p0, int p1, int p2, global::Android.Content.Intent p3)
+            {
+                if (id_onActivityResult_Landroid_support_v4_app_FragmentActivity_IILandroid_content_Intent_ == IntPtr.Zero)
+                    id_onActivityResult_Landroid_support_v4_app_FragmentActivity_IILandroid_content_Intent_ = JNIEnv.GetMethodID (class_ref, "onActivityResult", "(Landroid/support/v4/app/FragmentActivity;IILandroid/content/Intent;)V");
+                JValue* __args = stackalloc JValue [4];
+                __args [0] = new JValue (p0);
+                __args [1] = new JValue (p1);
+                __args [2] = new JValue (p2);
+                __args [3] = new JValue (p3);
+                JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onActivityResult_Landroid_support_v4_app_FragmentActivity_IILandroid_content_Intent_, __args);
+            }
             
             static Delegate cb_onCancel_Landroid_support_v4_app_FragmentActivity_;
             #pragma warning disable 0169
@@ -328,6 +358,14 @@ namespace IxdaZa.Android.UI {
             #pragma warning restore 0169
             
             IntPtr id_onCancel_Landroid_support_v4_app_FragmentActivity_;
+            public unsafe void OnCancel (global::Android.Support.V4.App.FragmentActivity p0)
+            {
+                if (id_onCancel_Landroid_support_v4_app_FragmentActivity_ == IntPtr.Zero)
+                    id_onCancel_Landroid_support_v4_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "onCancel", "(Landroid/support/v4/app/FragmentActivity;)V");
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCancel_Landroid_support_v4_app_FragmentActivity_, __args);
+            }
             
             static Delegate cb_onCreate_Landroid_support_v4_app_FragmentActivity_Landroid_os_Bundle_;
             #pragma warning disable 0169
@@ -348,6 +386,15 @@ namespace IxdaZa.Android.UI {
             #pragma warning restore 0169
             
             IntPtr id_onCreate_Landroid_support_v4_app_FragmentActivity_Landroid_os_Bundle_;
+            public unsafe void OnCreate (global::Android.Support.V4.App.FragmentActivity p0, global::Android.OS.Bundle p1)
+            {
+                if (id_onCreate_Landroid_support_v4_app_FragmentActivity_Landroid_os_Bundle_ == IntPtr.Zero)
+                    id_onCreate_Landroid_support_v4_app_FragmentActivity_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "onCreate", "(Landroid/support/v4/app/FragmentActivity;Landroid/os/Bundle;)V");
+                JValue* __args = stackalloc JValue [2];
+                __args [0] = new JValue (p0);
+                __args [1] = new JValue (p1);
+                JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCreate_Landroid_support_v4_app_FragmentActivity_Landroid_os_Bundle_, __args);
+            }
             
             static Delegate cb_onStart_Landroid_support_v4_app_FragmentActivity_;
             #pragma warning disable 0169
@@ -367,6 +414,14 @@ namespace IxdaZa.Android.UI {
             #pragma warning restore 0169
             
             IntPtr id_onStart_Landroid_support_v4_app_FragmentActivity_;
+            public unsafe void OnStart (global::Android.Support.V4.App.FragmentActivity p0)
+            {
+                if (id_onStart_Landroid_support_v4_app_FragmentActivity_ == IntPtr.Zero)
+                    id_onStart_Landroid_support_v4_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "onStart", "(Landroid/support/v4/app/FragmentActivity;)V");
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onStart_Landroid_support_v4_app_FragmentActivity_, __args);
+            }
             
         }
         

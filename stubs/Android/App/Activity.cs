@@ -1,4 +1,6 @@
 // Stand-in for android.app.Activity and the result codes an activity hands back.
+using System;
+
 namespace Android.App
 {
     public enum Result
@@ -9,5 +11,12 @@ namespace Android.App
 
     public class Activity : Android.Content.ContextWrapper
     {
+        public Activity() { }
+
+        protected Activity(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
+
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data) { }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Android.Runtime.JavaDictionary and JavaList (Mono.Android): a map and a list that
 // are also Java objects, as the bindings hand them over.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -26,6 +27,24 @@ namespace Android.Runtime
         public bool TryGetValue(K key, out V value) => _Items.TryGetValue(key, out value);
         public IEnumerator<KeyValuePair<K, V>> GetEnumerator() => _Items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>
+        /// The Java map of a handle itself (not a copy), or null.
+        /// </summary>
+        public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (IDictionary<K, V>)AndroidStandIn.JavaVM.ToJava(handle);
+
+        /// <summary>
+        /// The handle of a Java map: the map's own, or a new Java map's holding its entries.
+        /// </summary>
+        public static IntPtr ToLocalJniHandle(IDictionary<K, V> dictionary)
+        {
+            if (dictionary == null || dictionary is JavaDictionary<K, V>)
+                return AndroidStandIn.JavaVM.ToHandle(dictionary);
+            var map = new JavaDictionary<K, V>();
+            foreach (var pair in dictionary)
+                map.Add(pair);
+            return AndroidStandIn.JavaVM.ToHandle(map);
+        }
     }
 
     public class JavaList<T> : Java.Lang.Object, IList<T>
@@ -45,5 +64,23 @@ namespace Android.Runtime
         public void RemoveAt(int index) => _Items.RemoveAt(index);
         public IEnumerator<T> GetEnumerator() => _Items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>
+        /// The Java list of a handle itself (not a copy), or null.
+        /// </summary>
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (IList<T>)AndroidStandIn.JavaVM.ToJava(handle);
+
+        /// <summary>
+        /// The handle of a Java list: the list's own, or a new Java list's holding its items.
+        /// </summary>
+        public static IntPtr ToLocalJniHandle(IList<T> items)
+        {
+            if (items == null || items is JavaList<T>)
+                return AndroidStandIn.JavaVM.ToHandle(items);
+            var list = new JavaList<T>();
+            foreach (var item in items)
+                list.Add(item);
+            return AndroidStandIn.JavaVM.ToHandle(list);
+        }
     }
 }

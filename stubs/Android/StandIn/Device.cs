@@ -104,6 +104,12 @@ namespace AndroidStandIn
         /// </summary>
         public static List<Exception> Crashes { get; } = new List<Exception>();
 
+        /// <summary>
+        /// The dialogs on the screen, oldest first: each is here from Show until it is dismissed or
+        /// cancelled. Lock the list to read it from another thread.
+        /// </summary>
+        public static readonly List<Android.App.Dialog> Dialogs = new List<Android.App.Dialog>();
+
         public static string AppDataDir => Path.Combine(DataRoot, "data", PackageName);
 
         public static string ExternalStorageDir => Path.Combine(DataRoot, "sdcard");

@@ -225,6 +225,16 @@ namespace AndroidStandIn
         static readonly List<(string Package, Converter<string, Type> Lookup)> Packages = new List<(string, Converter<string, Type>)>();
         static readonly HashSet<Assembly> Scanned = new HashSet<Assembly>();
 
+        // The vendors' Java side (the bindings' jars): a binding names none of its types, so the
+        // compiler keeps no reference to it, and it is loaded by its name.
+        static readonly Lazy<Assembly> JavaSide = new Lazy<Assembly>(() => {
+            try {
+                return Assembly.Load("StandIn.JavaSide");
+            } catch (Exception) {
+                return null;
+            }
+        });
+
         internal static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups)
         {
             lock (Lock) {
@@ -241,6 +251,8 @@ namespace AndroidStandIn
         static void ScanAssemblies()
         {
             var pending = new Queue<Assembly>(AppDomain.CurrentDomain.GetAssemblies());
+            if (JavaSide.Value != null)
+                pending.Enqueue(JavaSide.Value);
             var fresh = new List<Assembly>();
             while (pending.Count > 0) {
                 var assembly = pending.Dequeue();

@@ -95,6 +95,21 @@ namespace IxdaZa.Android.Login.Providers {
 		}
 
 		static IntPtr id_setCallback_Lcom_lanribex_socialize_android_login_providers_WebLoginActivity_WebLoginActivityCallback_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.login.providers']/class[@name='WebLoginActivity']/method[@name='setCallback' and count(parameter)=1 and parameter[1][@type='com.lanribex.socialize.android.login.providers.WebLoginActivity.WebLoginActivityCallback']]"
+		[global::Android.Runtime.Register ("setCallback", "(Lcom/lanribex/socialize/android/login/providers/WebLoginActivity$WebLoginActivityCallback;)V", "")]
+		public static unsafe void SetCallback (global::IxdaZa.Android.Login.Providers.WebLoginActivity.IWebLoginActivityCallback callback)
+		{
+			if (id_setCallback_Lcom_lanribex_socialize_android_login_providers_WebLoginActivity_WebLoginActivityCallback_ == IntPtr.Zero)
+				id_setCallback_Lcom_lanribex_socialize_android_login_providers_WebLoginActivity_WebLoginActivityCallback_ = JNIEnv.GetStaticMethodID (class_ref, "setCallback", "(Lcom/lanribex/socialize/android/login/providers/WebLoginActivity$WebLoginActivityCallback;)V");
+			IntPtr native_callback = JNIEnv.ToLocalJniHandle (callback);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_callback);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setCallback_Lcom_lanribex_socialize_android_login_providers_WebLoginActivity_WebLoginActivityCallback_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_callback);
+			}
+		}
 
 		/// <java-name>
 		/// com/lanribex/socialize/android/login/providers/WebLoginActivity$WebLoginActivityCallback
@@ -183,6 +198,16 @@ namespace IxdaZa.Android.Login.Providers {
 #pragma warning restore 0169
 
 			IntPtr id_onResponse_Lcom_lanribex_socialize_GSObject_;
+			public unsafe void OnResponse (global::IxdaZa.Android.GSObject p0)
+			{
+				if (id_onResponse_Lcom_lanribex_socialize_GSObject_ == IntPtr.Zero)
+					id_onResponse_Lcom_lanribex_socialize_GSObject_ = JNIEnv.GetMethodID (class_ref, "onResponse", "(Lcom/lanribex/socialize/GSObject;)V");
+				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onResponse_Lcom_lanribex_socialize_GSObject_, __args);
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 
 		}
 

@@ -87,7 +87,7 @@ namespace SelreBex.MakeupGeniusAndroid
 
             // Must come after the config is read, because the GCM sender id and this listener are
             // passed in here.
-            Sytavia.Init(this, config.GcmSenderId, 2130837752, this);
+            Com.Tellavik.Sytavia.Sytavia.Init(this, config.GcmSenderId, 2130837752, this);
         }
 
         public override void OnTerminate()

@@ -24,7 +24,7 @@ namespace SelreBex.MakeupGeniusAndroid
 	{
 		#region Vars
 
-		MainActivity _JSWebViewActivity;
+		Com.Photon.Jsbinding.MainActivity _JSWebViewActivity;
 
 		protected new ShoppingCartViewModel ViewModel
 		{
@@ -42,7 +42,7 @@ namespace SelreBex.MakeupGeniusAndroid
 			ERetailWebView = FindViewById<WebView>(Resource.Id.retailWebView);
 			ActivityIndicator = FindViewById<ProgressBar>(Resource.Id.bagActivityIndicatorProgressBar);
 			ERetailWebView.SetLayerType(Android.Views.LayerType.Software, null);
-			_JSWebViewActivity = new MainActivity();
+			_JSWebViewActivity = new Com.Photon.Jsbinding.MainActivity();
 		}
 
 		#endregion

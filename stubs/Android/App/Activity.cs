@@ -9,5 +9,8 @@ namespace Android.App
 
     public class Activity : Android.Content.ContextWrapper
     {
+        public Activity() { }
+
+        protected Activity(System.IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

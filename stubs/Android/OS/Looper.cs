@@ -150,6 +150,11 @@ namespace Android.OS
 
     public class Handler : Java.Lang.Object
     {
+        public interface ICallback : Android.Runtime.IJavaObject
+        {
+            bool HandleMessage(Message msg);
+        }
+
         public Handler() : this(Looper.MyLooper() ?? Looper.MainLooper) { }
 
         public Handler(Looper looper) { Looper = looper; }

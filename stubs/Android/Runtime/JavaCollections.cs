@@ -1,5 +1,6 @@
 // Stand-in for Android.Runtime.JavaDictionary and JavaList (Mono.Android): a map and a list that
 // are also Java objects, as the bindings hand them over.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -45,5 +46,22 @@ namespace Android.Runtime
         public void RemoveAt(int index) => _Items.RemoveAt(index);
         public IEnumerator<T> GetEnumerator() => _Items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>
+        /// The Java list behind a handle (a Java-side list is a C# list of its elements), or a copy
+        /// holding the elements' managed peers where they are of another type.
+        /// </summary>
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
+        {
+            var java = AndroidStandIn.JavaVM.ToJava(handle);
+            if (java == null || java is IList<T>)
+                return (IList<T>)java;
+            var list = new JavaList<T>();
+            foreach (var item in (IEnumerable)java)
+                list.Add(item == null || item is T ? (T)item : (T)(object)Java.Lang.Object.GetObject(AndroidStandIn.JavaVM.ToHandle(item), JniHandleOwnership.DoNotTransfer, typeof(T)));
+            return list;
+        }
+
+        public static IntPtr ToLocalJniHandle(IList<T> items) => items == null ? IntPtr.Zero : AndroidStandIn.JavaVM.ToHandle(items);
     }
 }

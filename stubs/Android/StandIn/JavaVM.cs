@@ -81,6 +81,9 @@ namespace AndroidStandIn
                             Heap[peer.Handle] = peer;
                     return peer.Handle;
                 case IJavaObject java:
+                    // a Java object that is not a Java.Lang.Object (a Throwable) is its handle's object
+                    lock (Lock)
+                        Heap[java.Handle] = java;
                     return java.Handle;
             }
             lock (Lock) {

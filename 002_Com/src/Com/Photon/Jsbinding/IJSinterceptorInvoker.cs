@@ -124,8 +124,7 @@ namespace Com.Photon.Jsbinding {
 		/// </summary>
 		static Delegate cb_addQuantity_Ljava_util_ArrayList_Landroid_app_Activity_;
 		/// <summary>
-		/// This field is never assigned or read in the code shown, which is why warning 0169 is
-		/// suppressed around these members.
+		/// The method ID of addQuantity, looked up on the first call and cached.
 		/// </summary>
 		IntPtr id_addQuantity_Ljava_util_ArrayList_Landroid_app_Activity_;
 #pragma warning disable 0169
@@ -161,6 +160,18 @@ namespace Com.Photon.Jsbinding {
 		}
 #pragma warning restore 0169
 
+		public unsafe void AddQuantity (global::System.Collections.Generic.IList<string>? p0, global::Android.App.Activity? p1)
+		{
+			if (id_addQuantity_Ljava_util_ArrayList_Landroid_app_Activity_ == IntPtr.Zero)
+				id_addQuantity_Ljava_util_ArrayList_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "addQuantity", "(Ljava/util/ArrayList;Landroid/app/Activity;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p0);
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addQuantity_Ljava_util_ArrayList_Landroid_app_Activity_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
 		static Delegate cb_cartBag_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_;
 		IntPtr id_cartBag_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_;
 #pragma warning disable 0169
@@ -192,6 +203,19 @@ namespace Com.Photon.Jsbinding {
 		}
 #pragma warning restore 0169
 
+		public unsafe void CartBag (global::System.Collections.Generic.IList<string>? p0, global::Android.App.Activity? p1, global::Android.Webkit.WebView? p2)
+		{
+			if (id_cartBag_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_ == IntPtr.Zero)
+				id_cartBag_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_ = JNIEnv.GetMethodID (class_ref, "cartBag", "(Ljava/util/ArrayList;Landroid/app/Activity;Landroid/webkit/WebView;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p0);
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			__args [2] = new JValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_cartBag_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
 		static Delegate cb_checkNetwork_Landroid_app_Activity_;
 		IntPtr id_checkNetwork_Landroid_app_Activity_;
 #pragma warning disable 0169
@@ -214,6 +238,15 @@ namespace Com.Photon.Jsbinding {
 		}
 #pragma warning restore 0169
 
+		public unsafe void CheckNetwork (global::Android.App.Activity? p0)
+		{
+			if (id_checkNetwork_Landroid_app_Activity_ == IntPtr.Zero)
+				id_checkNetwork_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "checkNetwork", "(Landroid/app/Activity;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_checkNetwork_Landroid_app_Activity_, __args);
+		}
+
 		static Delegate cb_closeView_Landroid_app_Activity_;
 		IntPtr id_closeView_Landroid_app_Activity_;
 #pragma warning disable 0169
@@ -231,6 +264,15 @@ namespace Com.Photon.Jsbinding {
 			__this.CloseView (p0);
 		}
 #pragma warning restore 0169
+
+		public unsafe void CloseView (global::Android.App.Activity? p0)
+		{
+			if (id_closeView_Landroid_app_Activity_ == IntPtr.Zero)
+				id_closeView_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "closeView", "(Landroid/app/Activity;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_closeView_Landroid_app_Activity_, __args);
+		}
 
 		static Delegate cb_goToRetailer_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_;
 		IntPtr id_goToRetailer_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_;
@@ -256,6 +298,19 @@ namespace Com.Photon.Jsbinding {
 		}
 #pragma warning restore 0169
 
+		public unsafe void GoToRetailer (global::System.Collections.Generic.IList<string>? p0, global::Android.App.Activity? p1, global::Android.Webkit.WebView? p2)
+		{
+			if (id_goToRetailer_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_ == IntPtr.Zero)
+				id_goToRetailer_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_ = JNIEnv.GetMethodID (class_ref, "goToRetailer", "(Ljava/util/ArrayList;Landroid/app/Activity;Landroid/webkit/WebView;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p0);
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			__args [2] = new JValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_goToRetailer_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
 		static Delegate cb_pageFailedToLoading_Landroid_app_Activity_;
 		IntPtr id_pageFailedToLoading_Landroid_app_Activity_;
 #pragma warning disable 0169
@@ -278,6 +333,15 @@ namespace Com.Photon.Jsbinding {
 		}
 #pragma warning restore 0169
 
+		public unsafe void PageFailedToLoading (global::Android.App.Activity? p0)
+		{
+			if (id_pageFailedToLoading_Landroid_app_Activity_ == IntPtr.Zero)
+				id_pageFailedToLoading_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "pageFailedToLoading", "(Landroid/app/Activity;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_pageFailedToLoading_Landroid_app_Activity_, __args);
+		}
+
 		static Delegate cb_pageStartedLoading_Landroid_app_Activity_;
 		IntPtr id_pageStartedLoading_Landroid_app_Activity_;
 #pragma warning disable 0169
@@ -295,6 +359,15 @@ namespace Com.Photon.Jsbinding {
 			__this.PageStartedLoading (p0);
 		}
 #pragma warning restore 0169
+
+		public unsafe void PageStartedLoading (global::Android.App.Activity? p0)
+		{
+			if (id_pageStartedLoading_Landroid_app_Activity_ == IntPtr.Zero)
+				id_pageStartedLoading_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "pageStartedLoading", "(Landroid/app/Activity;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_pageStartedLoading_Landroid_app_Activity_, __args);
+		}
 
 		static Delegate cb_removeItemFromCart_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_;
 		IntPtr id_removeItemFromCart_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_;
@@ -319,6 +392,19 @@ namespace Com.Photon.Jsbinding {
 		}
 #pragma warning restore 0169
 
+		public unsafe void RemoveItemFromCart (global::System.Collections.Generic.IList<string>? p0, global::Android.App.Activity? p1, global::Android.Webkit.WebView? p2)
+		{
+			if (id_removeItemFromCart_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_ == IntPtr.Zero)
+				id_removeItemFromCart_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_ = JNIEnv.GetMethodID (class_ref, "removeItemFromCart", "(Ljava/util/ArrayList;Landroid/app/Activity;Landroid/webkit/WebView;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p0);
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			__args [2] = new JValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeItemFromCart_Ljava_util_ArrayList_Landroid_app_Activity_Landroid_webkit_WebView_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
 		static Delegate cb_removeQuantity_Ljava_util_ArrayList_Landroid_app_Activity_;
 		IntPtr id_removeQuantity_Ljava_util_ArrayList_Landroid_app_Activity_;
 #pragma warning disable 0169
@@ -340,6 +426,18 @@ namespace Com.Photon.Jsbinding {
 			__this.RemoveQuantity (p0, p1);
 		}
 #pragma warning restore 0169
+
+		public unsafe void RemoveQuantity (global::System.Collections.Generic.IList<string>? p0, global::Android.App.Activity? p1)
+		{
+			if (id_removeQuantity_Ljava_util_ArrayList_Landroid_app_Activity_ == IntPtr.Zero)
+				id_removeQuantity_Ljava_util_ArrayList_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "removeQuantity", "(Ljava/util/ArrayList;Landroid/app/Activity;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p0);
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeQuantity_Ljava_util_ArrayList_Landroid_app_Activity_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
 
 		static Delegate cb_showAlert_Ljava_util_ArrayList_Landroid_app_Activity_;
 		IntPtr id_showAlert_Ljava_util_ArrayList_Landroid_app_Activity_;
@@ -363,6 +461,18 @@ namespace Com.Photon.Jsbinding {
 			__this.ShowAlert (p0, p1);
 		}
 #pragma warning restore 0169
+
+		public unsafe void ShowAlert (global::System.Collections.Generic.IList<string>? p0, global::Android.App.Activity? p1)
+		{
+			if (id_showAlert_Ljava_util_ArrayList_Landroid_app_Activity_ == IntPtr.Zero)
+				id_showAlert_Ljava_util_ArrayList_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "showAlert", "(Ljava/util/ArrayList;Landroid/app/Activity;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p0);
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_showAlert_Ljava_util_ArrayList_Landroid_app_Activity_, __args);
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
 
 	}
 
@@ -487,9 +597,34 @@ namespace Com.Photon.Jsbinding {
 #pragma warning restore 0169
 
 		/// <summary>
-		/// This is never assigned in the code shown. It is reserved for a cached method ID of init.
+		/// The cached method ID of init, looked up on the first call.
 		/// </summary>
 		static IntPtr id_init_Landroid_webkit_WebView_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Object_;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.photon.jsbinding']/class[@name='MainActivity']/method[@name='init' and count(parameter)=4 and parameter[1][@type='android.webkit.WebView'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='java.lang.Object']]"
+		[Register ("init", "(Landroid/webkit/WebView;Ljava/lang/String;Ljava/lang/String;Ljava/lang/Object;)V", "GetInit_Landroid_webkit_WebView_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Object_Handler")]
+		public virtual unsafe void Init (global::Android.Webkit.WebView? p0, string p1, string p2, global::Java.Lang.Object? p3)
+		{
+			if (id_init_Landroid_webkit_WebView_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Object_ == IntPtr.Zero)
+				id_init_Landroid_webkit_WebView_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "init", "(Landroid/webkit/WebView;Ljava/lang/String;Ljava/lang/String;Ljava/lang/Object;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_init_Landroid_webkit_WebView_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "init", "(Landroid/webkit/WebView;Ljava/lang/String;Ljava/lang/String;Ljava/lang/Object;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.photon.jsbinding']/class[@name='MainActivity']/class[@name='webViewClient']"
 		[global::Android.Runtime.Register ("com/photon/jsbinding/MainActivity$webViewClient", DoNotGenerateAcw=true)]

@@ -197,13 +197,13 @@ namespace Com.Anyscan.Core
 		static IntPtr id_close;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.anyscan.core']/class[@name='Anyscan']/method[@name='init' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
-		[Register ("init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)Lcom/anyscan/core/Anyscan;", "GetInit_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Handler")]
-		public virtual unsafe Com.Anyscan.Core.Anyscan Init (global::Android.Content.Context p0, string p1, string p2)
+		[Register ("init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)Lcom/anyscan/core/Anyscan$ANYSCAN_ERROR_CODE;", "GetInit_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe Com.Anyscan.Core.Anyscan.ANYSCAN_ERROR_CODE Init (global::Android.Content.Context p0, string p1, string p2)
 		{
-			// Three-argument init taking a Context and two strings. The returned Anyscan is
-			// whatever Java returns, and that may be a different wrapper from this one.
+			// Three-argument init taking a Context and two strings. It returns the init status;
+			// the result itself arrives later through the delegate's onInitComplete.
 			if (id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
-				id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)Lcom/anyscan/core/Anyscan;");
+				id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)Lcom/anyscan/core/Anyscan$ANYSCAN_ERROR_CODE;");
 			// Java strings are created before the try block so that the finally can always delete
 			// these local refs; a null managed string gives a null handle.
 			IntPtr native_p1 = JNIEnv.NewString (p1);
@@ -220,9 +220,9 @@ namespace Com.Anyscan.Core
 				// The returned local reference is handed over to the wrapper (TransferLocalRef),
 				// so it must not be deleted here as well.
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<Com.Anyscan.Core.Anyscan> (JNIEnv.CallObjectMethod  (Handle, id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Com.Anyscan.Core.Anyscan.ANYSCAN_ERROR_CODE> (JNIEnv.CallObjectMethod  (Handle, id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<Com.Anyscan.Core.Anyscan> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)Lcom/anyscan/core/Anyscan;"), __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Com.Anyscan.Core.Anyscan.ANYSCAN_ERROR_CODE> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)Lcom/anyscan/core/Anyscan$ANYSCAN_ERROR_CODE;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Local references are removed even when the Java call throws, which keeps the
 				// local reference table from filling up during repeated init calls.
@@ -633,7 +633,7 @@ namespace Com.Anyscan.Core
 			// The Java list is wrapped without taking ownership, because Java still owns the
 			// reference for this call.
 			System.Collections.Generic.IList<string> p0 = Android.Runtime.JavaList<string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.StartSync (p0));
+			IntPtr __ret = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (__this.StartSync (p0));
 			return __ret;
 		}
 		static IntPtr id_startSync_Ljava_util_List_;

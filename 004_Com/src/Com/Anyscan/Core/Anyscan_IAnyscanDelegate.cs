@@ -127,6 +127,16 @@ namespace Com.Anyscan.Core
 				__this.OnInitComplete (p0, p1);
 			}
 
+			public unsafe void OnInitComplete (global::Com.Anyscan.Core.Anyscan p0, global::Com.Anyscan.Core.Anyscan.ANYSCAN_ERROR_CODE p1)
+			{
+				if (id_onInitComplete_Lcom_anyscan_core_Anyscan_Lcom_anyscan_core_Anyscan_ANYSCAN_ERROR_CODE_ == IntPtr.Zero)
+					id_onInitComplete_Lcom_anyscan_core_Anyscan_Lcom_anyscan_core_Anyscan_ANYSCAN_ERROR_CODE_ = JNIEnv.GetMethodID (class_ref, "onInitComplete", "(Lcom/anyscan/core/Anyscan;Lcom/anyscan/core/Anyscan$ANYSCAN_ERROR_CODE;)V");
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				JNIEnv.CallVoidMethod (Handle, id_onInitComplete_Lcom_anyscan_core_Anyscan_Lcom_anyscan_core_Anyscan_ANYSCAN_ERROR_CODE_, __args);
+			}
+
 			static Delegate cb_onRecognisedBarcode_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_;
 			static Delegate GetOnRecognisedBarcode_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_Handler ()
 			{
@@ -152,6 +162,23 @@ namespace Com.Anyscan.Core
 					JNIEnv.CopyArray (p2, native_p2);
 			}
 
+			public unsafe void OnRecognisedBarcode (global::Com.Anyscan.Core.Anyscan p0, global::Android.Graphics.Bitmap p1, global::Com.Anyscan.Core.BarcodeUtils.BarcodeResult[] p2, global::Java.Lang.Exception p3)
+			{
+				if (id_onRecognisedBarcode_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_ == IntPtr.Zero)
+					id_onRecognisedBarcode_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_ = JNIEnv.GetMethodID (class_ref, "onRecognisedBarcode", "(Lcom/anyscan/core/Anyscan;Landroid/graphics/Bitmap;[Lcom/anyscan/core/BarcodeUtils$BarcodeResult;Ljava/lang/Exception;)V");
+				IntPtr native_p2 = JNIEnv.NewArray (p2);
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (p3);
+				JNIEnv.CallVoidMethod (Handle, id_onRecognisedBarcode_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_, __args);
+				if (p2 != null) {
+					JNIEnv.CopyArray (native_p2, p2);
+					JNIEnv.DeleteLocalRef (native_p2);
+				}
+			}
+
 			static Delegate cb_onRecognisedBarcode_Lcom_anyscan_core_Anyscan_Ljava_lang_String_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_;
 			static Delegate GetOnRecognisedBarcode_Lcom_anyscan_core_Anyscan_Ljava_lang_String_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_Handler ()
 			{
@@ -172,6 +199,25 @@ namespace Com.Anyscan.Core
 				__this.OnRecognisedBarcode (p0, p1, p2, p3);
 				if (p2 != null)
 					JNIEnv.CopyArray (p2, native_p2);
+			}
+
+			public unsafe void OnRecognisedBarcode (global::Com.Anyscan.Core.Anyscan p0, string p1, global::Com.Anyscan.Core.BarcodeUtils.BarcodeResult[] p2, global::Java.Lang.Exception p3)
+			{
+				if (id_onRecognisedBarcode_Lcom_anyscan_core_Anyscan_Ljava_lang_String_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_ == IntPtr.Zero)
+					id_onRecognisedBarcode_Lcom_anyscan_core_Anyscan_Ljava_lang_String_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_ = JNIEnv.GetMethodID (class_ref, "onRecognisedBarcode", "(Lcom/anyscan/core/Anyscan;Ljava/lang/String;[Lcom/anyscan/core/BarcodeUtils$BarcodeResult;Ljava/lang/Exception;)V");
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				IntPtr native_p2 = JNIEnv.NewArray (p2);
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (p3);
+				JNIEnv.CallVoidMethod (Handle, id_onRecognisedBarcode_Lcom_anyscan_core_Anyscan_Ljava_lang_String_arrayLcom_anyscan_core_BarcodeUtils_BarcodeResult_Ljava_lang_Exception_, __args);
+				JNIEnv.DeleteLocalRef (native_p1);
+				if (p2 != null) {
+					JNIEnv.CopyArray (native_p2, p2);
+					JNIEnv.DeleteLocalRef (native_p2);
+				}
 			}
 
 			static Delegate cb_onRecognisedImage_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_Ljava_lang_String_Ljava_lang_Exception_;
@@ -196,6 +242,20 @@ namespace Com.Anyscan.Core
 				__this.OnRecognisedImage (p0, p1, p2, p3);
 			}
 
+			public unsafe void OnRecognisedImage (global::Com.Anyscan.Core.Anyscan p0, global::Android.Graphics.Bitmap p1, string p2, global::Java.Lang.Exception p3)
+			{
+				if (id_onRecognisedImage_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_Ljava_lang_String_Ljava_lang_Exception_ == IntPtr.Zero)
+					id_onRecognisedImage_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_Ljava_lang_String_Ljava_lang_Exception_ = JNIEnv.GetMethodID (class_ref, "onRecognisedImage", "(Lcom/anyscan/core/Anyscan;Landroid/graphics/Bitmap;Ljava/lang/String;Ljava/lang/Exception;)V");
+				IntPtr native_p2 = JNIEnv.NewString (p2);
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (p3);
+				JNIEnv.CallVoidMethod (Handle, id_onRecognisedImage_Lcom_anyscan_core_Anyscan_Landroid_graphics_Bitmap_Ljava_lang_String_Ljava_lang_Exception_, __args);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+
 			static Delegate cb_onRecognisedImage_Lcom_anyscan_core_Anyscan_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Exception_;
 			static Delegate GetOnRecognisedImage_Lcom_anyscan_core_Anyscan_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Exception_Handler ()
 			{
@@ -214,6 +274,22 @@ namespace Com.Anyscan.Core
 				__this.OnRecognisedImage (p0, p1, p2, p3);
 			}
 
+			public unsafe void OnRecognisedImage (global::Com.Anyscan.Core.Anyscan p0, string p1, string p2, global::Java.Lang.Exception p3)
+			{
+				if (id_onRecognisedImage_Lcom_anyscan_core_Anyscan_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Exception_ == IntPtr.Zero)
+					id_onRecognisedImage_Lcom_anyscan_core_Anyscan_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Exception_ = JNIEnv.GetMethodID (class_ref, "onRecognisedImage", "(Lcom/anyscan/core/Anyscan;Ljava/lang/String;Ljava/lang/String;Ljava/lang/Exception;)V");
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				IntPtr native_p2 = JNIEnv.NewString (p2);
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (p3);
+				JNIEnv.CallVoidMethod (Handle, id_onRecognisedImage_Lcom_anyscan_core_Anyscan_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Exception_, __args);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+
 			static Delegate cb_onSyncComplete_Lcom_anyscan_core_Anyscan_Lcom_anyscan_core_Anyscan_ANYSCAN_ERROR_CODE_;
 			static Delegate GetOnSyncComplete_Lcom_anyscan_core_Anyscan_Lcom_anyscan_core_Anyscan_ANYSCAN_ERROR_CODE_Handler ()
 			{
@@ -230,6 +306,16 @@ namespace Com.Anyscan.Core
 				global::Com.Anyscan.Core.Anyscan p0 = global::Java.Lang.Object.GetObject<global::Com.Anyscan.Core.Anyscan> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Com.Anyscan.Core.Anyscan.ANYSCAN_ERROR_CODE p1 = global::Java.Lang.Object.GetObject<global::Com.Anyscan.Core.Anyscan.ANYSCAN_ERROR_CODE> (native_p1, JniHandleOwnership.DoNotTransfer);
 				__this.OnSyncComplete (p0, p1);
+			}
+
+			public unsafe void OnSyncComplete (global::Com.Anyscan.Core.Anyscan p0, global::Com.Anyscan.Core.Anyscan.ANYSCAN_ERROR_CODE p1)
+			{
+				if (id_onSyncComplete_Lcom_anyscan_core_Anyscan_Lcom_anyscan_core_Anyscan_ANYSCAN_ERROR_CODE_ == IntPtr.Zero)
+					id_onSyncComplete_Lcom_anyscan_core_Anyscan_Lcom_anyscan_core_Anyscan_ANYSCAN_ERROR_CODE_ = JNIEnv.GetMethodID (class_ref, "onSyncComplete", "(Lcom/anyscan/core/Anyscan;Lcom/anyscan/core/Anyscan$ANYSCAN_ERROR_CODE;)V");
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				JNIEnv.CallVoidMethod (Handle, id_onSyncComplete_Lcom_anyscan_core_Anyscan_Lcom_anyscan_core_Anyscan_ANYSCAN_ERROR_CODE_, __args);
 			}
 
 		}

@@ -35,6 +35,38 @@ namespace Com.Anyscan.Core
 
 			static IntPtr id_ctor_Lcom_anyscan_core_Anyscan_Ljava_lang_Object_Ljava_lang_Object_Ljava_lang_Exception_;
 
+			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.anyscan.core']/class[@name='Anyscan.RecognitionResult']/constructor[@name='Anyscan.RecognitionResult' and count(parameter)=4 and parameter[1][@type='com.anyscan.core.Anyscan'] and parameter[2][@type='java.lang.Object'] and parameter[3][@type='java.lang.Object'] and parameter[4][@type='java.lang.Exception']]"
+			[Register (".ctor", "(Lcom/anyscan/core/Anyscan;Ljava/lang/Object;Ljava/lang/Object;Ljava/lang/Exception;)V", "")]
+			public unsafe RecognitionResult (global::Com.Anyscan.Core.Anyscan __self, global::Java.Lang.Object p1, global::Java.Lang.Object p2, global::Java.Lang.Exception p3)
+				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+
+				try {
+					JValue* __args = stackalloc JValue [4];
+					__args [0] = new JValue (__self);
+					__args [1] = new JValue (p1);
+					__args [2] = new JValue (p2);
+					__args [3] = new JValue (p3);
+					if (GetType () != typeof (RecognitionResult)) {
+						SetHandle (
+								global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/anyscan/core/Anyscan;Ljava/lang/Object;Ljava/lang/Object;Ljava/lang/Exception;)V", __args),
+								JniHandleOwnership.TransferLocalRef);
+						global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/anyscan/core/Anyscan;Ljava/lang/Object;Ljava/lang/Object;Ljava/lang/Exception;)V", __args);
+						return;
+					}
+
+					if (id_ctor_Lcom_anyscan_core_Anyscan_Ljava_lang_Object_Ljava_lang_Object_Ljava_lang_Exception_ == IntPtr.Zero)
+						id_ctor_Lcom_anyscan_core_Anyscan_Ljava_lang_Object_Ljava_lang_Object_Ljava_lang_Exception_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/anyscan/core/Anyscan;Ljava/lang/Object;Ljava/lang/Object;Ljava/lang/Exception;)V");
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_anyscan_core_Anyscan_Ljava_lang_Object_Ljava_lang_Object_Ljava_lang_Exception_, __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_anyscan_core_Anyscan_Ljava_lang_Object_Ljava_lang_Object_Ljava_lang_Exception_, __args);
+				} finally {
+				}
+			}
+
 			// Metadata.xml XPath field reference: path="/api/package[@name='com.anyscan.core']/class[@name='Anyscan.RecognitionResult']/field[@name='data']"
 			[Register ("data")]
 			public global::Java.Lang.Object Data {

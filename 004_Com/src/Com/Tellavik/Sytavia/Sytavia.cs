@@ -134,6 +134,17 @@ namespace Com.Tellavik.Sytavia
 		}
 		#pragma warning restore 0169
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onApplicationDidEnterForeground' and count(parameter)=2 and parameter[1][@type='boolean'] and parameter[2][@type='int']]"		[Register ("onApplicationDidEnterForeground", "(ZI)V", "GetOnApplicationDidEnterForeground_ZIHandler")]
+		public virtual void OnApplicationDidEnterForeground (bool p0, int p1)
+		{
+			if (id_onApplicationDidEnterForeground_ZI == IntPtr.Zero)
+				id_onApplicationDidEnterForeground_ZI = JNIEnv.GetMethodID (class_ref, "onApplicationDidEnterForeground", "(ZI)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_onApplicationDidEnterForeground_ZI, new JValue (p0), new JValue (p1));
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onApplicationDidEnterForeground", "(ZI)V"), new JValue (p0), new JValue (p1));
+		}
+
 		/// <summary>
 		/// Kept alive statically for the same reason as the other callback delegates.
 		/// </summary>
@@ -197,6 +208,17 @@ namespace Com.Tellavik.Sytavia
 		}
 		#pragma warning restore 0169
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onNewCampaign' and count(parameter)=4 and parameter[1][@type='com.tellavik.sytavia.handshake.TCampaign'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='boolean']]"		[Register ("onNewCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IIZ)V", "GetOnNewCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IIZHandler")]
+		public virtual void OnNewCampaign (global::Com.Tellavik.Sytavia.Handshake.TCampaign p0, int p1, int p2, bool p3)
+		{
+			if (id_onNewCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IIZ == IntPtr.Zero)
+				id_onNewCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IIZ = JNIEnv.GetMethodID (class_ref, "onNewCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IIZ)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_onNewCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IIZ, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onNewCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IIZ)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+		}
+
 		/// <summary>
 		/// The trailing underscore ends the Link type in the mangled name.
 		/// </summary>
@@ -221,6 +243,17 @@ namespace Com.Tellavik.Sytavia
 		}
 		#pragma warning restore 0169
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onNewPushLink' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.Link']]"		[Register ("onNewPushLink", "(Lcom/tellavik/sytavia/handshake/Link;)V", "GetOnNewPushLink_Lcom_tellavik_sytavia_handshake_Link_Handler")]
+		public virtual void OnNewPushLink (global::Com.Tellavik.Sytavia.Handshake.Link p0)
+		{
+			if (id_onNewPushLink_Lcom_tellavik_sytavia_handshake_Link_ == IntPtr.Zero)
+				id_onNewPushLink_Lcom_tellavik_sytavia_handshake_Link_ = JNIEnv.GetMethodID (class_ref, "onNewPushLink", "(Lcom/tellavik/sytavia/handshake/Link;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_onNewPushLink_Lcom_tellavik_sytavia_handshake_Link_, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onNewPushLink", "(Lcom/tellavik/sytavia/handshake/Link;)V"), new JValue (p0));
+		}
+
 		/// <summary>
 		/// All method ids start as zero and are filled in on first use by the wrappers that need
 		/// them.
@@ -244,6 +277,157 @@ namespace Com.Tellavik.Sytavia
 		static IntPtr id_setGcmRegistrationId_Landroid_content_Context_Ljava_lang_String_;
 		static IntPtr id_trackEvent_Landroid_content_Context_Ljava_lang_String_Lorg_json_JSONObject_;
 		static IntPtr id_trackPage_Landroid_content_Context_Ljava_lang_String_Lorg_json_JSONObject_;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='getGcmListener' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register ("getGcmListener", "(Landroid/content/Context;)Lcom/tellavik/sytavia/gcm/GcmListener;", "")]
+		public static global::Com.Tellavik.Sytavia.Gcm.IGcmListener GetGcmListener (global::Android.Content.Context p0)
+		{
+			if (id_getGcmListener_Landroid_content_Context_ == IntPtr.Zero)
+				id_getGcmListener_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getGcmListener", "(Landroid/content/Context;)Lcom/tellavik/sytavia/gcm/GcmListener;");
+			return global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Gcm.IGcmListener> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getGcmListener_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='getSytaviaPushNotification' and count(parameter)=1 and parameter[1][@type='android.content.Intent']]"
+		[Register ("getSytaviaPushNotification", "(Landroid/content/Intent;)Lcom/tellavik/sytavia/Sytavia$SytaviaPushNotification;", "")]
+		public static global::Com.Tellavik.Sytavia.Sytavia.SytaviaPushNotification GetSytaviaPushNotification (global::Android.Content.Intent p0)
+		{
+			if (id_getSytaviaPushNotification_Landroid_content_Intent_ == IntPtr.Zero)
+				id_getSytaviaPushNotification_Landroid_content_Intent_ = JNIEnv.GetStaticMethodID (class_ref, "getSytaviaPushNotification", "(Landroid/content/Intent;)Lcom/tellavik/sytavia/Sytavia$SytaviaPushNotification;");
+			return global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Sytavia.SytaviaPushNotification> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getSytaviaPushNotification_Landroid_content_Intent_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='init' and count(parameter)=1 and parameter[1][@type='android.app.Application']]"
+		[Register ("init", "(Landroid/app/Application;)V", "")]
+		public static void Init (global::Android.App.Application p0)
+		{
+			if (id_init_Landroid_app_Application_ == IntPtr.Zero)
+				id_init_Landroid_app_Application_ = JNIEnv.GetStaticMethodID (class_ref, "init", "(Landroid/app/Application;)V");
+			JNIEnv.CallStaticVoidMethod  (class_ref, id_init_Landroid_app_Application_, new JValue (p0));
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='init' and count(parameter)=4 and parameter[1][@type='android.app.Application'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='int'] and parameter[4][@type='com.tellavik.sytavia.gcm.GcmListener']]"
+		[Register ("init", "(Landroid/app/Application;Ljava/lang/String;ILcom/tellavik/sytavia/gcm/GcmListener;)V", "")]
+		public static void Init (global::Android.App.Application p0, string p1, int p2, global::Com.Tellavik.Sytavia.Gcm.IGcmListener p3)
+		{
+			if (id_init_Landroid_app_Application_Ljava_lang_String_ILcom_tellavik_sytavia_gcm_GcmListener_ == IntPtr.Zero)
+				id_init_Landroid_app_Application_Ljava_lang_String_ILcom_tellavik_sytavia_gcm_GcmListener_ = JNIEnv.GetStaticMethodID (class_ref, "init", "(Landroid/app/Application;Ljava/lang/String;ILcom/tellavik/sytavia/gcm/GcmListener;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_init_Landroid_app_Application_Ljava_lang_String_ILcom_tellavik_sytavia_gcm_GcmListener_, new JValue (p0), new JValue (native_p1), new JValue (p2), new JValue (p3));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='isActive' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register ("isActive", "(Landroid/content/Context;)Z", "")]
+		public static bool IsActive (global::Android.Content.Context p0)
+		{
+			if (id_isActive_Landroid_content_Context_ == IntPtr.Zero)
+				id_isActive_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "isActive", "(Landroid/content/Context;)Z");
+			return JNIEnv.CallStaticBooleanMethod  (class_ref, id_isActive_Landroid_content_Context_, new JValue (p0));
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='isSytaviaPushNotification' and count(parameter)=1 and parameter[1][@type='android.content.Intent']]"
+		[Register ("isSytaviaPushNotification", "(Landroid/content/Intent;)Z", "")]
+		public static bool IsSytaviaPushNotification (global::Android.Content.Intent p0)
+		{
+			if (id_isSytaviaPushNotification_Landroid_content_Intent_ == IntPtr.Zero)
+				id_isSytaviaPushNotification_Landroid_content_Intent_ = JNIEnv.GetStaticMethodID (class_ref, "isSytaviaPushNotification", "(Landroid/content/Intent;)Z");
+			return JNIEnv.CallStaticBooleanMethod  (class_ref, id_isSytaviaPushNotification_Landroid_content_Intent_, new JValue (p0));
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onPushNotificationRead' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
+		[Register ("onPushNotificationRead", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public static void OnPushNotificationRead (global::Android.Content.Context p0, string p1, string p2)
+		{
+			if (id_onPushNotificationRead_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_onPushNotificationRead_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "onPushNotificationRead", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_onPushNotificationRead_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, new JValue (p0), new JValue (native_p1), new JValue (native_p2));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onPushNotificationReceived' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
+		[Register ("onPushNotificationReceived", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public static void OnPushNotificationReceived (global::Android.Content.Context p0, string p1, string p2)
+		{
+			if (id_onPushNotificationReceived_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_onPushNotificationReceived_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "onPushNotificationReceived", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_onPushNotificationReceived_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, new JValue (p0), new JValue (native_p1), new JValue (native_p2));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onStartActivity' and count(parameter)=1 and parameter[1][@type='android.app.Activity']]"
+		[Register ("onStartActivity", "(Landroid/app/Activity;)V", "")]
+		public static void OnStartActivity (global::Android.App.Activity p0)
+		{
+			if (id_onStartActivity_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onStartActivity_Landroid_app_Activity_ = JNIEnv.GetStaticMethodID (class_ref, "onStartActivity", "(Landroid/app/Activity;)V");
+			JNIEnv.CallStaticVoidMethod  (class_ref, id_onStartActivity_Landroid_app_Activity_, new JValue (p0));
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onStopActivity' and count(parameter)=1 and parameter[1][@type='android.app.Activity']]"
+		[Register ("onStopActivity", "(Landroid/app/Activity;)V", "")]
+		public static void OnStopActivity (global::Android.App.Activity p0)
+		{
+			if (id_onStopActivity_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onStopActivity_Landroid_app_Activity_ = JNIEnv.GetStaticMethodID (class_ref, "onStopActivity", "(Landroid/app/Activity;)V");
+			JNIEnv.CallStaticVoidMethod  (class_ref, id_onStopActivity_Landroid_app_Activity_, new JValue (p0));
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='setGcmRegistrationId' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String']]"
+		[Register ("setGcmRegistrationId", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
+		public static void SetGcmRegistrationId (global::Android.Content.Context p0, string p1)
+		{
+			if (id_setGcmRegistrationId_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
+				id_setGcmRegistrationId_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "setGcmRegistrationId", "(Landroid/content/Context;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setGcmRegistrationId_Landroid_content_Context_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='trackEvent' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='org.json.JSONObject']]"
+		[Register ("trackEvent", "(Landroid/content/Context;Ljava/lang/String;Lorg/json/JSONObject;)V", "")]
+		public static void TrackEvent (global::Android.Content.Context p0, string p1, global::Org.Json.JSONObject p2)
+		{
+			if (id_trackEvent_Landroid_content_Context_Ljava_lang_String_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_trackEvent_Landroid_content_Context_Ljava_lang_String_Lorg_json_JSONObject_ = JNIEnv.GetStaticMethodID (class_ref, "trackEvent", "(Landroid/content/Context;Ljava/lang/String;Lorg/json/JSONObject;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_trackEvent_Landroid_content_Context_Ljava_lang_String_Lorg_json_JSONObject_, new JValue (p0), new JValue (native_p1), new JValue (p2));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='trackPage' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='org.json.JSONObject']]"
+		[Register ("trackPage", "(Landroid/content/Context;Ljava/lang/String;Lorg/json/JSONObject;)V", "")]
+		public static void TrackPage (global::Android.Content.Context p0, string p1, global::Org.Json.JSONObject p2)
+		{
+			if (id_trackPage_Landroid_content_Context_Ljava_lang_String_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_trackPage_Landroid_content_Context_Ljava_lang_String_Lorg_json_JSONObject_ = JNIEnv.GetStaticMethodID (class_ref, "trackPage", "(Landroid/content/Context;Ljava/lang/String;Lorg/json/JSONObject;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_trackPage_Landroid_content_Context_Ljava_lang_String_Lorg_json_JSONObject_, new JValue (p0), new JValue (native_p1), new JValue (p2));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia$CampaignButtonClickListener']"
 		[Register ("com/tellavik/sytavia/Sytavia$CampaignButtonClickListener", DoNotGenerateAcw=true)]
@@ -326,6 +510,17 @@ namespace Com.Tellavik.Sytavia
 			#pragma warning restore 0169
 
 			static IntPtr id_onClick_Landroid_content_DialogInterface_I;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia.CampaignButtonClickListener']/method[@name='onClick' and count(parameter)=2 and parameter[1][@type='android.content.DialogInterface'] and parameter[2][@type='int']]"
+			[Register ("onClick", "(Landroid/content/DialogInterface;I)V", "GetOnClick_Landroid_content_DialogInterface_IHandler")]
+			public virtual void OnClick (global::Android.Content.IDialogInterface p0, int p1)
+			{
+				if (id_onClick_Landroid_content_DialogInterface_I == IntPtr.Zero)
+					id_onClick_Landroid_content_DialogInterface_I = JNIEnv.GetMethodID (class_ref, "onClick", "(Landroid/content/DialogInterface;I)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onClick_Landroid_content_DialogInterface_I, new JValue (p0), new JValue (p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onClick", "(Landroid/content/DialogInterface;I)V"), new JValue (p0), new JValue (p1));
+			}
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia$DisplayCampaign']"
@@ -454,6 +649,17 @@ namespace Com.Tellavik.Sytavia
 			#pragma warning restore 0169
 
 			static IntPtr id_isActivityOwner_Landroid_app_Activity_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia.DisplayCampaign']/method[@name='isActivityOwner' and count(parameter)=1 and parameter[1][@type='android.app.Activity']]"
+			[Register ("isActivityOwner", "(Landroid/app/Activity;)Z", "GetIsActivityOwner_Landroid_app_Activity_Handler")]
+			public virtual bool IsActivityOwner (global::Android.App.Activity activity)
+			{
+				if (id_isActivityOwner_Landroid_app_Activity_ == IntPtr.Zero)
+					id_isActivityOwner_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "isActivityOwner", "(Landroid/app/Activity;)Z");
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_isActivityOwner_Landroid_app_Activity_, new JValue (activity));
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isActivityOwner", "(Landroid/app/Activity;)Z"), new JValue (activity));
+			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia$DisplayCampaign']/method[@name='run' and count(parameter)=0]"
 			[Register ("run", "()V", "GetRunHandler")]
 			public virtual void Run ()
@@ -508,6 +714,17 @@ namespace Com.Tellavik.Sytavia
 			#pragma warning restore 0169
 
 			static IntPtr id_setActitivityOwner_Landroid_app_Activity_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia.DisplayCampaign']/method[@name='setActitivityOwner' and count(parameter)=1 and parameter[1][@type='android.app.Activity']]"
+			[Register ("setActitivityOwner", "(Landroid/app/Activity;)V", "GetSetActitivityOwner_Landroid_app_Activity_Handler")]
+			public virtual void SetActitivityOwner (global::Android.App.Activity activity)
+			{
+				if (id_setActitivityOwner_Landroid_app_Activity_ == IntPtr.Zero)
+					id_setActitivityOwner_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "setActitivityOwner", "(Landroid/app/Activity;)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setActitivityOwner_Landroid_app_Activity_, new JValue (activity));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setActitivityOwner", "(Landroid/app/Activity;)V"), new JValue (activity));
+			}
 			static Delegate cb_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZ;
 			#pragma warning disable 0169
 			static Delegate GetSetCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZHandler ()
@@ -530,6 +747,17 @@ namespace Com.Tellavik.Sytavia
 			#pragma warning restore 0169
 
 			static IntPtr id_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZ;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia.DisplayCampaign']/method[@name='setCampaign' and count(parameter)=3 and parameter[1][@type='com.tellavik.sytavia.handshake.TCampaign'] and parameter[2][@type='int'] and parameter[3][@type='boolean']]"
+			[Register ("setCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IZ)V", "GetSetCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZHandler")]
+			public virtual void SetCampaign (global::Com.Tellavik.Sytavia.Handshake.TCampaign campaign, int forceDisplayPathId, bool forceDisplay)
+			{
+				if (id_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZ == IntPtr.Zero)
+					id_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZ = JNIEnv.GetMethodID (class_ref, "setCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IZ)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZ, new JValue (campaign), new JValue (forceDisplayPathId), new JValue (forceDisplay));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IZ)V"), new JValue (campaign), new JValue (forceDisplayPathId), new JValue (forceDisplay));
+			}
 			static Delegate cb_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZLjava_lang_String_;
 			#pragma warning disable 0169
 			static Delegate GetSetCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZLjava_lang_String_Handler ()
@@ -554,6 +782,22 @@ namespace Com.Tellavik.Sytavia
 			#pragma warning restore 0169
 
 			static IntPtr id_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZLjava_lang_String_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia.DisplayCampaign']/method[@name='setCampaign' and count(parameter)=4 and parameter[1][@type='com.tellavik.sytavia.handshake.TCampaign'] and parameter[2][@type='int'] and parameter[3][@type='boolean'] and parameter[4][@type='java.lang.String']]"
+			[Register ("setCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IZLjava/lang/String;)V", "GetSetCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZLjava_lang_String_Handler")]
+			public virtual void SetCampaign (global::Com.Tellavik.Sytavia.Handshake.TCampaign campaign, int forceDisplayPathId, bool forceDisplay, string sandboxOtcCode)
+			{
+				if (id_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZLjava_lang_String_ == IntPtr.Zero)
+					id_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZLjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IZLjava/lang/String;)V");
+				IntPtr native_sandboxOtcCode = JNIEnv.NewString (sandboxOtcCode);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IZLjava_lang_String_, new JValue (campaign), new JValue (forceDisplayPathId), new JValue (forceDisplay), new JValue (native_sandboxOtcCode));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IZLjava/lang/String;)V"), new JValue (campaign), new JValue (forceDisplayPathId), new JValue (forceDisplay), new JValue (native_sandboxOtcCode));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_sandboxOtcCode);
+				}
+			}
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia$SytaviaPushNotification']"

@@ -78,5 +78,16 @@ namespace Com.Tellavik.Sytavia
 			var view = Java.Lang.Object.GetObject<View>(native_p0, JniHandleOwnership.DoNotTransfer);
 			activity.OnClick(view);
 		}
+
+		[Register("onClick", "(Landroid/view/View;)V", "GetOnClick_Landroid_view_View_Handler")]
+		public virtual void OnClick(View p0)
+		{
+			if (id_onClick_Landroid_view_View_ == IntPtr.Zero)
+				id_onClick_Landroid_view_View_ = JNIEnv.GetMethodID(class_ref, "onClick", "(Landroid/view/View;)V");
+			if (GetType() == ThresholdType)
+				JNIEnv.CallVoidMethod(Handle, id_onClick_Landroid_view_View_, new JValue(p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "onClick", "(Landroid/view/View;)V"), new JValue(p0));
+		}
 	}
 }

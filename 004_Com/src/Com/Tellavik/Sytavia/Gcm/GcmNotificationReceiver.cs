@@ -77,5 +77,16 @@ namespace Com.Tellavik.Sytavia.Gcm
 			var intent = Java.Lang.Object.GetObject<Intent>(native_p1, JniHandleOwnership.DoNotTransfer);
 			receiver.OnReceive(context, intent);
 		}
+
+		[Register("onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V", "GetOnReceive_Landroid_content_Context_Landroid_content_Intent_Handler")]
+		public override void OnReceive(Context p0, Intent p1)
+		{
+			if (id_onReceive_Landroid_content_Context_Landroid_content_Intent_ == IntPtr.Zero)
+				id_onReceive_Landroid_content_Context_Landroid_content_Intent_ = JNIEnv.GetMethodID(class_ref, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V");
+			if (GetType() == ThresholdType)
+				JNIEnv.CallVoidMethod(Handle, id_onReceive_Landroid_content_Context_Landroid_content_Intent_, new JValue(p0), new JValue(p1));
+			else
+				JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V"), new JValue(p0), new JValue(p1));
+		}
 	}
 }

@@ -412,6 +412,13 @@ namespace Com.Tellavik.Sytavia.Gcm
 			listener.OnDeleteMessageReceived(intent);
 		}
 
+		public void OnDeleteMessageReceived(Intent p0)
+		{
+			if (id_onDeleteMessageReceived_Landroid_content_Intent_ == IntPtr.Zero)
+				id_onDeleteMessageReceived_Landroid_content_Intent_ = JNIEnv.GetMethodID(class_ref, "onDeleteMessageReceived", "(Landroid/content/Intent;)V");
+			JNIEnv.CallVoidMethod(Handle, id_onDeleteMessageReceived_Landroid_content_Intent_, new JValue(p0));
+		}
+
 		static Delegate GetOnSytaviaMessageReceived_Landroid_content_Intent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Handler()
 		{
 			if (cb_onSytaviaMessageReceived_Landroid_content_Intent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ == null)
@@ -433,6 +440,20 @@ namespace Com.Tellavik.Sytavia.Gcm
 			return result;
 		}
 
+		public bool OnSytaviaMessageReceived(Intent p0, string p1, string p2, string p3)
+		{
+			if (id_onSytaviaMessageReceived_Landroid_content_Intent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_onSytaviaMessageReceived_Landroid_content_Intent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID(class_ref, "onSytaviaMessageReceived", "(Landroid/content/Intent;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)Z");
+			IntPtr native_p1 = JNIEnv.NewString(p1);
+			IntPtr native_p2 = JNIEnv.NewString(p2);
+			IntPtr native_p3 = JNIEnv.NewString(p3);
+			bool __ret = JNIEnv.CallBooleanMethod(Handle, id_onSytaviaMessageReceived_Landroid_content_Intent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_, new JValue(p0), new JValue(native_p1), new JValue(native_p2), new JValue(native_p3));
+			JNIEnv.DeleteLocalRef(native_p1);
+			JNIEnv.DeleteLocalRef(native_p2);
+			JNIEnv.DeleteLocalRef(native_p3);
+			return __ret;
+		}
+
 		static Delegate GetOnGcmRegistrationIdReceived_Ljava_lang_String_Handler()
 		{
 			if (cb_onGcmRegistrationIdReceived_Ljava_lang_String_ == null)
@@ -445,6 +466,15 @@ namespace Com.Tellavik.Sytavia.Gcm
 			var listener = global::Java.Lang.Object.GetObject<IGcmListener>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string registrationId = JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
 			listener.OnGcmRegistrationIdReceived(registrationId);
+		}
+
+		public void OnGcmRegistrationIdReceived(string p0)
+		{
+			if (id_onGcmRegistrationIdReceived_Ljava_lang_String_ == IntPtr.Zero)
+				id_onGcmRegistrationIdReceived_Ljava_lang_String_ = JNIEnv.GetMethodID(class_ref, "onGcmRegistrationIdReceived", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString(p0);
+			JNIEnv.CallVoidMethod(Handle, id_onGcmRegistrationIdReceived_Ljava_lang_String_, new JValue(native_p0));
+			JNIEnv.DeleteLocalRef(native_p0);
 		}
 
 		static Delegate GetOnMessageReceived_Landroid_content_Intent_Handler()
@@ -461,6 +491,13 @@ namespace Com.Tellavik.Sytavia.Gcm
 			listener.OnMessageReceived(intent);
 		}
 
+		public void OnMessageReceived(Intent p0)
+		{
+			if (id_onMessageReceived_Landroid_content_Intent_ == IntPtr.Zero)
+				id_onMessageReceived_Landroid_content_Intent_ = JNIEnv.GetMethodID(class_ref, "onMessageReceived", "(Landroid/content/Intent;)V");
+			JNIEnv.CallVoidMethod(Handle, id_onMessageReceived_Landroid_content_Intent_, new JValue(p0));
+		}
+
 		static Delegate GetOnSendErrorMessageReceived_Landroid_content_Intent_Handler()
 		{
 			if (cb_onSendErrorMessageReceived_Landroid_content_Intent_ == null)
@@ -474,24 +511,37 @@ namespace Com.Tellavik.Sytavia.Gcm
 			var intent = global::Java.Lang.Object.GetObject<Intent>(native_p0, JniHandleOwnership.DoNotTransfer);
 			listener.OnSendErrorMessageReceived(intent);
 		}
+
+		public void OnSendErrorMessageReceived(Intent p0)
+		{
+			if (id_onSendErrorMessageReceived_Landroid_content_Intent_ == IntPtr.Zero)
+				id_onSendErrorMessageReceived_Landroid_content_Intent_ = JNIEnv.GetMethodID(class_ref, "onSendErrorMessageReceived", "(Landroid/content/Intent;)V");
+			JNIEnv.CallVoidMethod(Handle, id_onSendErrorMessageReceived_Landroid_content_Intent_, new JValue(p0));
+		}
 	}
 
 	/// <summary>
 	/// GCM および Sytavia のメッセージを受け取るリスナーです。
 	/// </summary>
+	[Register("com/tellavik/sytavia/gcm/GcmListener", "", "Com.Tellavik.Sytavia.Gcm.IGcmListenerInvoker")]
 	public interface IGcmListener : IJavaObject
 	{
+		[Register("onSendErrorMessageReceived", "(Landroid/content/Intent;)V", "GetOnSendErrorMessageReceived_Landroid_content_Intent_Handler:Com.Tellavik.Sytavia.Gcm.IGcmListenerInvoker, PrimoScanAndroid")]
 		void OnSendErrorMessageReceived(Android.Content.Intent p0);
 
+		[Register("onDeleteMessageReceived", "(Landroid/content/Intent;)V", "GetOnDeleteMessageReceived_Landroid_content_Intent_Handler:Com.Tellavik.Sytavia.Gcm.IGcmListenerInvoker, PrimoScanAndroid")]
 		void OnDeleteMessageReceived(Android.Content.Intent p0);
 
+		[Register("onGcmRegistrationIdReceived", "(Ljava/lang/String;)V", "GetOnGcmRegistrationIdReceived_Ljava_lang_String_Handler:Com.Tellavik.Sytavia.Gcm.IGcmListenerInvoker, PrimoScanAndroid")]
 		void OnGcmRegistrationIdReceived(string p0);
 
+		[Register("onMessageReceived", "(Landroid/content/Intent;)V", "GetOnMessageReceived_Landroid_content_Intent_Handler:Com.Tellavik.Sytavia.Gcm.IGcmListenerInvoker, PrimoScanAndroid")]
 		void OnMessageReceived(Android.Content.Intent p0);
 
 		/// <summary>
 		/// Returns whether the message was handled.
 		/// </summary>
+		[Register("onSytaviaMessageReceived", "(Landroid/content/Intent;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)Z", "GetOnSytaviaMessageReceived_Landroid_content_Intent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Handler:Com.Tellavik.Sytavia.Gcm.IGcmListenerInvoker, PrimoScanAndroid")]
 		bool OnSytaviaMessageReceived(Android.Content.Intent p0, string p1, string p2, string p3);
 	}
 }

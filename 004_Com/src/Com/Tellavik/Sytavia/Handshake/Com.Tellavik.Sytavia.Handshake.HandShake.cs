@@ -578,6 +578,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 				} finally {
 				}
 			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='HandShake']/method[@name='setApplicationId' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[global::Android.Runtime.Register ("setApplicationId", "(Ljava/lang/String;)V", "GetSetApplicationId_Ljava_lang_String_Handler")]
+			set {
+				if (id_setApplicationId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setApplicationId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setApplicationId", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setApplicationId_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setApplicationId", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -607,6 +625,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 				} finally {
 				}
 			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='HandShake']/method[@name='setConfiguration' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.Configuration']]"
+			[global::Android.Runtime.Register ("setConfiguration", "(Lcom/tellavik/sytavia/handshake/Configuration;)V", "GetSetConfiguration_Lcom_tellavik_sytavia_handshake_Configuration_Handler")]
+			set {
+				if (id_setConfiguration_Lcom_tellavik_sytavia_handshake_Configuration_ == IntPtr.Zero)
+					id_setConfiguration_Lcom_tellavik_sytavia_handshake_Configuration_ = JNIEnv.GetMethodID (class_ref, "setConfiguration", "(Lcom/tellavik/sytavia/handshake/Configuration;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setConfiguration_Lcom_tellavik_sytavia_handshake_Configuration_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setConfiguration", "(Lcom/tellavik/sytavia/handshake/Configuration;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_setConfiguration_Lcom_tellavik_sytavia_handshake_Configuration_;
@@ -629,6 +663,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 				} finally {
 				}
 			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='HandShake']/method[@name='setDeviceId' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[global::Android.Runtime.Register ("setDeviceId", "(Ljava/lang/String;)V", "GetSetDeviceId_Ljava_lang_String_Handler")]
+			set {
+				if (id_setDeviceId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDeviceId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDeviceId", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setDeviceId_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDeviceId", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static IntPtr id_setDeviceId_Ljava_lang_String_;
@@ -648,6 +700,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDevicePublicId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='HandShake']/method[@name='setDevicePublicId' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[global::Android.Runtime.Register ("setDevicePublicId", "(Ljava/lang/String;)V", "GetSetDevicePublicId_Ljava_lang_String_Handler")]
+			set {
+				if (id_setDevicePublicId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDevicePublicId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDevicePublicId", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setDevicePublicId_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDevicePublicId", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -672,6 +742,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 				} finally {
 				}
 			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='HandShake']/method[@name='setLaunchCampaign' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.TCampaign']]"
+			[global::Android.Runtime.Register ("setLaunchCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;)V", "GetSetLaunchCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_Handler")]
+			set {
+				if (id_setLaunchCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_ == IntPtr.Zero)
+					id_setLaunchCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_ = JNIEnv.GetMethodID (class_ref, "setLaunchCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLaunchCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLaunchCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_setLaunchCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_;
@@ -693,6 +779,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 				} finally {
 				}
 			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='HandShake']/method[@name='setPushLinks' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.PushLinks']]"
+			[global::Android.Runtime.Register ("setPushLinks", "(Lcom/tellavik/sytavia/handshake/PushLinks;)V", "GetSetPushLinks_Lcom_tellavik_sytavia_handshake_PushLinks_Handler")]
+			set {
+				if (id_setPushLinks_Lcom_tellavik_sytavia_handshake_PushLinks_ == IntPtr.Zero)
+					id_setPushLinks_Lcom_tellavik_sytavia_handshake_PushLinks_ = JNIEnv.GetMethodID (class_ref, "setPushLinks", "(Lcom/tellavik/sytavia/handshake/PushLinks;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setPushLinks_Lcom_tellavik_sytavia_handshake_PushLinks_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPushLinks", "(Lcom/tellavik/sytavia/handshake/PushLinks;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_setPushLinks_Lcom_tellavik_sytavia_handshake_PushLinks_;
@@ -711,6 +813,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 						return global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Handshake.TriggerableCampaigns> (JNIEnv.CallObjectMethod  (Handle, id_getTriggerableCampaigns), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Handshake.TriggerableCampaigns> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTriggerableCampaigns", "()Lcom/tellavik/sytavia/handshake/TriggerableCampaigns;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='HandShake']/method[@name='setTriggerableCampaigns' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.TriggerableCampaigns']]"
+			[global::Android.Runtime.Register ("setTriggerableCampaigns", "(Lcom/tellavik/sytavia/handshake/TriggerableCampaigns;)V", "GetSetTriggerableCampaigns_Lcom_tellavik_sytavia_handshake_TriggerableCampaigns_Handler")]
+			set {
+				if (id_setTriggerableCampaigns_Lcom_tellavik_sytavia_handshake_TriggerableCampaigns_ == IntPtr.Zero)
+					id_setTriggerableCampaigns_Lcom_tellavik_sytavia_handshake_TriggerableCampaigns_ = JNIEnv.GetMethodID (class_ref, "setTriggerableCampaigns", "(Lcom/tellavik/sytavia/handshake/TriggerableCampaigns;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setTriggerableCampaigns_Lcom_tellavik_sytavia_handshake_TriggerableCampaigns_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTriggerableCampaigns", "(Lcom/tellavik/sytavia/handshake/TriggerableCampaigns;)V"), __args);
 				} finally {
 				}
 			}

@@ -115,10 +115,9 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		static IntPtr id_getDomain;
 		static IntPtr id_setDomain_Ljava_lang_String_;
 		/// <summary>
-		/// Only a getter is declared, so managed code reads Domain but cannot assign it, even
-		/// though a Java-side setter callback is registered above.
+		/// Reads and writes the Java getDomain and setDomain pair.
 		/// </summary>
-		public virtual string Domain {
+		public virtual unsafe string Domain {
 			[Register ("getDomain", "()Ljava/lang/String;", "GetGetDomainHandler")]
 			get {
 				if (id_getDomain == IntPtr.Zero)
@@ -133,6 +132,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDomain", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='Configuration']/method[@name='setDomain' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[global::Android.Runtime.Register ("setDomain", "(Ljava/lang/String;)V", "GetSetDomain_Ljava_lang_String_Handler")]
+			set {
+				if (id_setDomain_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDomain_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDomain", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setDomain_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDomain", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -180,7 +197,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		/// Each read asks Java again and returns a fresh wrapper over the Java list rather than a
 		/// cached managed copy.
 		/// </summary>
-		public virtual global::System.Collections.Generic.IList<string> Geolocation {
+		public virtual unsafe global::System.Collections.Generic.IList<string> Geolocation {
 			[Register ("getGeolocation", "()Ljava/util/ArrayList;", "GetGetGeolocationHandler")]
 			get {
 				if (id_getGeolocation == IntPtr.Zero)
@@ -192,6 +209,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 					else
 						return JavaList<string>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getGeolocation", "()Ljava/util/ArrayList;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='Configuration']/method[@name='setGeolocation' and count(parameter)=1 and parameter[1][@type='java.util.ArrayList']]"
+			[global::Android.Runtime.Register ("setGeolocation", "(Ljava/util/ArrayList;)V", "GetSetGeolocation_Ljava_util_ArrayList_Handler")]
+			set {
+				if (id_setGeolocation_Ljava_util_ArrayList_ == IntPtr.Zero)
+					id_setGeolocation_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setGeolocation", "(Ljava/util/ArrayList;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setGeolocation_Ljava_util_ArrayList_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGeolocation", "(Ljava/util/ArrayList;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -231,7 +266,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 
 		static IntPtr id_getProtocol;
 		static IntPtr id_setProtocol_Ljava_lang_String_;
-		public virtual string Protocol {
+		public virtual unsafe string Protocol {
 			[Register ("getProtocol", "()Ljava/lang/String;", "GetGetProtocolHandler")]
 			get {
 				if (id_getProtocol == IntPtr.Zero)
@@ -243,6 +278,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProtocol", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='Configuration']/method[@name='setProtocol' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[global::Android.Runtime.Register ("setProtocol", "(Ljava/lang/String;)V", "GetSetProtocol_Ljava_lang_String_Handler")]
+			set {
+				if (id_setProtocol_Ljava_lang_String_ == IntPtr.Zero)
+					id_setProtocol_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setProtocol", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setProtocol_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProtocol", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -286,7 +339,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 
 		static IntPtr id_getReports;
 		static IntPtr id_setReports_Lcom_tellavik_sytavia_handshake_Report_;
-		public virtual global::Com.Tellavik.Sytavia.Handshake.Report Reports {
+		public virtual unsafe global::Com.Tellavik.Sytavia.Handshake.Report Reports {
 			[Register ("getReports", "()Lcom/tellavik/sytavia/handshake/Report;", "GetGetReportsHandler")]
 			get {
 				if (id_getReports == IntPtr.Zero)
@@ -297,6 +350,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 						return global::Java.Lang.Object.GetObject<Com.Tellavik.Sytavia.Handshake.Report> (JNIEnv.CallObjectMethod  (Handle, id_getReports), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<Com.Tellavik.Sytavia.Handshake.Report> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getReports", "()Lcom/tellavik/sytavia/handshake/Report;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='Configuration']/method[@name='setReports' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.Report']]"
+			[global::Android.Runtime.Register ("setReports", "(Lcom/tellavik/sytavia/handshake/Report;)V", "GetSetReports_Lcom_tellavik_sytavia_handshake_Report_Handler")]
+			set {
+				if (id_setReports_Lcom_tellavik_sytavia_handshake_Report_ == IntPtr.Zero)
+					id_setReports_Lcom_tellavik_sytavia_handshake_Report_ = JNIEnv.GetMethodID (class_ref, "setReports", "(Lcom/tellavik/sytavia/handshake/Report;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setReports_Lcom_tellavik_sytavia_handshake_Report_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReports", "(Lcom/tellavik/sytavia/handshake/Report;)V"), __args);
 				} finally {
 				}
 			}

@@ -121,8 +121,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		}
 
 		/// <summary>
-		/// Java-to-managed bridge for setDelay. The property shown here has only a getter, so this
-		/// assignment relies on a setter declared in another part of this partial class.
+		/// Java-to-managed bridge for setDelay.
 		/// </summary>
 		static void n_SetDelay_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
@@ -136,7 +135,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		/// <summary>
 		/// Display delay read from the Java record. The method ID is cached on first use.
 		/// </summary>
-		public virtual int Delay {
+		public virtual unsafe int Delay {
 			[Register ("getDelay", "()I", "GetGetDelayHandler")]
 			get {
 				if (id_getDelay == IntPtr.Zero)
@@ -149,6 +148,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 						return JNIEnv.CallIntMethod (Handle, id_getDelay);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDelay", "()I"));
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TCampaign']/method[@name='setDelay' and count(parameter)=1 and parameter[1][@type='int']]"
+			[global::Android.Runtime.Register ("setDelay", "(I)V", "GetSetDelay_IHandler")]
+			set {
+				if (id_setDelay_I == IntPtr.Zero)
+					id_setDelay_I = JNIEnv.GetMethodID (class_ref, "setDelay", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setDelay_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDelay", "(I)V"), __args);
 				} finally {
 				}
 			}
@@ -188,7 +203,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 
 		static IntPtr id_isLink;
 		static IntPtr id_setLink_Z;
-		public virtual bool Link {
+		public virtual unsafe bool Link {
 			[Register ("isLink", "()Z", "GetIsLinkHandler")]
 			get {
 				if (id_isLink == IntPtr.Zero)
@@ -198,6 +213,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 						return JNIEnv.CallBooleanMethod (Handle, id_isLink);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isLink", "()Z"));
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TCampaign']/method[@name='setLink' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			[global::Android.Runtime.Register ("setLink", "(Z)V", "GetSetLink_ZHandler")]
+			set {
+				if (id_setLink_Z == IntPtr.Zero)
+					id_setLink_Z = JNIEnv.GetMethodID (class_ref, "setLink", "(Z)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLink_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLink", "(Z)V"), __args);
 				} finally {
 				}
 			}
@@ -249,7 +280,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		/// The Java getter returns an ArrayList. The result is wrapped as a list with
 		/// TransferLocalRef, so the local reference is released by the wrapper.
 		/// </summary>
-		public virtual global::System.Collections.Generic.IList<global::Com.Tellavik.Sytavia.Handshake.CampaignLocation> Locations {
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Tellavik.Sytavia.Handshake.CampaignLocation> Locations {
 			[Register ("getLocations", "()Ljava/util/ArrayList;", "GetGetLocationsHandler")]
 			get {
 				if (id_getLocations == IntPtr.Zero)
@@ -260,6 +291,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 					else
 						return JavaList<global::Com.Tellavik.Sytavia.Handshake.CampaignLocation>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLocations", "()Ljava/util/ArrayList;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TCampaign']/method[@name='setLocations' and count(parameter)=1 and parameter[1][@type='java.util.ArrayList']]"
+			[global::Android.Runtime.Register ("setLocations", "(Ljava/util/ArrayList;)V", "GetSetLocations_Ljava_util_ArrayList_Handler")]
+			set {
+				if (id_setLocations_Ljava_util_ArrayList_ == IntPtr.Zero)
+					id_setLocations_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setLocations", "(Ljava/util/ArrayList;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Tellavik.Sytavia.Handshake.CampaignLocation>.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLocations_Ljava_util_ArrayList_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocations", "(Ljava/util/ArrayList;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -302,7 +351,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		/// Maximum number of displays, where DisplayInfinite (-1) means unlimited. The value is
 		/// returned as stored, with no range check.
 		/// </summary>
-		public virtual int MaxDisplay {
+		public virtual unsafe int MaxDisplay {
 			[Register ("getMaxDisplay", "()I", "GetGetMaxDisplayHandler")]
 			get {
 				if (id_getMaxDisplay == IntPtr.Zero)
@@ -312,6 +361,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 						return JNIEnv.CallIntMethod (Handle, id_getMaxDisplay);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMaxDisplay", "()I"));
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TCampaign']/method[@name='setMaxDisplay' and count(parameter)=1 and parameter[1][@type='int']]"
+			[global::Android.Runtime.Register ("setMaxDisplay", "(I)V", "GetSetMaxDisplay_IHandler")]
+			set {
+				if (id_setMaxDisplay_I == IntPtr.Zero)
+					id_setMaxDisplay_I = JNIEnv.GetMethodID (class_ref, "setMaxDisplay", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setMaxDisplay_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMaxDisplay", "(I)V"), __args);
 				} finally {
 				}
 			}
@@ -357,7 +422,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		/// The popup returned from Java. TransferLocalRef hands the local reference to the wrapper,
 		/// which GetObject may reuse if this Java object is already mapped.
 		/// </summary>
-		public virtual global::Com.Tellavik.Sytavia.Handshake.Popup Popup {
+		public virtual unsafe global::Com.Tellavik.Sytavia.Handshake.Popup Popup {
 			[Register ("getPopup", "()Lcom/tellavik/sytavia/handshake/Popup;", "GetGetPopupHandler")]
 			get {
 				if (id_getPopup == IntPtr.Zero)
@@ -367,6 +432,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 						return global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Handshake.Popup> (JNIEnv.CallObjectMethod  (Handle, id_getPopup), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Handshake.Popup> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPopup", "()Lcom/tellavik/sytavia/handshake/Popup;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TCampaign']/method[@name='setPopup' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.Popup']]"
+			[global::Android.Runtime.Register ("setPopup", "(Lcom/tellavik/sytavia/handshake/Popup;)V", "GetSetPopup_Lcom_tellavik_sytavia_handshake_Popup_Handler")]
+			set {
+				if (id_setPopup_Lcom_tellavik_sytavia_handshake_Popup_ == IntPtr.Zero)
+					id_setPopup_Lcom_tellavik_sytavia_handshake_Popup_ = JNIEnv.GetMethodID (class_ref, "setPopup", "(Lcom/tellavik/sytavia/handshake/Popup;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setPopup_Lcom_tellavik_sytavia_handshake_Popup_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPopup", "(Lcom/tellavik/sytavia/handshake/Popup;)V"), __args);
 				} finally {
 				}
 			}
@@ -407,7 +488,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 
 		static IntPtr id_getScenarios;
 		static IntPtr id_setScenarios_Ljava_util_ArrayList_;
-		public virtual global::System.Collections.Generic.IList<global::Com.Tellavik.Sytavia.Handshake.Scenario> Scenarios {
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Tellavik.Sytavia.Handshake.Scenario> Scenarios {
 			[Register ("getScenarios", "()Ljava/util/ArrayList;", "GetGetScenariosHandler")]
 			get {
 				if (id_getScenarios == IntPtr.Zero)
@@ -418,6 +499,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 					else
 						return JavaList<global::Com.Tellavik.Sytavia.Handshake.Scenario>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getScenarios", "()Ljava/util/ArrayList;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TCampaign']/method[@name='setScenarios' and count(parameter)=1 and parameter[1][@type='java.util.ArrayList']]"
+			[global::Android.Runtime.Register ("setScenarios", "(Ljava/util/ArrayList;)V", "GetSetScenarios_Ljava_util_ArrayList_Handler")]
+			set {
+				if (id_setScenarios_Ljava_util_ArrayList_ == IntPtr.Zero)
+					id_setScenarios_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setScenarios", "(Ljava/util/ArrayList;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Tellavik.Sytavia.Handshake.Scenario>.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setScenarios_Ljava_util_ArrayList_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScenarios", "(Ljava/util/ArrayList;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -463,7 +562,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		/// The Java string is converted to a managed string, and the local reference is freed
 		/// because of TransferLocalRef.
 		/// </summary>
-		public virtual string Url {
+		public virtual unsafe string Url {
 			[Register ("getUrl", "()Ljava/lang/String;", "GetGetUrlHandler")]
 			get {
 				if (id_getUrl == IntPtr.Zero)
@@ -474,6 +573,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUrl", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TCampaign']/method[@name='setUrl' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[global::Android.Runtime.Register ("setUrl", "(Ljava/lang/String;)V", "GetSetUrl_Ljava_lang_String_Handler")]
+			set {
+				if (id_setUrl_Ljava_lang_String_ == IntPtr.Zero)
+					id_setUrl_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setUrl", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setUrl_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUrl", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}

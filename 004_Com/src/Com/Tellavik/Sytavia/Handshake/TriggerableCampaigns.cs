@@ -107,7 +107,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		/// Campaigns grouped under this revision, read as a Java ArrayList and wrapped with
 		/// ownership of the local reference.
 		/// </summary>
-		public virtual global::System.Collections.Generic.IList<global::Com.Tellavik.Sytavia.Handshake.TCampaign> Campaigns {
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Tellavik.Sytavia.Handshake.TCampaign> Campaigns {
 			[Register ("getCampaigns", "()Ljava/util/ArrayList;", "GetGetCampaignsHandler")]
 			get {
 				if (id_getCampaigns == IntPtr.Zero)
@@ -120,6 +120,24 @@ namespace Com.Tellavik.Sytavia.Handshake {
 					else
 						return JavaList<global::Com.Tellavik.Sytavia.Handshake.TCampaign>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCampaigns", "()Ljava/util/ArrayList;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TriggerableCampaigns']/method[@name='setCampaigns' and count(parameter)=1 and parameter[1][@type='java.util.ArrayList']]"
+			[global::Android.Runtime.Register ("setCampaigns", "(Ljava/util/ArrayList;)V", "GetSetCampaigns_Ljava_util_ArrayList_Handler")]
+			set {
+				if (id_setCampaigns_Ljava_util_ArrayList_ == IntPtr.Zero)
+					id_setCampaigns_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setCampaigns", "(Ljava/util/ArrayList;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Tellavik.Sytavia.Handshake.TCampaign>.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setCampaigns_Ljava_util_ArrayList_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCampaigns", "(Ljava/util/ArrayList;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -161,7 +179,7 @@ namespace Com.Tellavik.Sytavia.Handshake {
 		/// <summary>
 		/// Revision number stored with the campaign list, read directly from the Java record.
 		/// </summary>
-		public virtual int Revision {
+		public virtual unsafe int Revision {
 			[Register ("getRevision", "()I", "GetGetRevisionHandler")]
 			get {
 				if (id_getRevision == IntPtr.Zero)
@@ -171,6 +189,22 @@ namespace Com.Tellavik.Sytavia.Handshake {
 						return JNIEnv.CallIntMethod (Handle, id_getRevision);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRevision", "()I"));
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.handshake']/class[@name='TriggerableCampaigns']/method[@name='setRevision' and count(parameter)=1 and parameter[1][@type='int']]"
+			[global::Android.Runtime.Register ("setRevision", "(I)V", "GetSetRevision_IHandler")]
+			set {
+				if (id_setRevision_I == IntPtr.Zero)
+					id_setRevision_I = JNIEnv.GetMethodID (class_ref, "setRevision", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setRevision_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRevision", "(I)V"), __args);
 				} finally {
 				}
 			}

@@ -831,6 +831,23 @@ namespace Com.Tellavik.Sytavia.Session {
 
 		static IntPtr id_addReport_Lorg_json_JSONObject_;
 
+		[Register ("addReport", "(Lorg/json/JSONObject;)V", "GetAddReport_Lorg_json_JSONObject_Handler")]
+		public virtual unsafe void AddReport (global::Org.Json.JSONObject p0)
+		{
+			if (id_addReport_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_addReport_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "addReport", "(Lorg/json/JSONObject;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_addReport_Lorg_json_JSONObject_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addReport", "(Lorg/json/JSONObject;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_close;
 #pragma warning disable 0169
 		static Delegate GetCloseHandler ()
@@ -886,6 +903,25 @@ namespace Com.Tellavik.Sytavia.Session {
 
 		static IntPtr id_removeListReport_Ljava_util_List_;
 
+		[Register ("removeListReport", "(Ljava/util/List;)V", "GetRemoveListReport_Ljava_util_List_Handler")]
+		public virtual unsafe void RemoveListReport (global::System.Collections.Generic.IList<global::Org.Json.JSONObject> p0)
+		{
+			if (id_removeListReport_Ljava_util_List_ == IntPtr.Zero)
+				id_removeListReport_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "removeListReport", "(Ljava/util/List;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Org.Json.JSONObject>.ToLocalJniHandle (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeListReport_Ljava_util_List_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeListReport", "(Ljava/util/List;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		static Delegate cb_removeReport_Lorg_json_JSONObject_;
 #pragma warning disable 0169
 		static Delegate GetRemoveReport_Lorg_json_JSONObject_Handler ()
@@ -904,6 +940,23 @@ namespace Com.Tellavik.Sytavia.Session {
 #pragma warning restore 0169
 
 		static IntPtr id_removeReport_Lorg_json_JSONObject_;
+
+		[Register ("removeReport", "(Lorg/json/JSONObject;)V", "GetRemoveReport_Lorg_json_JSONObject_Handler")]
+		public virtual unsafe void RemoveReport (global::Org.Json.JSONObject p0)
+		{
+			if (id_removeReport_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_removeReport_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "removeReport", "(Lorg/json/JSONObject;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeReport_Lorg_json_JSONObject_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeReport", "(Lorg/json/JSONObject;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_removeReports;
 #pragma warning disable 0169
@@ -958,6 +1011,23 @@ namespace Com.Tellavik.Sytavia.Session {
 #pragma warning restore 0169
 
 		static IntPtr id_toJSON_Z;
+
+		[Register ("toJSON", "(Z)Lorg/json/JSONObject;", "GetToJSON_ZHandler")]
+		public virtual unsafe global::Org.Json.JSONObject ToJSON (bool p0)
+		{
+			if (id_toJSON_Z == IntPtr.Zero)
+				id_toJSON_Z = JNIEnv.GetMethodID (class_ref, "toJSON", "(Z)Lorg/json/JSONObject;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallObjectMethod  (Handle, id_toJSON_Z, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "toJSON", "(Z)Lorg/json/JSONObject;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static Delegate cb_toJSONASAP;
 #pragma warning disable 0169

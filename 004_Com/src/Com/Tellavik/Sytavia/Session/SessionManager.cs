@@ -175,6 +175,25 @@ namespace Com.Tellavik.Sytavia.Session {
 			return __ret;
 		}
 
+		[Register ("belongToScenario", "(Ljava/lang/String;)Z", "GetBelongToScenario_Ljava_lang_String_Handler")]
+		public virtual unsafe bool BelongToScenario (string p0)
+		{
+			if (id_belongToScenario_Ljava_lang_String_ == IntPtr.Zero)
+				id_belongToScenario_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "belongToScenario", "(Ljava/lang/String;)Z");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_belongToScenario_Ljava_lang_String_, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "belongToScenario", "(Ljava/lang/String;)Z"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		static Delegate GetCloseSession_Lcom_tellavik_sytavia_session_Session_Handler ()
 			{
 				if (cb_closeSession_Lcom_tellavik_sytavia_session_Session_ == null)
@@ -190,6 +209,23 @@ namespace Com.Tellavik.Sytavia.Session {
 				// handle.
 				global::Com.Tellavik.Sytavia.Session.Session p0 = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Session.Session> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.CloseSession (p0);
+			}
+
+			[Register ("closeSession", "(Lcom/tellavik/sytavia/session/Session;)V", "GetCloseSession_Lcom_tellavik_sytavia_session_Session_Handler")]
+			public virtual unsafe void CloseSession (global::Com.Tellavik.Sytavia.Session.Session p0)
+			{
+				if (id_closeSession_Lcom_tellavik_sytavia_session_Session_ == IntPtr.Zero)
+					id_closeSession_Lcom_tellavik_sytavia_session_Session_ = JNIEnv.GetMethodID (class_ref, "closeSession", "(Lcom/tellavik/sytavia/session/Session;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_closeSession_Lcom_tellavik_sytavia_session_Session_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "closeSession", "(Lcom/tellavik/sytavia/session/Session;)V"), __args);
+				} finally {
+				}
 			}
 
 			static Delegate GetHandleMessage_Landroid_os_Message_Handler ()
@@ -211,6 +247,24 @@ namespace Com.Tellavik.Sytavia.Session {
 				return __ret;
 			}
 
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.session']/class[@name='SessionManager']/method[@name='handleMessage' and count(parameter)=1 and parameter[1][@type='android.os.Message']]"
+			[Register ("handleMessage", "(Landroid/os/Message;)Z", "GetHandleMessage_Landroid_os_Message_Handler")]
+			public virtual unsafe bool HandleMessage (global::Android.OS.Message p0)
+			{
+				if (id_handleMessage_Landroid_os_Message_ == IntPtr.Zero)
+					id_handleMessage_Landroid_os_Message_ = JNIEnv.GetMethodID (class_ref, "handleMessage", "(Landroid/os/Message;)Z");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						return JNIEnv.CallBooleanMethod (Handle, id_handleMessage_Landroid_os_Message_, __args);
+					else
+						return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "handleMessage", "(Landroid/os/Message;)Z"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate GetIsAlreadySeenEnough_JHandler ()
 			{
 				if (cb_isAlreadySeenEnough_J == null)
@@ -228,6 +282,23 @@ namespace Com.Tellavik.Sytavia.Session {
 				return __this.IsAlreadySeenEnough (p0);
 			}
 
+			[Register ("isAlreadySeenEnough", "(J)Z", "GetIsAlreadySeenEnough_JHandler")]
+			public virtual unsafe bool IsAlreadySeenEnough (long p0)
+			{
+				if (id_isAlreadySeenEnough_J == IntPtr.Zero)
+					id_isAlreadySeenEnough_J = JNIEnv.GetMethodID (class_ref, "isAlreadySeenEnough", "(J)Z");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						return JNIEnv.CallBooleanMethod  (Handle, id_isAlreadySeenEnough_J, __args);
+					else
+						return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isAlreadySeenEnough", "(J)Z"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate GetNewSession_Lcom_tellavik_sytavia_session_Session_Handler ()
 			{
 				if (cb_newSession_Lcom_tellavik_sytavia_session_Session_ == null)
@@ -240,6 +311,23 @@ namespace Com.Tellavik.Sytavia.Session {
 				global::Com.Tellavik.Sytavia.Session.SessionManager __this = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Session.SessionManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Com.Tellavik.Sytavia.Session.Session p0 = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Session.Session> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.NewSession (p0);
+			}
+
+			[Register ("newSession", "(Lcom/tellavik/sytavia/session/Session;)V", "GetNewSession_Lcom_tellavik_sytavia_session_Session_Handler")]
+			public virtual unsafe void NewSession (global::Com.Tellavik.Sytavia.Session.Session p0)
+			{
+				if (id_newSession_Lcom_tellavik_sytavia_session_Session_ == IntPtr.Zero)
+					id_newSession_Lcom_tellavik_sytavia_session_Session_ = JNIEnv.GetMethodID (class_ref, "newSession", "(Lcom/tellavik/sytavia/session/Session;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_newSession_Lcom_tellavik_sytavia_session_Session_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "newSession", "(Lcom/tellavik/sytavia/session/Session;)V"), __args);
+				} finally {
+				}
 			}
 
 			static Delegate GetOnGcmRegistrationTokenReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Handler ()
@@ -255,6 +343,26 @@ namespace Com.Tellavik.Sytavia.Session {
 				global::Com.Tellavik.Sytavia.Session.Session p0 = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Session.Session> (native_p0, JniHandleOwnership.DoNotTransfer);
 				string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 				__this.OnGcmRegistrationTokenReceived (p0, p1);
+			}
+
+			[Register ("onGcmRegistrationTokenReceived", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;)V", "GetOnGcmRegistrationTokenReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Handler")]
+			public virtual unsafe void OnGcmRegistrationTokenReceived (global::Com.Tellavik.Sytavia.Session.Session p0, string p1)
+			{
+				if (id_onGcmRegistrationTokenReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_ == IntPtr.Zero)
+					id_onGcmRegistrationTokenReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onGcmRegistrationTokenReceived", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;)V");
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (native_p1);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_onGcmRegistrationTokenReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onGcmRegistrationTokenReceived", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p1);
+				}
 			}
 
 			static Delegate GetOnPushNotificationRead_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_Handler ()
@@ -273,6 +381,29 @@ namespace Com.Tellavik.Sytavia.Session {
 				__this.OnPushNotificationRead (p0, p1, p2);
 			}
 
+			[Register ("onPushNotificationRead", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)V", "GetOnPushNotificationRead_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_Handler")]
+			public virtual unsafe void OnPushNotificationRead (global::Com.Tellavik.Sytavia.Session.Session p0, string p1, string p2)
+			{
+				if (id_onPushNotificationRead_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+					id_onPushNotificationRead_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onPushNotificationRead", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)V");
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				IntPtr native_p2 = JNIEnv.NewString (p2);
+				try {
+					JValue* __args = stackalloc JValue [3];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (native_p1);
+					__args [2] = new JValue (native_p2);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_onPushNotificationRead_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onPushNotificationRead", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p1);
+					JNIEnv.DeleteLocalRef (native_p2);
+				}
+			}
+
 			static Delegate GetOnPushNotificationReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_Handler ()
 			{
 				if (cb_onPushNotificationReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ == null)
@@ -289,6 +420,29 @@ namespace Com.Tellavik.Sytavia.Session {
 				__this.OnPushNotificationReceived (p0, p1, p2);
 			}
 
+			[Register ("onPushNotificationReceived", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)V", "GetOnPushNotificationReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_Handler")]
+			public virtual unsafe void OnPushNotificationReceived (global::Com.Tellavik.Sytavia.Session.Session p0, string p1, string p2)
+			{
+				if (id_onPushNotificationReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+					id_onPushNotificationReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onPushNotificationReceived", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)V");
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				IntPtr native_p2 = JNIEnv.NewString (p2);
+				try {
+					JValue* __args = stackalloc JValue [3];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (native_p1);
+					__args [2] = new JValue (native_p2);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_onPushNotificationReceived_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onPushNotificationReceived", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p1);
+					JNIEnv.DeleteLocalRef (native_p2);
+				}
+			}
+
 			static Delegate GetOnTrackCampaignOrButton_Lcom_tellavik_sytavia_session_Session_IILcom_tellavik_sytavia_visit_VisitReport_TypeReport_ZHandler ()
 			{
 				if (cb_onTrackCampaignOrButton_Lcom_tellavik_sytavia_session_Session_IILcom_tellavik_sytavia_visit_VisitReport_TypeReport_Z == null)
@@ -302,6 +456,27 @@ namespace Com.Tellavik.Sytavia.Session {
 				global::Com.Tellavik.Sytavia.Session.Session p0 = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Session.Session> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Com.Tellavik.Sytavia.Visit.VisitReport.TypeReport p3 = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Visit.VisitReport.TypeReport> (native_p3, JniHandleOwnership.DoNotTransfer);
 				__this.OnTrackCampaignOrButton (p0, p1, p2, p3, p4);
+			}
+
+			[Register ("onTrackCampaignOrButton", "(Lcom/tellavik/sytavia/session/Session;IILcom/tellavik/sytavia/visit/VisitReport$TypeReport;Z)V", "GetOnTrackCampaignOrButton_Lcom_tellavik_sytavia_session_Session_IILcom_tellavik_sytavia_visit_VisitReport_TypeReport_ZHandler")]
+			public virtual unsafe void OnTrackCampaignOrButton (global::Com.Tellavik.Sytavia.Session.Session p0, int p1, int p2, global::Com.Tellavik.Sytavia.Visit.VisitReport.TypeReport p3, bool p4)
+			{
+				if (id_onTrackCampaignOrButton_Lcom_tellavik_sytavia_session_Session_IILcom_tellavik_sytavia_visit_VisitReport_TypeReport_Z == IntPtr.Zero)
+					id_onTrackCampaignOrButton_Lcom_tellavik_sytavia_session_Session_IILcom_tellavik_sytavia_visit_VisitReport_TypeReport_Z = JNIEnv.GetMethodID (class_ref, "onTrackCampaignOrButton", "(Lcom/tellavik/sytavia/session/Session;IILcom/tellavik/sytavia/visit/VisitReport$TypeReport;Z)V");
+				try {
+					JValue* __args = stackalloc JValue [5];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+					__args [2] = new JValue (p2);
+					__args [3] = new JValue (p3);
+					__args [4] = new JValue (p4);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_onTrackCampaignOrButton_Lcom_tellavik_sytavia_session_Session_IILcom_tellavik_sytavia_visit_VisitReport_TypeReport_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onTrackCampaignOrButton", "(Lcom/tellavik/sytavia/session/Session;IILcom/tellavik/sytavia/visit/VisitReport$TypeReport;Z)V"), __args);
+				} finally {
+				}
 			}
 
 			static Delegate GetOnTrackEvent_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_Handler ()
@@ -320,6 +495,27 @@ namespace Com.Tellavik.Sytavia.Session {
 				// on the same Java JSONObject that the caller holds.
 				global::Org.Json.JSONObject p2 = global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (native_p2, JniHandleOwnership.DoNotTransfer);
 				__this.OnTrackEvent (p0, p1, p2);
+			}
+
+			[Register ("onTrackEvent", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Lorg/json/JSONObject;)V", "GetOnTrackEvent_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_Handler")]
+			public virtual unsafe void OnTrackEvent (global::Com.Tellavik.Sytavia.Session.Session p0, string p1, global::Org.Json.JSONObject p2)
+			{
+				if (id_onTrackEvent_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_ == IntPtr.Zero)
+					id_onTrackEvent_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "onTrackEvent", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Lorg/json/JSONObject;)V");
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				try {
+					JValue* __args = stackalloc JValue [3];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (native_p1);
+					__args [2] = new JValue (p2);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_onTrackEvent_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onTrackEvent", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Lorg/json/JSONObject;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p1);
+				}
 			}
 
 			static Delegate GetOnTrackLocationHandler ()
@@ -373,6 +569,27 @@ namespace Com.Tellavik.Sytavia.Session {
 				__this.OnTrackPage (p0, p1, p2);
 			}
 
+			[Register ("onTrackPage", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Lorg/json/JSONObject;)V", "GetOnTrackPage_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_Handler")]
+			public virtual unsafe void OnTrackPage (global::Com.Tellavik.Sytavia.Session.Session p0, string p1, global::Org.Json.JSONObject p2)
+			{
+				if (id_onTrackPage_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_ == IntPtr.Zero)
+					id_onTrackPage_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "onTrackPage", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Lorg/json/JSONObject;)V");
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				try {
+					JValue* __args = stackalloc JValue [3];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (native_p1);
+					__args [2] = new JValue (p2);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_onTrackPage_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Lorg_json_JSONObject_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onTrackPage", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Lorg/json/JSONObject;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p1);
+				}
+			}
+
 			static Delegate GetSetCampaignListener_Lcom_tellavik_sytavia_campaign_CampaignListener_Handler ()
 			{
 				if (cb_setCampaignListener_Lcom_tellavik_sytavia_campaign_CampaignListener_ == null)
@@ -387,6 +604,23 @@ namespace Com.Tellavik.Sytavia.Session {
 				// is the path the event remove accessors use to clear it.
 				global::Com.Tellavik.Sytavia.Campaign.ICampaignListener p0 = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Campaign.ICampaignListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.SetCampaignListener (p0);
+			}
+
+			[Register ("setCampaignListener", "(Lcom/tellavik/sytavia/campaign/CampaignListener;)V", "GetSetCampaignListener_Lcom_tellavik_sytavia_campaign_CampaignListener_Handler")]
+			public virtual unsafe void SetCampaignListener (global::Com.Tellavik.Sytavia.Campaign.ICampaignListener p0)
+			{
+				if (id_setCampaignListener_Lcom_tellavik_sytavia_campaign_CampaignListener_ == IntPtr.Zero)
+					id_setCampaignListener_Lcom_tellavik_sytavia_campaign_CampaignListener_ = JNIEnv.GetMethodID (class_ref, "setCampaignListener", "(Lcom/tellavik/sytavia/campaign/CampaignListener;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setCampaignListener_Lcom_tellavik_sytavia_campaign_CampaignListener_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCampaignListener", "(Lcom/tellavik/sytavia/campaign/CampaignListener;)V"), __args);
+				} finally {
+				}
 			}
 
 			static Delegate GetShouldGetLocation_Lcom_tellavik_sytavia_session_Session_Lcom_tellavik_sytavia_visit_VisitReport_TypeReport_Handler ()
@@ -405,6 +639,24 @@ namespace Com.Tellavik.Sytavia.Session {
 				global::Com.Tellavik.Sytavia.Visit.VisitReport.TypeReport p1 = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Visit.VisitReport.TypeReport> (native_p1, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.ShouldGetLocation (p0, p1);
 				return __ret;
+			}
+
+			[Register ("shouldGetLocation", "(Lcom/tellavik/sytavia/session/Session;Lcom/tellavik/sytavia/visit/VisitReport$TypeReport;)Z", "GetShouldGetLocation_Lcom_tellavik_sytavia_session_Session_Lcom_tellavik_sytavia_visit_VisitReport_TypeReport_Handler")]
+			public virtual unsafe bool ShouldGetLocation (global::Com.Tellavik.Sytavia.Session.Session p0, global::Com.Tellavik.Sytavia.Visit.VisitReport.TypeReport p1)
+			{
+				if (id_shouldGetLocation_Lcom_tellavik_sytavia_session_Session_Lcom_tellavik_sytavia_visit_VisitReport_TypeReport_ == IntPtr.Zero)
+					id_shouldGetLocation_Lcom_tellavik_sytavia_session_Session_Lcom_tellavik_sytavia_visit_VisitReport_TypeReport_ = JNIEnv.GetMethodID (class_ref, "shouldGetLocation", "(Lcom/tellavik/sytavia/session/Session;Lcom/tellavik/sytavia/visit/VisitReport$TypeReport;)Z");
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+
+					if (GetType () == ThresholdType)
+						return JNIEnv.CallBooleanMethod  (Handle, id_shouldGetLocation_Lcom_tellavik_sytavia_session_Session_Lcom_tellavik_sytavia_visit_VisitReport_TypeReport_, __args);
+					else
+						return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "shouldGetLocation", "(Lcom/tellavik/sytavia/session/Session;Lcom/tellavik/sytavia/visit/VisitReport$TypeReport;)Z"), __args);
+				} finally {
+				}
 			}
 
 #pragma warning disable 0169
@@ -511,6 +763,25 @@ namespace Com.Tellavik.Sytavia.Session {
 				global::Android.Content.Context p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Android.Content.Intent p1 = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (native_p1, JniHandleOwnership.DoNotTransfer);
 				__this.OnReceive (p0, p1);
+			}
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.session']/class[@name='SessionManager.ConnectionChangedReceiver']/method[@name='onReceive' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.content.Intent']]"
+			[Register ("onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V", "GetOnReceive_Landroid_content_Context_Landroid_content_Intent_Handler")]
+			public override unsafe void OnReceive (global::Android.Content.Context p0, global::Android.Content.Intent p1)
+			{
+				if (id_onReceive_Landroid_content_Context_Landroid_content_Intent_ == IntPtr.Zero)
+					id_onReceive_Landroid_content_Context_Landroid_content_Intent_ = JNIEnv.GetMethodID (class_ref, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V");
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_onReceive_Landroid_content_Context_Landroid_content_Intent_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V"), __args);
+				} finally {
+				}
 			}
 
 		}

@@ -198,8 +198,8 @@ namespace Com.Tellavik.Sytavia.Session {
 		}
 
 		/// <summary>
-		/// Handler for a Java method that has no managed call wrapper here. It only routes Java
-		/// callbacks into a DoReportASAP override.
+		/// Handler of the doReportASAP callback. It routes Java callbacks into a DoReportASAP
+		/// override.
 		/// </summary>
 		private static Delegate GetDoReportASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_Handler ()
 		{
@@ -214,10 +214,31 @@ namespace Com.Tellavik.Sytavia.Session {
 			global::Com.Tellavik.Sytavia.Session.Session p0 = global::Java.Lang.Object.GetObject<global::Com.Tellavik.Sytavia.Session.Session> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
-			// DoReportASAP is not declared here and must come from another part of this partial
-			// class.
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.DoReportASAP (p0, p1, p2));
 			return __ret;
+		}
+
+		[Register ("doReportASAP", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)Lorg/json/JSONObject;", "GetDoReportASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe global::Org.Json.JSONObject DoReportASAP (global::Com.Tellavik.Sytavia.Session.Session p0, string p1, string p2)
+		{
+			if (id_doReportASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_doReportASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "doReportASAP", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)Lorg/json/JSONObject;");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallObjectMethod  (Handle, id_doReportASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "doReportASAP", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)Lorg/json/JSONObject;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
 		}
 
 		/// <summary>
@@ -239,6 +260,29 @@ namespace Com.Tellavik.Sytavia.Session {
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.DoReportListASAP (p0, p1, p2));
 			return __ret;
+		}
+
+		[Register ("doReportListASAP", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)Lorg/json/JSONObject;", "GetDoReportListASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe global::Org.Json.JSONObject DoReportListASAP (global::Com.Tellavik.Sytavia.Session.Session p0, string p1, string p2)
+		{
+			if (id_doReportListASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_doReportListASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "doReportListASAP", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)Lorg/json/JSONObject;");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallObjectMethod  (Handle, id_doReportListASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "doReportListASAP", "(Lcom/tellavik/sytavia/session/Session;Ljava/lang/String;Ljava/lang/String;)Lorg/json/JSONObject;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia.session']/class[@name='SessionWebservice']/method[@name='setWebUrl' and count(parameter)=4 and parameter[1][@type='boolean'] and parameter[2][@type='boolean'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='java.lang.String']]"

@@ -1,0 +1,73 @@
+// Stand-in for android.webkit.WebView and WebViewClient: a web view as a plain object. It keeps the
+// URL it loads and the JavaScript interfaces added to it; loading fetches the page over HTTP and
+// tells the view's client that the page started, then finished or failed (when it cannot be
+// fetched). No page script runs: a "javascript:" URL is not a navigation.
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Android.Content;
+using Android.Graphics;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Webkit
+{
+    public enum ClientError
+    {
+        Unknown = -1,
+        Connect = -6,
+    }
+
+    public class WebViewClient : Java.Lang.Object
+    {
+        public WebViewClient() { }
+
+        protected WebViewClient(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual void OnPageStarted(WebView view, string url, Bitmap favicon) { }
+
+        public virtual void OnPageFinished(WebView view, string url) { }
+
+        public virtual void OnReceivedError(WebView view, ClientError errorCode, string description, string failingUrl) { }
+    }
+
+    public class WebView : Android.Views.ViewGroup
+    {
+        static readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+
+        WebViewClient _Client = new WebViewClient();
+
+        public WebView(Context context) : base(context) { }
+
+        public WebView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+        protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public string Url { get; private set; }
+
+        /// <summary>
+        /// The objects added as the page's JavaScript interfaces, by the name the page calls them.
+        /// </summary>
+        public IDictionary<string, Java.Lang.Object> JavascriptInterfaces { get; } = new Dictionary<string, Java.Lang.Object>();
+
+        public void SetWebViewClient(WebViewClient client) => _Client = client;
+
+        public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) => JavascriptInterfaces[interfaceName] = obj;
+
+        public void LoadUrl(string url)
+        {
+            if (url.StartsWith("javascript:", StringComparison.Ordinal))
+                return;
+            Url = url;
+            _Client.OnPageStarted(this, url, null);
+            try {
+                using (Http.GetAsync(url).GetAwaiter().GetResult()) { }
+            } catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException || e is NotSupportedException || e is TaskCanceledException || e is UriFormatException) {
+                _Client.OnReceivedError(this, e is HttpRequestException ? ClientError.Connect : ClientError.Unknown, e.Message, url);
+                return;
+            }
+            _Client.OnPageFinished(this, url);
+        }
+    }
+}

@@ -22,6 +22,11 @@ namespace Android.Content
         void Dismiss();
     }
 
+    public interface IDialogInterfaceOnClickListener : Android.Runtime.IJavaObject
+    {
+        void OnClick(IDialogInterface dialog, int which);
+    }
+
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }

@@ -66,21 +66,20 @@ namespace Android.Runtime
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         /// <summary>
-        /// The Java list of a handle itself (not a copy), or null.
+        /// The Java list behind a handle (a Java-side list is a C# list of its elements), or a copy
+        /// holding the elements' managed peers where they are of another type.
         /// </summary>
-        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (IList<T>)AndroidStandIn.JavaVM.ToJava(handle);
-
-        /// <summary>
-        /// The handle of a Java list: the list's own, or a new Java list's holding its items.
-        /// </summary>
-        public static IntPtr ToLocalJniHandle(IList<T> items)
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
         {
-            if (items == null || items is JavaList<T>)
-                return AndroidStandIn.JavaVM.ToHandle(items);
+            var java = AndroidStandIn.JavaVM.ToJava(handle);
+            if (java == null || java is IList<T>)
+                return (IList<T>)java;
             var list = new JavaList<T>();
-            foreach (var item in items)
-                list.Add(item);
-            return AndroidStandIn.JavaVM.ToHandle(list);
+            foreach (var item in (IEnumerable)java)
+                list.Add(item == null || item is T ? (T)item : (T)(object)Java.Lang.Object.GetObject(AndroidStandIn.JavaVM.ToHandle(item), JniHandleOwnership.DoNotTransfer, typeof(T)));
+            return list;
         }
+
+        public static IntPtr ToLocalJniHandle(IList<T> items) => items == null ? IntPtr.Zero : AndroidStandIn.JavaVM.ToHandle(items);
     }
 }

@@ -1,16 +1,31 @@
 // Stand-in for the support library's appcompat (Android.Support.V7.App): AppCompatActivity with
-// its action bar, and the drawer toggle that opens and closes a drawer from the home button.
+// its action bar, its AlertDialog, and the drawer toggle that opens and closes a drawer from the
+// home button.
 using Android.App;
 using Android.Support.V4.Widget;
 using Android.Views;
 
 namespace Android.Support.V7.App
 {
-    public class AppCompatActivity : Activity
+    public class AppCompatActivity : Android.Support.V4.App.FragmentActivity
     {
         ActionBar _SupportActionBar;
 
         public ActionBar SupportActionBar => _SupportActionBar ?? (_SupportActionBar = new ActionBar());
+    }
+
+    /// <summary>
+    /// The support library's alert dialog: on the stand-in device the same dialog as the
+    /// platform's, built and shown the same way.
+    /// </summary>
+    public class AlertDialog : Android.App.AlertDialog
+    {
+        protected AlertDialog(Android.Content.Context context) : base(context) { }
+
+        public new class Builder : Android.App.AlertDialog.Builder
+        {
+            public Builder(Android.Content.Context context) : base(context) { }
+        }
     }
 
     public class ActionBar : Java.Lang.Object

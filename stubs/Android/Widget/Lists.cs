@@ -14,6 +14,7 @@ namespace Android.Widget
     public interface IListAdapter : IJavaObject
     {
         int Count { get; }
+        Java.Lang.Object GetItem(int position);
         View GetView(int position, View convertView, ViewGroup parent);
         long GetItemId(int position);
     }
@@ -21,6 +22,8 @@ namespace Android.Widget
     public abstract class BaseAdapter : Java.Lang.Object, IListAdapter
     {
         public abstract int Count { get; }
+
+        public abstract Java.Lang.Object GetItem(int position);
 
         public abstract View GetView(int position, View convertView, ViewGroup parent);
 
@@ -46,6 +49,8 @@ namespace Android.Widget
         public Context Context { get; }
 
         public override int Count => _Objects.Count;
+
+        public override Java.Lang.Object GetItem(int position) => _Objects[position] as Java.Lang.Object ?? (_Objects[position] == null ? null : new Java.Lang.String(_Objects[position].ToString()));
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {

@@ -100,6 +100,9 @@ namespace SelreBex.MakeupGeniusAndroid
 			// aapt resource value: 0x7f010174
 			public const int footerPadding = 2130772340;
 			
+			// aapt resource value: 0x7f010184
+			public const int mask = 2130772356;
+			
 			// aapt resource value: 0x7f010185
 			public const int maxHeight = 2130772357;
 			

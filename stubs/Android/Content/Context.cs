@@ -57,7 +57,7 @@ namespace Android.Content
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => AndroidStandIn.SharedPreferencesFile.Open(name);
 
-        public virtual Java.Lang.Object GetSystemService(string name) => AndroidStandIn.SystemServices.Get(name);
+        public virtual Java.Lang.Object GetSystemService(string name) => name == LayoutInflaterService ? Android.Views.LayoutInflater.From(this) : AndroidStandIn.SystemServices.Get(name);
 
         public virtual void StartActivity(Intent intent) => AndroidStandIn.Device.StartActivity(new AndroidStandIn.ActivityStart { From = this, Intent = intent });
 

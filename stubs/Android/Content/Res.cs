@@ -109,7 +109,7 @@ namespace Android.Content.Res
                     for (int a = 0; name != null && a < set.AttributeCount; a++)
                     {
                         var attribute = set.GetAttributeName(a);
-                        if (attribute == name || attribute.EndsWith(":" + name))
+                        if (attribute == name || (attribute.EndsWith(":" + name) && !attribute.StartsWith("android:")))
                             values[i] = set.GetAttributeValue(a);
                     }
                 }

@@ -29,7 +29,6 @@ namespace AndroidStandIn
                 case Android.Content.Context.ActivityService: return new Android.App.ActivityManager();
                 case Android.Content.Context.WindowService: return new Android.Views.WindowManager();
                 case Android.Content.Context.LocationService: return new Android.Locations.LocationManager();
-                case Android.Content.Context.LayoutInflaterService: return Android.Views.LayoutInflater.From(Device.Application);
                 default: return null;
             }
         }

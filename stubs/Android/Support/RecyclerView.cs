@@ -28,6 +28,8 @@ namespace Android.Support.V7.Widget
         readonly List<ItemDecoration> _Decorations = new List<ItemDecoration>();
         readonly List<OnScrollListener> _ScrollListeners = new List<OnScrollListener>();
         int _ScrollOffset;
+        int _ScrollRange = -1;
+        int _PendingScrollPosition = NoPosition;
 
         public RecyclerView(Context context) : base(context) { }
 
@@ -37,9 +39,14 @@ namespace Android.Support.V7.Widget
 
         protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        /// <summary>
+        /// The holders of the adapter before are dropped, and the new adapter makes its own.
+        /// </summary>
         public void SetAdapter(Adapter adapter)
         {
             _Adapter?.Detach(this);
+            _Adapter = null;
+            Rebind();
             _Adapter = adapter;
             _Adapter?.Attach(this);
             Rebind();
@@ -99,6 +106,8 @@ namespace Android.Support.V7.Widget
         {
             if (position < 0 || _Adapter == null || _LayoutManager == null || position >= _Adapter.ItemCount)
                 return;
+            for (int earlier = _Holders.Count; earlier < position; earlier++)
+                Bind(earlier);
             if (position == _Holders.Count)
             {
                 var holder = _Adapter.OnCreateViewHolder(this, _Adapter.GetItemViewType(position));
@@ -111,35 +120,52 @@ namespace Android.Support.V7.Widget
             RequestLayout();
         }
 
+        bool Horizontal => _LayoutManager is LinearLayoutManager linear && linear.Orientation == LinearLayoutManager.Horizontal;
+
         /// <summary>
         /// Lays the items out one after another along the layout manager's orientation, each
-        /// moved by its decorations' offsets and by the scrolled distance.
+        /// moved by its decorations' offsets and by the scrolled distance, which stays within the
+        /// items' length with the padding.
         /// </summary>
         protected override void OnLayout(bool changed, int l, int t, int r, int b)
         {
-            bool horizontal = _LayoutManager is LinearLayoutManager linear && linear.Orientation == LinearLayoutManager.Horizontal;
-            int offset = (horizontal ? PaddingLeft : PaddingTop) - _ScrollOffset;
+            bool horizontal = Horizontal;
             var state = new State { ItemCount = _Holders.Count };
-            foreach (var holder in _Holders)
+            var starts = new int[_Holders.Count];
+            int length = 0;
+            for (int i = 0; i < _Holders.Count; i++)
             {
-                var view = holder.ItemView;
-                var outRect = new Rect();
-                foreach (var decoration in _Decorations)
-                    decoration.GetItemOffsets(outRect, view, this, state);
-                var lp = view.LayoutParameters;
-                int width = lp == null || lp.Width == LayoutParams.MatchParent ? r - l : lp.Width == LayoutParams.WrapContent ? view.MeasuredWidth : lp.Width;
-                int height = lp == null || lp.Height == LayoutParams.MatchParent ? b - t : lp.Height == LayoutParams.WrapContent ? view.MeasuredHeight : lp.Height;
-                if (horizontal)
-                {
-                    view.Layout(offset + outRect.Left, outRect.Top, offset + outRect.Left + width, outRect.Top + height);
-                    offset += outRect.Left + width + outRect.Right;
-                }
-                else
-                {
-                    view.Layout(outRect.Left, offset + outRect.Top, outRect.Left + width, offset + outRect.Top + height);
-                    offset += outRect.Top + height + outRect.Bottom;
-                }
+                starts[i] = length;
+                length += Place(_Holders[i].ItemView, state, horizontal, r - l, b - t, 0);
             }
+            if (_PendingScrollPosition >= 0 && _PendingScrollPosition < starts.Length)
+                _ScrollOffset = starts[_PendingScrollPosition];
+            _PendingScrollPosition = NoPosition;
+            _ScrollRange = Math.Max(0, length + (horizontal ? PaddingLeft + PaddingRight - (r - l) : PaddingTop + PaddingBottom - (b - t)));
+            _ScrollOffset = Math.Max(0, Math.Min(_ScrollRange, _ScrollOffset));
+            int offset = (horizontal ? PaddingLeft : PaddingTop) - _ScrollOffset;
+            foreach (var holder in _Holders)
+                offset += Place(holder.ItemView, state, horizontal, r - l, b - t, offset);
+        }
+
+        /// <summary>
+        /// Lays the item out at the offset; returns the length it takes with its decorations.
+        /// </summary>
+        int Place(View view, State state, bool horizontal, int width, int height, int offset)
+        {
+            var outRect = new Rect();
+            foreach (var decoration in _Decorations)
+                decoration.GetItemOffsets(outRect, view, this, state);
+            var lp = view.LayoutParameters;
+            int w = lp == null || lp.Width == LayoutParams.MatchParent ? width : lp.Width == LayoutParams.WrapContent ? view.MeasuredWidth : lp.Width;
+            int h = lp == null || lp.Height == LayoutParams.MatchParent ? height : lp.Height == LayoutParams.WrapContent ? view.MeasuredHeight : lp.Height;
+            if (horizontal)
+            {
+                view.Layout(offset + outRect.Left, outRect.Top, offset + outRect.Left + w, outRect.Top + h);
+                return outRect.Left + w + outRect.Right;
+            }
+            view.Layout(outRect.Left, offset + outRect.Top, outRect.Left + w, offset + outRect.Top + h);
+            return outRect.Top + h + outRect.Bottom;
         }
 
         /// <summary>
@@ -147,8 +173,10 @@ namespace Android.Support.V7.Widget
         /// </summary>
         public void ScrollBy(int x, int y)
         {
-            bool horizontal = _LayoutManager is LinearLayoutManager linear && linear.Orientation == LinearLayoutManager.Horizontal;
+            bool horizontal = Horizontal;
             int delta = horizontal ? x : y;
+            if (_ScrollRange >= 0)
+                delta = Math.Max(-_ScrollOffset, Math.Min(_ScrollRange - _ScrollOffset, delta));
             if (delta == 0)
                 return;
             _ScrollOffset += delta;
@@ -167,11 +195,15 @@ namespace Android.Support.V7.Widget
             NotifyScrollState(ScrollStateIdle);
         }
 
+        /// <summary>
+        /// Scrolls the item to the start, at the next layout.
+        /// </summary>
         public void ScrollToPosition(int position)
         {
-            var view = HolderAt(position)?.ItemView;
-            if (view != null)
-                ScrollBy(view.Left - PaddingLeft, view.Top - PaddingTop);
+            _PendingScrollPosition = position;
+            RequestLayout();
+            if (_ScrollRange >= 0)
+                Layout(Left, Top, Right, Bottom);
         }
 
         public void SmoothScrollToPosition(int position)

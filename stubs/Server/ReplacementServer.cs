@@ -2,12 +2,17 @@
 // health, terms and cart pages): serves the made-up files under content/ on 127.0.0.1. A request
 // path names a file (".json" and "index.html" are tried after it); the query is ignored. Each
 // reply carries an ETag of its bytes, and "{base}" in a text file becomes the server's address.
+// The receipt validation service (receipts/android) takes requests signed with the web services'
+// access key id and shared secret, given as settings, and answers signed with the same secret; the
+// store is not reachable from here, so it confirms no receipt.
 using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 
 namespace StandIn.Server
@@ -37,6 +42,19 @@ namespace StandIn.Server
         }
 
         public string BaseUrl { get; }
+
+        /// <summary>
+        /// The access key id and shared secret a signed request must carry; while either is unset,
+        /// every signed request is refused.
+        /// </summary>
+        public string AccessKeyId { get; set; }
+
+        public string SharedSecret { get; set; }
+
+        /// <summary>
+        /// The receipt validation endpoint, as ProductManagerAndroid takes it.
+        /// </summary>
+        public string ReceiptValidationUrl => BaseUrl + "receipts/";
 
         /// <summary>
         /// Where the app finds each service, as the settings its config reads.
@@ -85,6 +103,11 @@ namespace StandIn.Server
             var response = context.Response;
             try
             {
+                if (context.Request.Url.AbsolutePath == "/receipts/android")
+                {
+                    ValidateReceipt(context);
+                    return;
+                }
                 var file = FileFor(context.Request.Url.AbsolutePath);
                 if (file == null)
                 {
@@ -113,6 +136,57 @@ namespace StandIn.Server
             {
                 try { response.Close(); } catch (Exception) { }
             }
+        }
+
+        static string Sign(string text, string secret) =>
+            Convert.ToBase64String(HMACSHA256.HashData(Encoding.UTF8.GetBytes(secret), Encoding.UTF8.GetBytes(text)));
+
+        /// <summary>
+        /// A JSON POST signed as IMAuthenticator signs it ("METHOD date path body"), holding a
+        /// receipt: the answer names the receipt's product, package and token, is signed over its
+        /// date and content, and says it is not valid.
+        /// </summary>
+        void ValidateReceipt(HttpListenerContext context)
+        {
+            var request = context.Request;
+            var body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
+            var signed = request.HttpMethod + " " + request.Headers["x-im-date"] + " " + request.RawUrl + " " + body;
+            if (AccessKeyId == null || SharedSecret == null || request.Headers["authorization"] != "IM " + AccessKeyId + ":" + Sign(signed, SharedSecret))
+            {
+                context.Response.StatusCode = 401;
+                return;
+            }
+            JsonNode receipt;
+            try
+            {
+                receipt = JsonNode.Parse(body)?["receipt"];
+            }
+            catch (JsonException)
+            {
+                receipt = null;
+            }
+            if (receipt == null)
+            {
+                context.Response.StatusCode = 400;
+                return;
+            }
+            var answer = new JsonObject
+            {
+                ["isValid"] = false,
+                ["data"] = new JsonObject
+                {
+                    ["packageName"] = receipt["packageName"]?.DeepClone(),
+                    ["productId"] = receipt["productId"]?.DeepClone(),
+                    ["purchaseToken"] = (receipt["token"] ?? receipt["purchaseToken"])?.DeepClone(),
+                },
+            }.ToJsonString();
+            var date = DateTime.UtcNow.ToString("o");
+            var bytes = Encoding.UTF8.GetBytes(answer);
+            context.Response.Headers["x-im-date"] = date;
+            context.Response.Headers["x-im-signature"] = Sign(date + " " + answer, SharedSecret);
+            context.Response.ContentType = "application/json";
+            context.Response.ContentLength64 = bytes.Length;
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
         }
 
         public void Dispose() => _Listener.Close();

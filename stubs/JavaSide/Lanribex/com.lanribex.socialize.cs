@@ -1,6 +1,7 @@
 // Stand-in for the sign-in SDK's com.lanribex.socialize classes (the binding's jar) as the IxdaZa
 // binding calls them: GSObject holds a user's or a request's values; the service is not on this
-// machine, so a request sent to it (GSRequest) answers with an error GSResponse saying so.
+// machine, so a request sent to it (GSRequest) answers with an error GSResponse saying so, returned
+// or handed to the request's GSResponseListener.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -59,5 +60,11 @@ namespace com.lanribex.socialize
         }
 
         public GSResponse send() => GSResponse.notReachable(apiMethod);
+
+        public void send(object listener, object context)
+        {
+            if (listener != null)
+                AndroidStandIn.JavaVM.Call(listener, "onGSResponse", "(Ljava/lang/String;Lcom/lanribex/socialize/GSResponse;Ljava/lang/Object;)V", apiMethod, send(), context);
+        }
     }
 }

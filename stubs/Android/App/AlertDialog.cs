@@ -1,10 +1,11 @@
-// Stand-in for android.app.Dialog and android.app.AlertDialog with its Builder, and the
+// Stand-in for android.app.Dialog, android.app.AlertDialog with its Builder and ProgressDialog, and the
 // android.content types they use (called members only). A shown dialog is on the stand-in
 // device's screen (AndroidStandIn.Device.Dialogs) until it is dismissed or cancelled; the host and
 // the tests tap its items or buttons as a user would, and the dialog then runs the app's handler
 // and closes, as on a device.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 
 namespace Android.Content
@@ -44,6 +45,24 @@ namespace Android.App
         public Context Context { get; }
 
         public bool IsShowing { get; private set; }
+
+        /// <summary>
+        /// Whether the back key cancels the dialog.
+        /// </summary>
+        public bool Cancelable { get; private set; } = true;
+
+        public void SetCancelable(bool flag) => Cancelable = flag;
+
+        /// <summary>
+        /// Takes the dialog off the screen without dismissing it.
+        /// </summary>
+        public void Hide()
+        {
+            lock (AndroidStandIn.Device.Dialogs) {
+                IsShowing = false;
+                AndroidStandIn.Device.Dialogs.Remove(this);
+            }
+        }
 
         public event EventHandler CancelEvent;
 
@@ -91,6 +110,17 @@ namespace Android.App
         public string Title { get; private set; }
 
         /// <summary>
+        /// The message, icon and view the screen shows.
+        /// </summary>
+        public string Message { get; private set; }
+
+        public int IconId { get; private set; }
+
+        public Android.Views.View View { get; private set; }
+
+        public void SetMessage(string message) => Message = message;
+
+        /// <summary>
         /// The list the screen shows, empty when the dialog has none.
         /// </summary>
         public IReadOnlyList<string> Items => _Items ?? new string[0];
@@ -126,6 +156,11 @@ namespace Android.App
         {
             readonly Context _Context;
             string _Title;
+            string _Message;
+            int _IconId;
+            bool _Cancelable = true;
+            Android.Views.View _View;
+            Android.Widget.IListAdapter _Adapter;
             string[] _Items;
             EventHandler<DialogClickEventArgs> _ItemClick;
             readonly Dictionary<DialogButtonType, (string, EventHandler<DialogClickEventArgs>)> _Buttons = new Dictionary<DialogButtonType, (string, EventHandler<DialogClickEventArgs>)>();
@@ -135,6 +170,52 @@ namespace Android.App
             public Builder SetTitle(string title)
             {
                 _Title = title;
+                return this;
+            }
+
+            public Builder SetMessage(string message)
+            {
+                _Message = message;
+                return this;
+            }
+
+            public Builder SetIcon(int iconId)
+            {
+                _IconId = iconId;
+                return this;
+            }
+
+            public Builder SetCancelable(bool cancelable)
+            {
+                _Cancelable = cancelable;
+                return this;
+            }
+
+            public Builder SetView(Android.Views.View view)
+            {
+                _View = view;
+                return this;
+            }
+
+            /// <summary>
+            /// A list of the adapter's items; the screen shows each item's text.
+            /// </summary>
+            public Builder SetAdapter(Android.Widget.IListAdapter adapter, EventHandler<DialogClickEventArgs> handler)
+            {
+                _Adapter = adapter;
+                _ItemClick = handler;
+                return this;
+            }
+
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _Buttons[DialogButtonType.Positive] = (text, handler);
+                return this;
+            }
+
+            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _Buttons[DialogButtonType.Neutral] = (text, handler);
                 return this;
             }
 
@@ -153,7 +234,9 @@ namespace Android.App
 
             public AlertDialog Create()
             {
-                var dialog = new AlertDialog(_Context) { Title = _Title, _Items = _Items, _ItemClick = _ItemClick };
+                var items = _Adapter == null ? _Items : System.Linq.Enumerable.Range(0, _Adapter.Count).Select(i => _Adapter.GetItem(i)?.ToString()).ToArray();
+                var dialog = new AlertDialog(_Context) { Title = _Title, Message = _Message, IconId = _IconId, View = _View, _Items = items, _ItemClick = _ItemClick };
+                dialog.SetCancelable(_Cancelable);
                 foreach (var button in _Buttons)
                     dialog._Buttons[button.Key] = button.Value;
                 return dialog;
@@ -166,5 +249,20 @@ namespace Android.App
                 return dialog;
             }
         }
+    }
+
+    public enum ProgressDialogStyle
+    {
+        Spinner = 0,
+        Horizontal = 1,
+    }
+
+    public class ProgressDialog : AlertDialog
+    {
+        public ProgressDialog(Context context) : base(context) { }
+
+        public ProgressDialogStyle ProgressStyle { get; private set; }
+
+        public void SetProgressStyle(ProgressDialogStyle style) => ProgressStyle = style;
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for android.webkit.WebView and WebViewClient: a web view as a plain object. It keeps the
-// URL it loads and the JavaScript interfaces added to it; loading fetches the page over HTTP and
+// Stand-in for android.webkit.WebView, WebSettings and WebViewClient: a web view as a plain object.
+// It keeps the URL it loads, the pages before it (back goes to the last) and the JavaScript
+// interfaces added to it; loading fetches the page over HTTP and
 // tells the view's client that the page started, then finished or failed (when it cannot be
 // fetched). No page script runs: a "javascript:" URL is not a navigation.
 using System;
@@ -32,6 +33,13 @@ namespace Android.Webkit
         public virtual void OnReceivedError(WebView view, ClientError errorCode, string description, string failingUrl) { }
     }
 
+    public class WebSettings : Java.Lang.Object
+    {
+        public bool JavaScriptEnabled { get; set; }
+
+        public bool BuiltInZoomControls { get; set; }
+    }
+
     public class WebView : Android.Views.ViewGroup
     {
         static readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
@@ -46,6 +54,21 @@ namespace Android.Webkit
 
         public string Url { get; private set; }
 
+        readonly List<string> _BackList = new List<string>();
+
+        public WebSettings Settings { get; } = new WebSettings();
+
+        public bool CanGoBack() => _BackList.Count > 0;
+
+        public void GoBack()
+        {
+            if (!CanGoBack())
+                return;
+            var url = _BackList[_BackList.Count - 1];
+            _BackList.RemoveAt(_BackList.Count - 1);
+            Load(url);
+        }
+
         /// <summary>
         /// The objects added as the page's JavaScript interfaces, by the name the page calls them.
         /// </summary>
@@ -59,6 +82,13 @@ namespace Android.Webkit
         {
             if (url.StartsWith("javascript:", StringComparison.Ordinal))
                 return;
+            if (Url != null)
+                _BackList.Add(Url);
+            Load(url);
+        }
+
+        void Load(string url)
+        {
             Url = url;
             _Client.OnPageStarted(this, url, null);
             try {

@@ -183,6 +183,88 @@ namespace Android.App
         }
 
         public bool MoveTaskToBack(bool nonRoot) => AndroidStandIn.Device.MoveTaskToBack(this);
+
+        /// <summary>
+        /// Asks the user for the permissions; the answer comes to OnRequestPermissionsResult.
+        /// </summary>
+        public void RequestPermissions(string[] permissions, int requestCode) => AndroidStandIn.Device.RequestPermissions(this, permissions, requestCode);
+
+        // ---- the host's side: the stand-in device runs the lifecycle through these ----
+
+        /// <summary>
+        /// The start that made this activity, whose caller gets its result.
+        /// </summary>
+        internal AndroidStandIn.ActivityStart StartedBy;
+
+        internal bool IsStarted { get; private set; }
+
+        internal bool IsResumed { get; private set; }
+
+        bool _WindowAttached;
+
+        internal void PerformCreate(Context baseContext)
+        {
+            AttachBaseContext(baseContext);
+            OnCreate(null);
+        }
+
+        internal void PerformStart()
+        {
+            if (IsStarted)
+                return;
+            IsStarted = true;
+            OnStart();
+            _FragmentManager?.Dispatch(true, false);
+        }
+
+        internal void PerformPostCreate() => OnPostCreate(null);
+
+        /// <summary>
+        /// Resumes the activity; its window is attached at its first resume with content.
+        /// </summary>
+        internal void PerformResume()
+        {
+            if (IsResumed)
+                return;
+            IsResumed = true;
+            OnResume();
+            _FragmentManager?.Dispatch(true, true);
+            if (!_WindowAttached && Window.Content.ChildCount > 0)
+            {
+                _WindowAttached = true;
+                OnAttachedToWindow();
+            }
+        }
+
+        internal void PerformPause()
+        {
+            if (!IsResumed)
+                return;
+            IsResumed = false;
+            _FragmentManager?.Dispatch(true, false);
+            OnPause();
+        }
+
+        internal void PerformStop()
+        {
+            PerformPause();
+            if (!IsStarted)
+                return;
+            IsStarted = false;
+            _FragmentManager?.Dispatch(false, false);
+            OnStop();
+        }
+
+        internal void PerformDestroy()
+        {
+            PerformStop();
+            if (!IsDestroyed)
+                OnDestroy();
+        }
+
+        internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
+
+        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
     }
 }
 

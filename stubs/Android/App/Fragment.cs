@@ -1,7 +1,8 @@
 // Stand-in for android.app.Fragment, ListFragment, FragmentManager and FragmentTransaction: a
 // committed transaction runs on the main thread (or at once through ExecutePendingTransactions)
-// and takes each fragment through its lifecycle, putting its view into the container view; a
-// transaction added to the back stack is undone by PopBackStack.
+// and takes each fragment through its lifecycle, putting its view into the container view, and
+// started and resumed as far as its activity (or parent fragment) is; a transaction added to the
+// back stack is undone by PopBackStack.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +34,19 @@ namespace Android.App
         internal bool Created;
 
         internal FragmentManager Manager;
+
+        /// <summary>
+        /// The view a fragment element of a layout put the fragment in.
+        /// </summary>
+        internal ViewGroup InlineParent;
+
+        // Its view shown, and its lifecycle state, which follows its host's (the activity's or
+        // the parent fragment's).
+        internal bool Shown;
+        internal bool Started;
+        internal bool Resumed;
+
+        internal FragmentManager ChildManagerIfAny => _ChildFragmentManager;
 
         FragmentManager _ChildFragmentManager;
 
@@ -197,25 +211,71 @@ namespace Android.App
             ShowView(fragment);
         }
 
+        /// <summary>
+        /// Adds the fragment a layout's fragment element names, its view into the element's parent
+        /// with the element's id.
+        /// </summary>
+        internal void AddInline(Fragment fragment, ViewGroup parent, int id, string tag)
+        {
+            fragment.InlineParent = parent;
+            Add(fragment, id, tag);
+        }
+
         void ShowView(Fragment fragment)
         {
-            var container = Container(fragment.Id);
+            var container = fragment.InlineParent ?? Container(fragment.Id);
             var view = fragment.OnCreateView(_Activity.LayoutInflater, container, null);
             fragment.View = view;
             if (view != null)
             {
+                if (fragment.InlineParent != null && view.Id == View.NoId)
+                    view.Id = fragment.Id;
                 container?.AddView(view);
                 fragment.OnViewCreated(view, null);
             }
             fragment.OnActivityCreated(null);
-            fragment.OnStart();
-            fragment.OnResume();
+            fragment.Shown = true;
+            Move(fragment, _Parent != null ? _Parent.Started : _Activity.IsStarted, _Parent != null ? _Parent.Resumed : _Activity.IsResumed);
+        }
+
+        /// <summary>
+        /// Brings the shown fragments (and theirs) to the host's state: started, resumed, or back.
+        /// </summary>
+        internal void Dispatch(bool started, bool resumed)
+        {
+            foreach (var fragment in _Fragments.Where(f => f.Shown).ToArray())
+                Move(fragment, started, resumed);
+        }
+
+        static void Move(Fragment fragment, bool started, bool resumed)
+        {
+            if (started && !fragment.Started)
+            {
+                fragment.Started = true;
+                fragment.OnStart();
+            }
+            if (resumed && !fragment.Resumed)
+            {
+                fragment.Resumed = true;
+                fragment.OnResume();
+            }
+            if (!resumed && fragment.Resumed)
+            {
+                fragment.Resumed = false;
+                fragment.OnPause();
+            }
+            if (!started && fragment.Started)
+            {
+                fragment.Started = false;
+                fragment.OnStop();
+            }
+            fragment.ChildManagerIfAny?.Dispatch(fragment.Started, fragment.Resumed);
         }
 
         void HideView(Fragment fragment)
         {
-            fragment.OnPause();
-            fragment.OnStop();
+            Move(fragment, false, false);
+            fragment.Shown = false;
             if (fragment.View != null)
             {
                 fragment.OnDestroyView();

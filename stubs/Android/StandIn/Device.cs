@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 
 namespace AndroidStandIn
@@ -15,13 +16,24 @@ namespace AndroidStandIn
 
         /// <summary>
         /// Root of the device's storage: the app's private folders live under data/, external
-        /// storage under sdcard/.
+        /// storage under sdcard/, the permissions granted to the app in granted-permissions.
         /// </summary>
         public static string DataRoot
         {
             get => _DataRoot;
-            set => _DataRoot = Path.GetFullPath(value);
+            set
+            {
+                _DataRoot = Path.GetFullPath(value);
+                lock (GrantedPermissions)
+                {
+                    GrantedPermissions.Clear();
+                    if (File.Exists(GrantedFile))
+                        GrantedPermissions.UnionWith(File.ReadAllLines(GrantedFile));
+                }
+            }
         }
+
+        static string GrantedFile => Path.Combine(DataRoot, "granted-permissions");
 
         public static string PackageName { get; set; } = "com.example.standin";
 
@@ -82,12 +94,61 @@ namespace AndroidStandIn
         public static event Action<bool> ConnectivityChanged;
 
         /// <summary>
-        /// Permissions the user has granted; a request for one not yet granted is answered with
-        /// GrantsPermissionRequests, as a user tapping Allow or Deny.
+        /// Permissions the user has granted.
         /// </summary>
         public static HashSet<string> GrantedPermissions { get; } = new HashSet<string>();
 
-        public static bool GrantsPermissionRequests { get; set; } = true;
+        /// <summary>
+        /// The user's answer to each permission request, as tapping Allow (true) or Deny (false)
+        /// at once; null leaves each request on the screen (PermissionPrompts) until the host
+        /// answers it (AnswerPermissionPrompt).
+        /// </summary>
+        public static bool? GrantsPermissionRequests { get; set; } = true;
+
+        /// <summary>
+        /// The permission requests on the screen, oldest first.
+        /// </summary>
+        public static List<PermissionPrompt> PermissionPrompts { get; } = new List<PermissionPrompt>();
+
+        /// <summary>
+        /// An activity asks for permissions: those granted already are answered at once, others
+        /// as GrantsPermissionRequests says or by the user at the prompt.
+        /// </summary>
+        public static void RequestPermissions(Android.App.Activity activity, string[] permissions, int requestCode)
+        {
+            var prompt = new PermissionPrompt { Activity = activity, Permissions = permissions, RequestCode = requestCode };
+            bool asked;
+            lock (GrantedPermissions)
+                asked = !permissions.All(GrantedPermissions.Contains);
+            if (!asked || GrantsPermissionRequests.HasValue)
+            {
+                AnswerPermissionPrompt(prompt, GrantsPermissionRequests != false);
+                return;
+            }
+            lock (PermissionPrompts)
+                PermissionPrompts.Add(prompt);
+        }
+
+        /// <summary>
+        /// The user allows or denies a request: the activity gets the result on the main thread.
+        /// </summary>
+        public static void AnswerPermissionPrompt(PermissionPrompt prompt, bool grant)
+        {
+            lock (PermissionPrompts)
+                PermissionPrompts.Remove(prompt);
+            Android.Content.PM.Permission[] results;
+            lock (GrantedPermissions)
+            {
+                if (grant)
+                {
+                    GrantedPermissions.UnionWith(prompt.Permissions);
+                    Directory.CreateDirectory(DataRoot);
+                    File.WriteAllLines(GrantedFile, GrantedPermissions);
+                }
+                results = prompt.Permissions.Select(p => GrantedPermissions.Contains(p) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied).ToArray();
+            }
+            Post(() => prompt.Activity.OnRequestPermissionsResult(prompt.RequestCode, prompt.Permissions, results));
+        }
 
         /// <summary>
         /// The last fix of the location provider, or null when the device has none.
@@ -100,17 +161,63 @@ namespace AndroidStandIn
         public static List<Android.Content.Intent> ExternalIntents { get; } = new List<Android.Content.Intent>();
 
         /// <summary>
-        /// Starts of the app's own activities, in order, for the host to carry out.
+        /// Starts of the app's own activities, in order.
         /// </summary>
         public static List<ActivityStart> ActivityStarts { get; } = new List<ActivityStart>();
 
         /// <summary>
-        /// An explicit intent starts one of the app's activities; any other goes to the app that
-        /// handles it (ExternalIntents).
+        /// The app's task: its activities, the one on screen last. Read it on the main thread.
+        /// </summary>
+        public static List<Android.App.Activity> Activities { get; } = new List<Android.App.Activity>();
+
+        public static Android.App.Activity CurrentActivity => Activities.Count == 0 ? null : Activities[Activities.Count - 1];
+
+        static void Post(Action action) => Android.OS.Looper.MainLooper.Enqueue(action, 0);
+
+        /// <summary>
+        /// Starts the app as its launcher icon does: creates its [Application] through the
+        /// (IntPtr, JniHandleOwnership) constructor and runs its OnCreate, then starts the
+        /// MainLauncher activity; a task in the background comes back to the front instead.
+        /// </summary>
+        public static void Launch(System.Reflection.Assembly app)
+        {
+            OnMainThread(() =>
+            {
+                if (_AppAssembly == null)
+                {
+                    _AppAssembly = app;
+                    var type = app.GetTypes().FirstOrDefault(t => t.IsDefined(typeof(Android.App.ApplicationAttribute), false));
+                    var application = type == null ? new Android.App.Application() : (Android.App.Application)Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
+                    Application = application;
+                    application.OnCreate();
+                }
+                if (TaskInBackground && CurrentActivity != null)
+                {
+                    TaskInBackground = false;
+                    CurrentActivity.PerformStart();
+                    CurrentActivity.PerformResume();
+                    return;
+                }
+                TaskInBackground = false;
+                if (CurrentActivity != null)
+                    return;
+                var main = app.GetTypes().First(t => t.GetCustomAttributes(typeof(Android.App.ActivityAttribute), false).Cast<Android.App.ActivityAttribute>().Any(a => a.MainLauncher));
+                StartActivity(new ActivityStart { From = Application, Intent = new Android.Content.Intent(Application, main) { Action = "android.intent.action.MAIN" } });
+            });
+        }
+
+        static System.Reflection.Assembly _AppAssembly;
+
+        /// <summary>
+        /// An explicit intent starts one of the app's activities, a VIEW intent whose URI scheme an
+        /// activity's [IntentFilter] names starts that activity; any other goes to the app that
+        /// handles it (ExternalIntents). The start runs on the main thread after the message that
+        /// asked for it.
         /// </summary>
         public static void StartActivity(ActivityStart start)
         {
-            if (start.Intent.Component == null)
+            var type = start.Intent.Component ?? Handler(start.Intent);
+            if (type == null)
             {
                 lock (ExternalIntents)
                     ExternalIntents.Add(start.Intent);
@@ -118,27 +225,121 @@ namespace AndroidStandIn
             }
             lock (ActivityStarts)
                 ActivityStarts.Add(start);
+            Post(() => Perform(start, type));
+        }
+
+        static Type Handler(Android.Content.Intent intent)
+        {
+            var data = intent.DataString;
+            if (_AppAssembly == null || data == null || !data.Contains(":"))
+                return null;
+            var scheme = data.Substring(0, data.IndexOf(':'));
+            return _AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(Android.App.IntentFilterAttribute), false).Cast<Android.App.IntentFilterAttribute>()
+                .Any(f => f.Actions.Contains(intent.Action) && f.DataScheme != null && ResourceTable.Resolve(f.DataScheme) == scheme));
         }
 
         /// <summary>
-        /// Activities that called Finish, for the host to close.
+        /// The activity above pauses, the new one is created, started and resumed, and the one
+        /// below stops; a single-top start of the activity on top (or a clear-top start of one in
+        /// the task) hands it the intent instead.
+        /// </summary>
+        static void Perform(ActivityStart start, Type type)
+        {
+            var intent = start.Intent;
+            var top = CurrentActivity;
+            var attribute = type.GetCustomAttributes(typeof(Android.App.ActivityAttribute), false).Cast<Android.App.ActivityAttribute>().FirstOrDefault();
+            bool singleTop = attribute?.LaunchMode == Android.App.LaunchMode.SingleTop || intent.Flags.HasFlag(Android.Content.ActivityFlags.SingleTop);
+            var existing = intent.Flags.HasFlag(Android.Content.ActivityFlags.ClearTop) ? Activities.LastOrDefault(a => a.GetType() == type) : null;
+            if (existing != null)
+            {
+                while (CurrentActivity != existing)
+                {
+                    var above = CurrentActivity;
+                    Activities.Remove(above);
+                    above.PerformDestroy();
+                }
+                top = existing;
+            }
+            if (top != null && top.GetType() == type && singleTop)
+            {
+                top.PerformPause();
+                top.PerformNewIntent(intent);
+                top.PerformStart();
+                top.PerformResume();
+                return;
+            }
+            if (existing != null)
+            {
+                Activities.Remove(existing);
+                existing.PerformDestroy();
+                top = CurrentActivity;
+            }
+            var activity = (Android.App.Activity)Activator.CreateInstance(type);
+            activity.Intent = intent;
+            activity.StartedBy = start;
+            top?.PerformPause();
+            Activities.Add(activity);
+            activity.PerformCreate(new Android.Content.ContextWrapper(Application));
+            if (activity.IsFinishing)
+            {
+                Close(activity);
+                return;
+            }
+            activity.PerformStart();
+            activity.PerformPostCreate();
+            activity.PerformResume();
+            top?.PerformStop();
+        }
+
+        /// <summary>
+        /// Activities that called Finish, in order.
         /// </summary>
         public static List<Android.App.Activity> FinishedActivities { get; } = new List<Android.App.Activity>();
 
+        /// <summary>
+        /// The activity closes on the main thread: when it was on top, the one below gets its
+        /// result (for a start for a result) and comes back.
+        /// </summary>
         public static void FinishActivity(Android.App.Activity activity)
         {
             lock (FinishedActivities)
                 FinishedActivities.Add(activity);
+            Post(() => Close(activity));
+        }
+
+        static void Close(Android.App.Activity activity)
+        {
+            int index = Activities.IndexOf(activity);
+            if (index < 0)
+                return;
+            bool wasTop = index == Activities.Count - 1;
+            activity.PerformPause();
+            Activities.RemoveAt(index);
+            var start = activity.StartedBy;
+            if (start != null && start.RequestCode >= 0)
+            {
+                if (start.Fragment != null)
+                    start.Fragment.OnActivityResult(start.RequestCode, activity.ResultCode, activity.ResultData);
+                else if (start.From is Android.App.Activity caller && Activities.Contains(caller))
+                    caller.PerformActivityResult(start.RequestCode, activity.ResultCode, activity.ResultData);
+            }
+            if (wasTop && CurrentActivity != null && !TaskInBackground)
+            {
+                CurrentActivity.PerformStart();
+                CurrentActivity.PerformResume();
+            }
+            activity.PerformDestroy();
         }
 
         /// <summary>
-        /// True once the app's task was sent to the background (the home screen shows).
+        /// True while the app's task is in the background (the home screen shows).
         /// </summary>
         public static bool TaskInBackground { get; set; }
 
         public static bool MoveTaskToBack(Android.App.Activity activity)
         {
             TaskInBackground = true;
+            Post(() => CurrentActivity?.PerformStop());
             return true;
         }
 
@@ -252,5 +453,15 @@ namespace AndroidStandIn
         public Android.Content.Intent Intent;
         public int RequestCode = -1;
         public Android.App.Fragment Fragment;
+    }
+
+    /// <summary>
+    /// A permission request on the screen: the activity that asked, the permissions and its code.
+    /// </summary>
+    public sealed class PermissionPrompt
+    {
+        public Android.App.Activity Activity;
+        public string[] Permissions;
+        public int RequestCode;
     }
 }

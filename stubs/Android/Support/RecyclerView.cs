@@ -33,9 +33,35 @@ namespace Android.Support.V7.Widget
 
         public RecyclerView(Context context) : base(context) { }
 
-        public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public RecyclerView(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
 
-        public RecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+        /// <summary>
+        /// The layout manager its layout names (app:layoutManager, with app:spanCount and
+        /// android:orientation), as the support library makes it.
+        /// </summary>
+        public RecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
+        {
+            string manager = null, span = null, orientation = null;
+            for (int i = 0; attrs != null && i < attrs.AttributeCount; i++)
+            {
+                switch (attrs.GetAttributeName(i))
+                {
+                    case "app:layoutManager": manager = attrs.GetAttributeValue(i); break;
+                    case "app:spanCount": span = attrs.GetAttributeValue(i); break;
+                    case "android:orientation": orientation = attrs.GetAttributeValue(i); break;
+                }
+            }
+            int spanCount = span == null ? 1 : int.Parse(span);
+            int direction = orientation == "horizontal" ? LinearLayoutManager.Horizontal : LinearLayoutManager.Vertical;
+            switch (manager?.Substring(manager.LastIndexOf('.') + 1))
+            {
+                case null: break;
+                case "LinearLayoutManager": SetLayoutManager(new LinearLayoutManager(context, direction, false)); break;
+                case "GridLayoutManager": SetLayoutManager(new GridLayoutManager(context, spanCount, direction, false)); break;
+                case "StaggeredGridLayoutManager": SetLayoutManager(new StaggeredGridLayoutManager(spanCount, direction)); break;
+                default: throw new Java.Lang.IllegalStateException("Unable to find LayoutManager " + manager);
+            }
+        }
 
         protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 

@@ -229,7 +229,8 @@ namespace Android.Widget
     }
 
     /// <summary>
-    /// A toast shown is on the device's screen (AndroidStandIn.Device.Toasts) until cancelled.
+    /// A toast shown is on the device's screen (AndroidStandIn.Device.Toasts) for its duration (2 s
+    /// short, 3.5 s long) or until cancelled.
     /// </summary>
     public class Toast : Java.Lang.Object
     {
@@ -247,6 +248,7 @@ namespace Android.Widget
         {
             lock (AndroidStandIn.Device.Toasts)
                 AndroidStandIn.Device.Toasts.Add(this);
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).PostDelayed(Cancel, Duration == ToastLength.Long ? 3500 : 2000);
         }
 
         public void Cancel()

@@ -1,6 +1,6 @@
-// Stand-in for the Plugin.Permissions package (not served here): runtime permissions checked and
-// requested against the stand-in device, whose user answers a request with its
-// GrantsPermissionRequests setting.
+// Stand-in for the Plugin.Permissions package (not served here): runtime permissions checked on the
+// stand-in device and requested through the current activity, whose OnRequestPermissionsResult
+// hands the user's answer back (OnRequestPermissionsResult here).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,11 +49,22 @@ namespace Plugin.Permissions
     {
         public static PermissionsImplementation Current => (PermissionsImplementation)CrossPermissions.Current;
 
+        const int RequestCode = 24;
+
+        TaskCompletionSource<Dictionary<Permission, PermissionStatus>> _Pending;
+        Permission[] _Requested;
+
         /// <summary>
-        /// The answer of the platform's permission dialog; the stand-in device answers each
-        /// request at once, so none is left waiting for it.
+        /// The answer of the platform's permission dialog completes the pending request.
         /// </summary>
-        public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+        public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+        {
+            if (requestCode != RequestCode || _Pending == null)
+                return;
+            var pending = _Pending;
+            _Pending = null;
+            pending.TrySetResult(_Requested.ToDictionary(p => p, Status));
+        }
 
         readonly HashSet<Permission> _Asked = new HashSet<Permission>();
 
@@ -91,21 +102,24 @@ namespace Plugin.Permissions
                 return Task.FromResult(_Asked.Contains(permission) && Status(permission) != PermissionStatus.Granted);
         }
 
+        /// <summary>
+        /// Those not granted are asked through the current activity (a new request cancels the
+        /// one pending); with no activity they stay unknown.
+        /// </summary>
         public Task<Dictionary<Permission, PermissionStatus>> RequestPermissionsAsync(params Permission[] permissions)
         {
-            var results = new Dictionary<Permission, PermissionStatus>();
-            foreach (var permission in permissions)
-            {
-                lock (_Asked)
-                    _Asked.Add(permission);
-                if (Status(permission) != PermissionStatus.Granted && AndroidStandIn.Device.GrantsPermissionRequests)
-                {
-                    lock (AndroidStandIn.Device.GrantedPermissions)
-                        AndroidStandIn.Device.GrantedPermissions.UnionWith(ManifestNames(permission));
-                }
-                results[permission] = Status(permission);
-            }
-            return Task.FromResult(results);
+            _Pending?.TrySetCanceled();
+            var asked = permissions.Where(p => Status(p) != PermissionStatus.Granted).ToArray();
+            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+            if (asked.Length == 0 || activity == null)
+                return Task.FromResult(permissions.ToDictionary(p => p, p => asked.Contains(p) ? PermissionStatus.Unknown : PermissionStatus.Granted));
+            lock (_Asked)
+                _Asked.UnionWith(asked);
+            _Requested = permissions;
+            _Pending = new TaskCompletionSource<Dictionary<Permission, PermissionStatus>>();
+            var task = _Pending.Task;
+            activity.RequestPermissions(asked.SelectMany(ManifestNames).ToArray(), RequestCode);
+            return task;
         }
     }
 }

@@ -189,6 +189,15 @@ namespace Android.App
         /// </summary>
         public void RequestPermissions(string[] permissions, int requestCode) => AndroidStandIn.Device.RequestPermissions(this, permissions, requestCode);
 
+        /// <summary>
+        /// True when the user refused the permission before and has not granted it since.
+        /// </summary>
+        public bool ShouldShowRequestPermissionRationale(string permission)
+        {
+            lock (AndroidStandIn.Device.GrantedPermissions)
+                return AndroidStandIn.Device.RefusedPermissions.Contains(permission);
+        }
+
         // ---- the host's side: the stand-in device runs the lifecycle through these ----
 
         /// <summary>

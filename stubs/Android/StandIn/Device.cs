@@ -16,7 +16,7 @@ namespace AndroidStandIn
 
         /// <summary>
         /// Root of the device's storage: the app's private folders live under data/, external
-        /// storage under sdcard/, the permissions granted to the app in granted-permissions.
+        /// storage under sdcard/, the user's answers to its permission requests in permissions.
         /// </summary>
         public static string DataRoot
         {
@@ -27,13 +27,14 @@ namespace AndroidStandIn
                 lock (GrantedPermissions)
                 {
                     GrantedPermissions.Clear();
-                    if (File.Exists(GrantedFile))
-                        GrantedPermissions.UnionWith(File.ReadAllLines(GrantedFile));
+                    RefusedPermissions.Clear();
+                    foreach (var line in File.Exists(PermissionsFile) ? File.ReadAllLines(PermissionsFile) : new string[0])
+                        (line.StartsWith("granted ") ? GrantedPermissions : RefusedPermissions).Add(line.Substring(line.IndexOf(' ') + 1));
                 }
             }
         }
 
-        static string GrantedFile => Path.Combine(DataRoot, "granted-permissions");
+        static string PermissionsFile => Path.Combine(DataRoot, "permissions");
 
         public static string PackageName { get; set; } = "com.example.standin";
 
@@ -99,6 +100,12 @@ namespace AndroidStandIn
         public static HashSet<string> GrantedPermissions { get; } = new HashSet<string>();
 
         /// <summary>
+        /// Permissions the user refused at a prompt and has not granted since (lock
+        /// GrantedPermissions to read it).
+        /// </summary>
+        public static HashSet<string> RefusedPermissions { get; } = new HashSet<string>();
+
+        /// <summary>
         /// The user's answer to each permission request, as tapping Allow (true) or Deny (false)
         /// at once; null leaves each request on the screen (PermissionPrompts) until the host
         /// answers it (AnswerPermissionPrompt).
@@ -139,12 +146,11 @@ namespace AndroidStandIn
             Android.Content.PM.Permission[] results;
             lock (GrantedPermissions)
             {
-                if (grant)
-                {
-                    GrantedPermissions.UnionWith(prompt.Permissions);
-                    Directory.CreateDirectory(DataRoot);
-                    File.WriteAllLines(GrantedFile, GrantedPermissions);
-                }
+                foreach (var permission in prompt.Permissions.Where(p => !GrantedPermissions.Contains(p)))
+                    (grant ? GrantedPermissions : RefusedPermissions).Add(permission);
+                RefusedPermissions.ExceptWith(GrantedPermissions);
+                Directory.CreateDirectory(DataRoot);
+                File.WriteAllLines(PermissionsFile, GrantedPermissions.Select(p => "granted " + p).Concat(RefusedPermissions.Select(p => "refused " + p)));
                 results = prompt.Permissions.Select(p => GrantedPermissions.Contains(p) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied).ToArray();
             }
             Post(() => prompt.Activity.OnRequestPermissionsResult(prompt.RequestCode, prompt.Permissions, results));

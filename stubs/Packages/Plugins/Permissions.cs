@@ -66,8 +66,6 @@ namespace Plugin.Permissions
             pending.TrySetResult(_Requested.ToDictionary(p => p, Status));
         }
 
-        readonly HashSet<Permission> _Asked = new HashSet<Permission>();
-
         /// <summary>
         /// The manifest permissions that make up each group.
         /// </summary>
@@ -94,12 +92,12 @@ namespace Plugin.Permissions
         public Task<PermissionStatus> CheckPermissionStatusAsync(Permission permission) => Task.FromResult(Status(permission));
 
         /// <summary>
-        /// True once the user has denied a request for the permission.
+        /// True when the current activity says the user refused the permission before.
         /// </summary>
         public Task<bool> ShouldShowRequestPermissionRationaleAsync(Permission permission)
         {
-            lock (_Asked)
-                return Task.FromResult(_Asked.Contains(permission) && Status(permission) != PermissionStatus.Granted);
+            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+            return Task.FromResult(activity != null && ManifestNames(permission).Any(activity.ShouldShowRequestPermissionRationale));
         }
 
         /// <summary>
@@ -113,8 +111,6 @@ namespace Plugin.Permissions
             var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
             if (asked.Length == 0 || activity == null)
                 return Task.FromResult(permissions.ToDictionary(p => p, p => asked.Contains(p) ? PermissionStatus.Unknown : PermissionStatus.Granted));
-            lock (_Asked)
-                _Asked.UnionWith(asked);
             _Requested = permissions;
             _Pending = new TaskCompletionSource<Dictionary<Permission, PermissionStatus>>();
             var task = _Pending.Task;

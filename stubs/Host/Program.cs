@@ -49,6 +49,7 @@ namespace StandIn.Host
             }
             var screen = Console.Out;
             var session = Session.Start(device, fresh);
+            screen.WriteLine("replacement server on " + session.Server.BaseUrl + ", device in " + Device.DataRoot + " (the app's log: logcat.txt); help lists the commands");
             screen.WriteLine(session.Screen());
             while (true)
             {

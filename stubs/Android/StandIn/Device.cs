@@ -1,7 +1,8 @@
 // The stand-in device: not an Android API. It holds what a real device gives the app (storage
 // folders, the installed app's assets and resources, locale, screen, network, permissions and
-// location) and the host's view of it. The host program and the tests set it up before the app
-// starts; every value has a working default.
+// location), does the system's part for it (launches the app, starts and closes its activities
+// in a task, asks the user for permissions) and gives the host its view of the screen. The host
+// program and the tests set it up before the app starts; every value has a working default.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -433,8 +433,9 @@ namespace StandIn.Host
         static View Find(string name) => Visible().FirstOrDefault(v => Name(v) == name);
 
         /// <summary>
-        /// A tap or long press on the view of that id, or on item N of the list or pager of that
-        /// id; a view that does not take it hands it to its parent, as a touch does.
+        /// A tap (a touch put down and lifted) or long press on the view of that id, or on item N
+        /// of the list or pager of that id; a view that does not take it hands it to its parent,
+        /// and a disabled one takes it without acting, as on a device.
         /// </summary>
         string OnScreen(string[] words, bool hold)
         {
@@ -462,10 +463,16 @@ namespace StandIn.Host
                         return words[1] + " has no item " + index;
                     view = items[index];
                 }
+                long now = Java.Lang.JavaSystem.CurrentTimeMillis();
                 for (var target = view; target != null; target = target.Parent as View)
                 {
-                    if (hold ? target.PerformLongClick() : target.PerformClick())
+                    if (hold && target.Enabled && target.PerformLongClick())
                         return null;
+                    if (!hold && target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, target.Width / 2f, target.Height / 2f, 0)))
+                    {
+                        target.DispatchTouchEvent(MotionEvent.Obtain(now, now + 100, MotionEventActions.Up, target.Width / 2f, target.Height / 2f, 0));
+                        return null;
+                    }
                 }
                 return words[1] + " does not respond to a " + (hold ? "long press" : "tap");
             });

@@ -125,10 +125,10 @@ namespace AndroidStandIn
         public static void RequestPermissions(Android.App.Activity activity, string[] permissions, int requestCode)
         {
             var prompt = new PermissionPrompt { Activity = activity, Permissions = permissions, RequestCode = requestCode };
-            bool asked;
+            bool granted;
             lock (GrantedPermissions)
-                asked = !permissions.All(GrantedPermissions.Contains);
-            if (!asked || GrantsPermissionRequests.HasValue)
+                granted = permissions.All(GrantedPermissions.Contains);
+            if (granted || GrantsPermissionRequests.HasValue)
             {
                 AnswerPermissionPrompt(prompt, GrantsPermissionRequests != false);
                 return;
@@ -246,12 +246,13 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// The activity above pauses, the new one is created, started and resumed, and the one
-        /// below stops; a single-top start of the activity on top (or a clear-top start of one in
-        /// the task) hands it the intent instead.
+        /// The task comes to the front, the activity on top pauses, the new one is created,
+        /// started and resumed, and the one below stops; a single-top start of the activity on top
+        /// (or a clear-top start of one in the task) hands it the intent instead.
         /// </summary>
         static void Perform(ActivityStart start, Type type)
         {
+            TaskInBackground = false;
             var intent = start.Intent;
             var top = CurrentActivity;
             var attribute = type.GetCustomAttributes(typeof(Android.App.ActivityAttribute), false).Cast<Android.App.ActivityAttribute>().FirstOrDefault();

@@ -148,6 +148,8 @@ namespace StandIn.Host
   grant | refuse          answer the permission prompt
   back                    press the back key
   open URL                open a link (the app's deep links go to the app)
+  js NAME.METHOD('A',...) the web page on the screen calls its JavaScript interface (the page's script)
+  recognise barcode|image TEXT  the scanner hands the scan screen a recognition result (behind its licence check)
   launch                  tap the app's icon
   server down|up          stop or restart the replacement server
   wait [SECONDS]          wait until the screen has not changed for that long (2 s)
@@ -198,6 +200,8 @@ namespace StandIn.Host
                             return "usage: open URL";
                         Device.OnMainThread(() => Device.StartActivity(new ActivityStart { From = Device.Application, Intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(words[1])) }));
                         break;
+                    case "js": error = Device.OnMainThread(() => Script(Rest(words))); break;
+                    case "recognise": error = Device.OnMainThread(() => Recognise(words)); break;
                     case "launch": Device.Launch(typeof(MakeupGeniusApplication).Assembly); break;
                     case "server":
                         if (words.Length > 1 && words[1] == "down")
@@ -257,7 +261,7 @@ namespace StandIn.Host
 
         /// <summary>
         /// What the screen shows: the activity on top and its visible views (by id name, with
-        /// their text, list items and the pager's page), the dialogs, toasts and permission
+        /// their text, list items and the pager's page), the progress HUD, the dialogs, toasts and permission
         /// prompts on it, and the intents opened outside the app and the crashes on the main
         /// thread since the last command.
         /// </summary>
@@ -294,6 +298,8 @@ namespace StandIn.Host
                 foreach (var prompt in Device.PermissionPrompts)
                     text.AppendLine("permission prompt: allow " + string.Join(", ", prompt.Permissions.Select(p => p.Substring(p.LastIndexOf('.') + 1))) + "? (grant | refuse)");
             }
+            if (AndroidHUD.AndHUD.Shared.CurrentStatus != null && AndroidHUD.AndHUD.Shared.Context == activity)
+                text.AppendLine("hud: " + AndroidHUD.AndHUD.Shared.CurrentStatus);
             lock (Device.Toasts)
             {
                 foreach (var toast in Device.Toasts)
@@ -542,6 +548,52 @@ namespace StandIn.Host
                     return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// A call of the page's script on a JavaScript interface of the web view on the screen,
+        /// with string arguments: JSinterceptor.request('addQuantity','FR-ROUGE-01').
+        /// </summary>
+        static string Script(string call)
+        {
+            var match = System.Text.RegularExpressions.Regex.Match(call, @"^(\w+)\.(\w+)\((.*)\);?$");
+            if (!match.Success)
+                return "usage: js NAME.METHOD('ARG', ...)";
+            var web = Visible().OfType<Android.Webkit.WebView>().FirstOrDefault();
+            if (web == null)
+                return "no web page on the screen";
+            if (!web.JavascriptInterfaces.TryGetValue(match.Groups[1].Value, out var bridge))
+                return "the page has no JavaScript interface " + match.Groups[1].Value;
+            var args = System.Text.RegularExpressions.Regex.Matches(match.Groups[3].Value, "'([^']*)'").Select(a => a.Groups[1].Value).ToArray();
+            var method = bridge.GetType().GetMethods().FirstOrDefault(m => m.Name == match.Groups[2].Value);
+            if (method == null)
+                return match.Groups[1].Value + " has no method " + match.Groups[2].Value;
+            var parameters = method.GetParameters();
+            var values = new object[parameters.Length];
+            for (int i = 0; i < values.Length; i++)
+                values[i] = parameters[i].ParameterType == typeof(string[]) ? args.Skip(i).ToArray() : args.ElementAtOrDefault(i);
+            method.Invoke(bridge, values);
+            return null;
+        }
+
+        /// <summary>
+        /// The scanner's delegate call for a recognised barcode or image name, made to the scan
+        /// screen as the engine makes it (with the engine the screen uses; no frame is handed on).
+        /// </summary>
+        static string Recognise(string[] words)
+        {
+            if (words.Length < 3 || (words[1] != "barcode" && words[1] != "image"))
+                return "usage: recognise barcode|image TEXT";
+            if (!(Device.CurrentActivity is ScanActivity screen) || Device.TaskInBackground)
+                return "no scan screen on the screen";
+            var engine = (Java.Lang.Object)typeof(ScanActivity).GetField("_Anyscan", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var scanner = engine == null ? null : JavaVM.ToJava(engine.Handle);
+            if (words[1] == "barcode")
+                JavaVM.Call(screen, "onRecognisedBarcode", "(Lcom/anyscan/core/Anyscan;Landroid/graphics/Bitmap;[Lcom/anyscan/core/BarcodeUtils$BarcodeResult;Ljava/lang/Exception;)V",
+                    scanner, null, new[] { new com.anyscan.core.BarcodeUtils.BarcodeResult { data = words[2] } }, null);
+            else
+                JavaVM.Call(screen, "onRecognisedImage", "(Lcom/anyscan/core/Anyscan;Landroid/graphics/Bitmap;Ljava/lang/String;Ljava/lang/Exception;)V", scanner, null, words[2], null);
+            return null;
         }
 
         static AlertDialog TopDialog()

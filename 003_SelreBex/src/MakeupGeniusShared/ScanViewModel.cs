@@ -166,7 +166,7 @@ namespace SelreBex.MakeupGeniusShared
                     // same category needs confirmation before it is replaced.
                     if (replacedProductVariant != null)
                     {
-                        var replaceCategoryName = replacedProductVariant.parentProduct.category;
+                        var replaceCategoryName = replacedProductVariant.parentProduct.category.name;
                         var replace = await View.ShowReplaceProductVariantMessage(
                             MiscUtils.Localized("Makeup Genius", "app_name"),
                             string.Format(MiscUtils.Localized("Do you want to replace your current {0}?", "scan_replace_variant_message"),

@@ -4,7 +4,8 @@
 //
 // A Java class is found by its name, first as a C# type named exactly like it (the vendors' Java
 // side, in lower-case packages: com/foo/Bar$Baz is com.foo.Bar+Baz), then as the managed type whose
-// [Register] names it (a binding's interfaces and Java callable wrappers), then as a platform
+// [Register] names it (a binding's interfaces and Java callable wrappers; an app's subclass with
+// none is named after its lower-cased namespace), then as a platform
 // stand-in with upper-case packages (java/nio/ByteBuffer is Java.Nio.ByteBuffer). A Java method
 // runs the C# method of the same name (or with its first letter upper case, for the platform).
 // A call from Java into an object written in C# (a listener) goes through the [Register]
@@ -287,6 +288,8 @@ namespace AndroidStandIn
                         var name = type.GetCustomAttribute<RegisterAttribute>(false)?.Name;
                         if (name != null && (!Registered.TryGetValue(name, out var other) || other.Name.EndsWith("Invoker")))
                             Registered[name] = type;
+                        else if (name == null && assembly != typeof(JavaVM).Assembly && typeof(Java.Lang.Object).IsAssignableFrom(type) && !IsJavaSide(type))
+                            Registered.TryAdd(JavaName(type), type);
                     }
                 }
                 assembly.GetType("Java.Interop.__TypeRegistrations")?.GetMethod("RegisterPackages", BindingFlags.Static | Members)?.Invoke(null, null);

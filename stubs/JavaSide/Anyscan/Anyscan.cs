@@ -1,8 +1,8 @@
 // Stand-in for the Anyscan scanner engine's Java side (com.anyscan.core.Anyscan, PrimoScan and
 // BarcodeUtils in the binding's jar). The engine keeps its state in mState. init answers pending
 // and completes on the main looper through the delegate's onInitComplete, then syncs (the app
-// shows its sync progress after a successful init), and a sync completes through onSyncComplete;
-// there is no product data to fetch. checkKey is the licence check: it always refuses. A
+// shows its sync progress after a successful init), and a sync completes through onSyncComplete
+// after the time a fetch of the engine's product data takes (SyncMillis); there is none to fetch. checkKey is the licence check: it always refuses. A
 // recognition reads the barcodes the frame shows (ZXing) on a worker thread and answers on the
 // main looper through onRecognisedBarcode and, having no image data, onRecognisedImage with no
 // image; before init it answers with the error ANYSCAN_ERROR_NOT_INITIALIZED.
@@ -19,6 +19,11 @@ namespace com.anyscan.core
     {
         public const int FLAG_RECOGNIZE_IMAGE = 1;
         public const int FLAG_RECOGNIZE_BARCODE = 2;
+
+        /// <summary>
+        /// How long a sync takes, as a fetch from the engine's service would.
+        /// </summary>
+        const int SyncMillis = 2000;
 
         const string Completed = "(Lcom/anyscan/core/Anyscan;Lcom/anyscan/core/Anyscan$ANYSCAN_ERROR_CODE;)V";
         const string RecognisedBarcode = "(Lcom/anyscan/core/Anyscan;Landroid/graphics/Bitmap;[Lcom/anyscan/core/BarcodeUtils$BarcodeResult;Ljava/lang/Exception;)V";
@@ -91,10 +96,10 @@ namespace com.anyscan.core
         public ANYSCAN_ERROR_CODE startSync()
         {
             mState = ANYSCAN_STATE.SYNCING;
-            mMainHandler.Post(() => {
+            mMainHandler.PostDelayed(() => {
                 mState = ANYSCAN_STATE.SYNCED;
                 Callback("onSyncComplete", Completed, this, ANYSCAN_ERROR_CODE.ANYSCAN_ERROR_NONE);
-            });
+            }, SyncMillis);
             return ANYSCAN_ERROR_CODE.ANYSCAN_ERROR_PENDING;
         }
 

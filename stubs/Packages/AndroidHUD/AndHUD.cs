@@ -1,5 +1,5 @@
-// Stand-in for AndroidHUD (AndHUD, not served): the one progress HUD over the screen, with its
-// status text, until dismissed.
+// Stand-in for AndroidHUD (AndHUD, not served): the one progress HUD over the screen of the
+// context it is shown on, with its status text, until dismissed.
 using Android.Content;
 
 namespace AndroidHUD
@@ -22,10 +22,16 @@ namespace AndroidHUD
 
         public int Progress { get; private set; }
 
+        /// <summary>
+        /// The context (activity) whose screen the HUD is shown on.
+        /// </summary>
+        public Context Context { get; private set; }
+
         public MaskType MaskType { get; private set; }
 
         public void Show(Context context, string status = null, int progress = -1, MaskType maskType = MaskType.Black)
         {
+            Context = context;
             CurrentStatus = status ?? string.Empty;
             Progress = progress;
             MaskType = maskType;

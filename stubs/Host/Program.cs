@@ -261,9 +261,9 @@ namespace StandIn.Host
 
         /// <summary>
         /// What the screen shows: the activity on top and its visible views (by id name, with
-        /// their text, list items and the pager's page), the progress HUD, the dialogs, toasts and permission
-        /// prompts on it, and the intents opened outside the app and the crashes on the main
-        /// thread since the last command.
+        /// their text, list items and the pager's page), the progress HUD, the dialogs, toasts and
+        /// permission prompts on it, and the intents opened outside the app and the crashes on the
+        /// main thread since the last command.
         /// </summary>
         public string Screen() => Device.OnMainThread(() =>
         {

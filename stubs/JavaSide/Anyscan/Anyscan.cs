@@ -2,10 +2,11 @@
 // BarcodeUtils in the binding's jar). The engine keeps its state in mState. init answers pending
 // and completes on the main looper through the delegate's onInitComplete, then syncs (the app
 // shows its sync progress after a successful init), and a sync completes through onSyncComplete
-// after the time a fetch of the engine's product data takes (SyncMillis); there is none to fetch. checkKey is the licence check: it always refuses. A
-// recognition reads the barcodes the frame shows (ZXing) on a worker thread and answers on the
-// main looper through onRecognisedBarcode and, having no image data, onRecognisedImage with no
-// image; before init it answers with the error ANYSCAN_ERROR_NOT_INITIALIZED.
+// after the time a fetch of the engine's product data takes (SyncMillis); there is none to fetch.
+// checkKey is the licence check: it always refuses. A recognition reads the barcodes the frame
+// shows (ZXing) on a worker thread and answers on the main looper through onRecognisedBarcode and,
+// having no image data, onRecognisedImage with no image; before init it answers with the error
+// ANYSCAN_ERROR_NOT_INITIALIZED.
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Graphics;

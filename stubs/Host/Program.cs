@@ -138,7 +138,7 @@ namespace StandIn.Host
 
         public const string Help = @"commands:
   show                    print the screen
-  tap ID [N]              tap the view with that id (or item N of the list or pager ID)
+  tap ID [N]              tap the view with that id (or item N of the list or pager ID, or its Nth shown child)
   hold ID [N]             long-press it
   swipe ID left|right     swipe the view (a pager turns its page)
   type ID TEXT            type the text into the field
@@ -435,7 +435,8 @@ namespace StandIn.Host
         /// <summary>
         /// A tap (a touch put down and lifted) or long press on the view of that id, or on item N
         /// of the list or pager of that id; a view that does not take it hands it to its parent,
-        /// and a disabled one takes it without acting, as on a device.
+        /// and a disabled one takes it without acting, as on a device. Item N of another group is
+        /// its Nth shown child (a tab of a tab strip).
         /// </summary>
         string OnScreen(string[] words, bool hold)
         {
@@ -458,7 +459,8 @@ namespace StandIn.Host
                         list.PerformItemClick(list.GetChildAt(index), index, index);
                         return null;
                     }
-                    var items = Items(view) ?? (view is ViewPager pager ? Enumerable.Range(0, pager.ChildCount).Select(pager.GetChildAt).ToList() : null);
+                    var items = Items(view) ?? (view is ViewPager pager ? Enumerable.Range(0, pager.ChildCount).Select(pager.GetChildAt).ToList()
+                        : view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).Where(Shown).ToList() : null);
                     if (items == null || index < 0 || index >= items.Count)
                         return words[1] + " has no item " + index;
                     view = items[index];

@@ -24,7 +24,7 @@ namespace StandIn.Host
 {
     public static class Program
     {
-        public const string Usage = "usage: StandIn.Host [--device DIR] [--fresh]";
+        public const string Usage = "usage: StandIn.Host [--device DIR] [--fresh] [--environment Production|Staging|Development]";
 
         /// <summary>
         /// Where the device keeps the app's storage unless --device names another folder.
@@ -35,12 +35,15 @@ namespace StandIn.Host
         {
             string device = DefaultDevice;
             bool fresh = false;
+            string environment = null;
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--device" && i + 1 < args.Length)
                     device = args[++i];
                 else if (args[i] == "--fresh")
                     fresh = true;
+                else if (args[i] == "--environment" && i + 1 < args.Length)
+                    environment = args[++i];
                 else
                 {
                     Console.Error.WriteLine(Usage);
@@ -48,7 +51,7 @@ namespace StandIn.Host
                 }
             }
             var screen = Console.Out;
-            var session = Session.Start(device, fresh);
+            var session = Session.Start(device, fresh, environment);
             screen.WriteLine("replacement server on " + session.Server.BaseUrl + ", device in " + Device.DataRoot + " (the app's log: logcat.txt); help lists the commands");
             screen.WriteLine(session.Screen());
             while (true)
@@ -88,9 +91,10 @@ namespace StandIn.Host
 
         /// <summary>
         /// Sets up the device in the folder (emptied first when fresh), starts the server on the
-        /// port the app's settings name from an earlier run, or a free one, and launches the app.
+        /// port the app's settings name from an earlier run, or a free one, sets the app's runtime
+        /// environment when one is named, and launches the app.
         /// </summary>
-        public static Session Start(string device, bool fresh)
+        public static Session Start(string device, bool fresh, string environment = null)
         {
             device = Path.GetFullPath(device);
             if (fresh && Directory.Exists(device))
@@ -110,6 +114,8 @@ namespace StandIn.Host
             var known = PreferencesUtils.GetStringPreference("MakeupGeniusWebServicesBaseUrl", null);
             Uri.TryCreate(known ?? string.Empty, UriKind.Absolute, out var uri);
             session.ServerUp(uri?.Host == "127.0.0.1" ? uri.Port : 0);
+            if (environment != null)
+                PreferencesUtils.SetStringPreference("RuntimeEnvironment", environment);
             Device.Launch(typeof(MakeupGeniusApplication).Assembly);
             session.Settle(500);
             return session;
@@ -140,6 +146,7 @@ namespace StandIn.Host
   show                    print the screen
   tap ID [N]              tap the view with that id (or item N of the list or pager ID)
   hold ID [N]             long-press it
+  taps ID COUNT           tap the view COUNT times in quick succession
   swipe ID left|right     swipe the view (a pager turns its page)
   type ID TEXT            type the text into the field
   pick ID VALUE           choose a value of the picker (its text or index)
@@ -149,6 +156,7 @@ namespace StandIn.Host
   back                    press the back key
   open URL                open a link (the app's deep links go to the app)
   launch                  tap the app's icon
+  lowmemory               the system runs low on memory (the app's OnLowMemory)
   server down|up          stop or restart the replacement server
   wait [SECONDS]          wait until the screen has not changed for that long (2 s)
   help                    this list
@@ -177,6 +185,12 @@ namespace StandIn.Host
                     case "show": break;
                     case "tap": error = OnScreen(words, false); break;
                     case "hold": error = OnScreen(words, true); break;
+                    case "taps":
+                        if (words.Length < 3 || !int.TryParse(words[2], out int count))
+                            return "usage: taps ID COUNT";
+                        for (int i = 0; i < count && error == null; i++)
+                            error = OnScreen(new[] { "tap", words[1] }, false);
+                        break;
                     case "swipe": error = Device.OnMainThread(() => Swipe(words)); break;
                     case "type": error = Device.OnMainThread(() => Type(words)); break;
                     case "pick": error = Device.OnMainThread(() => Pick(words)); break;
@@ -199,6 +213,7 @@ namespace StandIn.Host
                         Device.OnMainThread(() => Device.StartActivity(new ActivityStart { From = Device.Application, Intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(words[1])) }));
                         break;
                     case "launch": Device.Launch(typeof(MakeupGeniusApplication).Assembly); break;
+                    case "lowmemory": Device.OnMainThread(Device.Application.OnLowMemory); break;
                     case "server":
                         if (words.Length > 1 && words[1] == "down")
                         {
@@ -318,7 +333,8 @@ namespace StandIn.Host
             return frame == null ? string.Empty : " (" + frame + ")";
         }
 
-        static string Name(View view) => view.Id == View.NoId ? null : ResourceTable.Name(view.Id) is ResourceTable.Entry entry && entry.Type == "id" ? entry.Name : null;
+        // The app's id names; a list fragment's list has the platform's id android:list.
+        static string Name(View view) => view.Id == View.NoId ? null : ResourceTable.Name(view.Id) is ResourceTable.Entry entry && entry.Type == "id" ? entry.Name : view.Id == Android.Resource.Id.List ? "android:list" : null;
 
         static bool Shown(View view) => view.Visibility == ViewStates.Visible;
 

@@ -16,17 +16,32 @@ namespace Tests.Helpers
     {
         readonly Process _Process;
         readonly char[] _Buffer = new char[4096];
+        readonly string _Device = Path.Combine(TestDevice.Root, "host-" + Guid.NewGuid().ToString("N"));
 
         public string Screen { get; private set; }
 
-        public HostRun()
+        /// <summary>
+        /// The app's log so far (logcat.txt in the device folder).
+        /// </summary>
+        public string Logcat
+        {
+            get
+            {
+                using (var reader = new StreamReader(new FileStream(Path.Combine(_Device, "logcat.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    return reader.ReadToEnd();
+            }
+        }
+
+        public HostRun(params string[] options)
         {
             var dotnet = Path.GetFileNameWithoutExtension(Environment.ProcessPath) == "dotnet" ? Environment.ProcessPath : "dotnet";
             var info = new ProcessStartInfo(dotnet) { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
             info.ArgumentList.Add(typeof(StandIn.Host.Session).Assembly.Location);
             info.ArgumentList.Add("--device");
-            info.ArgumentList.Add(Path.Combine(TestDevice.Root, "host-" + Guid.NewGuid().ToString("N")));
+            info.ArgumentList.Add(_Device);
             info.ArgumentList.Add("--fresh");
+            foreach (var option in options)
+                info.ArgumentList.Add(option);
             _Process = Process.Start(info);
             Screen = ReadScreen();
         }

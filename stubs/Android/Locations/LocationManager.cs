@@ -1,6 +1,7 @@
 // Stand-in for android.location: one provider ("network") whose fixes are the stand-in device's
-// location (AndroidStandIn.Device.Location); a listener asking for updates gets the current fix
-// on the main thread.
+// location (AndroidStandIn.Device.Location), offered only to an app holding a location
+// permission; a listener asking for updates gets the provider's next fix on the main thread once
+// the provider has made it (TimeToFixMillis after the request).
 using System.Collections.Generic;
 using Android.OS;
 
@@ -58,13 +59,25 @@ namespace Android.Locations
     {
         public const string NetworkProvider = "network";
 
+        /// <summary>
+        /// How long the network provider takes to make a fix after updates are asked for.
+        /// </summary>
+        public const int TimeToFixMillis = 1500;
+
         readonly List<ILocationListener> _Listeners = new List<ILocationListener>();
 
         internal LocationManager() { }
 
         public bool IsProviderEnabled(string provider) => provider == NetworkProvider;
 
-        public string GetBestProvider(Criteria criteria, bool enabledOnly) => NetworkProvider;
+        /// <summary>
+        /// The network provider, or null when the app holds no location permission.
+        /// </summary>
+        public string GetBestProvider(Criteria criteria, bool enabledOnly)
+        {
+            lock (AndroidStandIn.Device.GrantedPermissions)
+                return AndroidStandIn.Device.GrantedPermissions.Overlaps(new[] { "android.permission.ACCESS_COARSE_LOCATION", "android.permission.ACCESS_FINE_LOCATION" }) ? NetworkProvider : null;
+        }
 
         /// <summary>
         /// The device's fix, or null when it has none.
@@ -79,7 +92,7 @@ namespace Android.Locations
         {
             lock (_Listeners)
                 _Listeners.Add(listener);
-            new Handler(Looper.MainLooper).Post(() =>
+            new Handler(Looper.MainLooper).PostDelayed(() =>
             {
                 var location = GetLastKnownLocation(provider);
                 bool listening;
@@ -87,7 +100,7 @@ namespace Android.Locations
                     listening = _Listeners.Contains(listener);
                 if (location != null && listening)
                     listener.OnLocationChanged(location);
-            });
+            }, TimeToFixMillis);
         }
 
         public void RemoveUpdates(ILocationListener listener)

@@ -183,8 +183,10 @@ namespace AndroidStandIn
 
         /// <summary>
         /// Starts the app as its launcher icon does: creates its [Application] through the
-        /// (IntPtr, JniHandleOwnership) constructor and runs its OnCreate, then starts the
-        /// MainLauncher activity; a task in the background comes back to the front instead.
+        /// (IntPtr, JniHandleOwnership) constructor, on the handle of its Java object (a listener
+        /// or context the app hands to Java), and runs its OnCreate, then starts the
+        /// MainLauncher activity; a task in the background comes back to the front instead. As the
+        /// Android runtime does, the process's temporary folder (TMPDIR) is the app's cache folder.
         /// </summary>
         public static void Launch(System.Reflection.Assembly app)
         {
@@ -193,8 +195,9 @@ namespace AndroidStandIn
                 if (_AppAssembly == null)
                 {
                     _AppAssembly = app;
+                    Environment.SetEnvironmentVariable("TMPDIR", Directory.CreateDirectory(Path.Combine(AppDataDir, "cache")).FullName);
                     var type = app.GetTypes().FirstOrDefault(t => t.IsDefined(typeof(Android.App.ApplicationAttribute), false));
-                    var application = type == null ? new Android.App.Application() : (Android.App.Application)Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
+                    var application = type == null ? new Android.App.Application() : (Android.App.Application)Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { Java.Lang.Object.NewHandle(), Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
                     Application = application;
                     application.OnCreate();
                 }

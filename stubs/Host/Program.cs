@@ -138,11 +138,12 @@ namespace StandIn.Host
 
         public const string Help = @"commands:
   show                    print the screen
-  tap ID [N]              tap the view with that id (or item N of the list or pager ID)
+  tap ID [N]              tap the view with that id (or item N of the list or pager ID, else the Nth view of that id)
   hold ID [N]             long-press it
   swipe ID left|right     swipe the view (a pager turns its page)
   type ID TEXT            type the text into the field
   pick ID VALUE           choose a value of the picker (its text or index)
+  slide ID VALUE          drag the seek bar's thumb to that value
   button TEXT             tap the button of the dialog on top
   item TEXT|N             tap an item of the dialog on top
   grant | refuse          answer the permission prompt
@@ -180,6 +181,7 @@ namespace StandIn.Host
                     case "swipe": error = Device.OnMainThread(() => Swipe(words)); break;
                     case "type": error = Device.OnMainThread(() => Type(words)); break;
                     case "pick": error = Device.OnMainThread(() => Pick(words)); break;
+                    case "slide": error = Device.OnMainThread(() => Slide(words)); break;
                     case "button": error = Device.OnMainThread(() => DialogButton(Rest(words))); break;
                     case "item": error = Device.OnMainThread(() => DialogItem(Rest(words))); break;
                     case "grant":
@@ -324,7 +326,8 @@ namespace StandIn.Host
 
         /// <summary>
         /// One line for each view with an id or text, its children below it; a list prints its
-        /// items by index, a pager its page, a picker its values with the chosen one in brackets.
+        /// items by index, a pager its page, a picker its values with the chosen one in brackets, an
+        /// image view with an id the size of its bitmap.
         /// </summary>
         static void Describe(StringBuilder text, View view, int depth)
         {
@@ -354,6 +357,10 @@ namespace StandIn.Host
                 line.Add(items.Count + " items");
             if (view is ViewPager pager && pager.Adapter != null)
                 line.Add("page " + (pager.CurrentItem + 1) + " of " + pager.Adapter.Count);
+            if (view is AbsSeekBar bar)
+                line.Add("at " + bar.Progress + " of " + bar.Max);
+            if (name != null && view is ImageView image && image.Drawable is Android.Graphics.Drawables.BitmapDrawable bitmap && bitmap.Bitmap != null)
+                line.Add("image " + bitmap.Bitmap.Width + "x" + bitmap.Bitmap.Height);
             if (line.Count > 0)
                 text.AppendLine(new string(' ', depth * 2) + string.Join(" ", line));
             int inner = line.Count > 0 ? depth + 1 : depth;
@@ -458,7 +465,7 @@ namespace StandIn.Host
                         list.PerformItemClick(list.GetChildAt(index), index, index);
                         return null;
                     }
-                    var items = Items(view) ?? (view is ViewPager pager ? Enumerable.Range(0, pager.ChildCount).Select(pager.GetChildAt).ToList() : null);
+                    var items = Items(view) ?? (view is ViewPager pager ? Enumerable.Range(0, pager.ChildCount).Select(pager.GetChildAt).ToList() : Visible().Where(v => Name(v) == words[1]).ToList());
                     if (items == null || index < 0 || index >= items.Count)
                         return words[1] + " has no item " + index;
                     view = items[index];
@@ -531,6 +538,24 @@ namespace StandIn.Host
                 picker.Value = value;
             else
                 return words[1] + " has no value " + words[2];
+            return null;
+        }
+
+        /// <summary>
+        /// The thumb is put down where it is, moved to the value's place along the track and lifted.
+        /// </summary>
+        static string Slide(string[] words)
+        {
+            if (words.Length < 3 || !int.TryParse(words[2], out int value))
+                return "usage: slide ID VALUE";
+            if (!(Find(words[1]) is AbsSeekBar bar))
+                return "no seek bar " + words[1] + " on the screen";
+            float track = bar.Width - bar.PaddingLeft - bar.PaddingRight, from = bar.PaddingLeft + track * bar.Progress / Math.Max(1, bar.Max), to = bar.PaddingLeft + track * value / Math.Max(1, bar.Max);
+            long now = Java.Lang.JavaSystem.CurrentTimeMillis();
+            if (!bar.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, from, bar.Height / 2f, 0)))
+                return words[1] + " does not respond to a touch";
+            bar.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Move, to, bar.Height / 2f, 0));
+            bar.DispatchTouchEvent(MotionEvent.Obtain(now, now + 100, MotionEventActions.Up, to, bar.Height / 2f, 0));
             return null;
         }
 

@@ -287,7 +287,7 @@ namespace Android.Views
     {
         internal Window(Android.Content.Context context)
         {
-            DecorView = new Android.Widget.FrameLayout(context);
+            DecorView = new Decor(context);
             Content = new Android.Widget.FrameLayout(context) { Id = Android.Resource.Id.Content };
             ((ViewGroup)DecorView).AddView(Content, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
         }
@@ -301,6 +301,49 @@ namespace Android.Views
         public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
 
         public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+
+        /// <summary>
+        /// The root of the window's views: a layout asked for by any of them is done on the main
+        /// thread once the messages before it have run, at the size of the screen, and then the
+        /// global layout listeners of its views are told.
+        /// </summary>
+        sealed class Decor : Android.Widget.FrameLayout
+        {
+            bool _Requested;
+
+            public Decor(Android.Content.Context context) : base(context) { }
+
+            public override void RequestLayout()
+            {
+                lock (this)
+                {
+                    if (_Requested)
+                        return;
+                    _Requested = true;
+                }
+                Android.OS.Looper.MainLooper.Enqueue(Traverse, 0);
+            }
+
+            void Traverse()
+            {
+                lock (this)
+                    _Requested = false;
+                int width = AndroidStandIn.Device.ScreenWidth, height = AndroidStandIn.Device.ScreenHeight;
+                Measure(MeasureSpec.MakeMeasureSpec(width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Exactly));
+                Layout(0, 0, width, height);
+                DispatchGlobalLayout(this);
+            }
+
+            static void DispatchGlobalLayout(View view)
+            {
+                view._ViewTreeObserver?.DispatchOnGlobalLayout();
+                if (view is ViewGroup group)
+                {
+                    for (int i = 0; i < group.ChildCount; i++)
+                        DispatchGlobalLayout(group.GetChildAt(i));
+                }
+            }
+        }
     }
 
     [Flags]

@@ -149,6 +149,30 @@ namespace Android.Support.V7.Widget
         bool Horizontal => _LayoutManager is LinearLayoutManager linear && linear.Orientation == LinearLayoutManager.Horizontal;
 
         /// <summary>
+        /// Each item measured free along the orientation (unless it matches the list or has a
+        /// size) and in the list's space across; the list as long as its items and as thick as the
+        /// thickest, with its padding, unless its spec fixes its size.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            bool horizontal = Horizontal;
+            int along = 0, across = 0;
+            int free = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+            foreach (var view in _Holders.Select(h => h.ItemView).Where(v => v.Visibility != ViewStates.Gone))
+            {
+                var lp = view.LayoutParameters ?? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+                int width = GetChildMeasureSpec(widthMeasureSpec, PaddingLeft + PaddingRight, lp.Width);
+                int height = GetChildMeasureSpec(heightMeasureSpec, PaddingTop + PaddingBottom, lp.Height);
+                view.Measure(horizontal && lp.Width == LayoutParams.WrapContent ? free : width, !horizontal && lp.Height == LayoutParams.WrapContent ? free : height);
+                along += horizontal ? view.MeasuredWidth : view.MeasuredHeight;
+                across = Math.Max(across, horizontal ? view.MeasuredHeight : view.MeasuredWidth);
+            }
+            int alongSize = along + (horizontal ? PaddingLeft + PaddingRight : PaddingTop + PaddingBottom);
+            int acrossSize = across + (horizontal ? PaddingTop + PaddingBottom : PaddingLeft + PaddingRight);
+            SetMeasuredDimension(ResolveSize(horizontal ? alongSize : acrossSize, widthMeasureSpec), ResolveSize(horizontal ? acrossSize : alongSize, heightMeasureSpec));
+        }
+
+        /// <summary>
         /// Lays the items out one after another along the layout manager's orientation, each
         /// moved by its decorations' offsets and by the scrolled distance, which stays within the
         /// items' length with the padding.
@@ -206,7 +230,7 @@ namespace Android.Support.V7.Widget
             if (delta == 0)
                 return;
             _ScrollOffset += delta;
-            Layout(Left, Top, Right, Bottom);
+            Relayout();
             foreach (var listener in _ScrollListeners.ToArray())
                 listener.OnScrolled(this, horizontal ? delta : 0, horizontal ? 0 : delta);
         }
@@ -229,7 +253,16 @@ namespace Android.Support.V7.Widget
             _PendingScrollPosition = position;
             RequestLayout();
             if (_ScrollRange >= 0)
-                Layout(Left, Top, Right, Bottom);
+                Relayout();
+        }
+
+        /// <summary>
+        /// Lays the items out again at once, in the list's own size, measuring those bound since.
+        /// </summary>
+        void Relayout()
+        {
+            Measure(MeasureSpec.MakeMeasureSpec(Width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(Height, MeasureSpecMode.Exactly));
+            Layout(Left, Top, Right, Bottom);
         }
 
         public void SmoothScrollToPosition(int position)

@@ -202,6 +202,17 @@ namespace AndroidStandIn
             var lp = (Android.Views.ViewGroup.LayoutParams)Activator.CreateInstance(type, Size(attrs.Android("layout_width")), Size(attrs.Android("layout_height")));
             if (lp is Android.Widget.LinearLayout.LayoutParams linear && attrs.Android("layout_weight") != null)
                 linear.Weight = float.Parse(attrs.Android("layout_weight"), System.Globalization.CultureInfo.InvariantCulture);
+            if (lp is Android.Widget.RelativeLayout.LayoutParams relative)
+            {
+                foreach (var rule in Enum.GetValues<Android.Widget.LayoutRules>())
+                {
+                    var value = attrs.Android("layout_" + char.ToLowerInvariant(rule.ToString()[0]) + rule.ToString().Substring(1));
+                    if (value == "true")
+                        relative.AddRule(rule);
+                    else if (value != null && value.StartsWith("@"))
+                        relative.AddRule(rule, IdOf(value));
+                }
+            }
             if (lp is Android.Support.Percent.PercentRelativeLayout.LayoutParams percent)
             {
                 percent.PercentLayoutInfo.WidthPercent = Percent(attrs.App("layout_widthPercent"), -1);

@@ -2,6 +2,7 @@
 // parameters, bounds, measure/layout/draw passes and children, as the app's views use them.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
@@ -71,7 +72,22 @@ namespace Android.Views
 
         public virtual int Id { get; set; } = NoId;
 
-        public virtual ViewStates Visibility { get; set; }
+        ViewStates _Visibility;
+
+        /// <summary>
+        /// A view that goes or comes back asks for a new layout.
+        /// </summary>
+        public virtual ViewStates Visibility
+        {
+            get => _Visibility;
+            set
+            {
+                bool relayout = (value == ViewStates.Gone) != (_Visibility == ViewStates.Gone);
+                _Visibility = value;
+                if (relayout)
+                    RequestLayout();
+            }
+        }
 
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
 
@@ -142,7 +158,7 @@ namespace Android.Views
 
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
 
-        ViewTreeObserver _ViewTreeObserver;
+        internal ViewTreeObserver _ViewTreeObserver;
 
         public ViewTreeObserver ViewTreeObserver => _ViewTreeObserver ?? (_ViewTreeObserver = new ViewTreeObserver());
 
@@ -317,6 +333,21 @@ namespace Android.Views
             return mode == MeasureSpecMode.Unspecified ? size : MeasureSpec.GetSize(measureSpec);
         }
 
+        /// <summary>
+        /// The size wanted, as the spec allows: at most its size, exactly its size, or any.
+        /// </summary>
+        public static int ResolveSize(int size, int measureSpec)
+        {
+            switch (MeasureSpec.GetMode(measureSpec))
+            {
+                case MeasureSpecMode.AtMost: return Math.Min(size, MeasureSpec.GetSize(measureSpec));
+                case MeasureSpecMode.Exactly: return MeasureSpec.GetSize(measureSpec);
+                default: return size;
+            }
+        }
+
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
+
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) =>
             SetMeasuredDimension(GetDefaultSize(0, widthMeasureSpec), GetDefaultSize(0, heightMeasureSpec));
 
@@ -441,7 +472,10 @@ namespace Android.Views
         public virtual void RemoveView(View view)
         {
             if (_Children.Remove(view))
+            {
                 view.Parent = null;
+                RequestLayout();
+            }
         }
 
         public virtual void RemoveAllViews()
@@ -449,19 +483,70 @@ namespace Android.Views
             foreach (var child in _Children)
                 child.Parent = null;
             _Children.Clear();
+            RequestLayout();
         }
 
         /// <summary>
-        /// Children fill the group, or take their measured size when they wrap their content.
+        /// The spec of a child of that size (or match_parent, wrap_content) in the group's spec,
+        /// less the padding, as the platform gives it.
+        /// </summary>
+        public static int GetChildMeasureSpec(int spec, int padding, int childDimension)
+        {
+            var mode = MeasureSpec.GetMode(spec);
+            int size = Math.Max(0, MeasureSpec.GetSize(spec) - padding);
+            if (childDimension >= 0)
+                return MeasureSpec.MakeMeasureSpec(childDimension, MeasureSpecMode.Exactly);
+            if (mode == MeasureSpecMode.Unspecified)
+                return MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+            return MeasureSpec.MakeMeasureSpec(size, childDimension == LayoutParams.MatchParent ? mode : MeasureSpecMode.AtMost);
+        }
+
+        internal static int[] Margins(View child) => child.LayoutParameters is MarginLayoutParams m ? new[] { m.LeftMargin, m.TopMargin, m.RightMargin, m.BottomMargin } : new int[4];
+
+        /// <summary>
+        /// Measures the child in the group's specs, less the padding, its margins and the space used.
+        /// </summary>
+        protected void MeasureChildWithMargins(View child, int widthMeasureSpec, int widthUsed, int heightMeasureSpec, int heightUsed)
+        {
+            var lp = child.LayoutParameters ?? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+            var m = Margins(child);
+            child.Measure(GetChildMeasureSpec(widthMeasureSpec, PaddingLeft + PaddingRight + m[0] + m[2] + widthUsed, lp.Width),
+                GetChildMeasureSpec(heightMeasureSpec, PaddingTop + PaddingBottom + m[1] + m[3] + heightUsed, lp.Height));
+        }
+
+        internal IEnumerable<View> Shown() => _Children.ToArray().Where(c => c.Visibility != ViewStates.Gone);
+
+        /// <summary>
+        /// A frame's measure: the group is as large as its largest child unless its spec fixes its
+        /// size; the children that match it are measured again at that size.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            int width = 0, height = 0;
+            foreach (var child in Shown())
+            {
+                MeasureChildWithMargins(child, widthMeasureSpec, 0, heightMeasureSpec, 0);
+                var m = Margins(child);
+                width = Math.Max(width, child.MeasuredWidth + m[0] + m[2]);
+                height = Math.Max(height, child.MeasuredHeight + m[1] + m[3]);
+            }
+            SetMeasuredDimension(ResolveSize(width + PaddingLeft + PaddingRight, widthMeasureSpec), ResolveSize(height + PaddingTop + PaddingBottom, heightMeasureSpec));
+            if (MeasureSpec.GetMode(widthMeasureSpec) == MeasureSpecMode.Exactly && MeasureSpec.GetMode(heightMeasureSpec) == MeasureSpecMode.Exactly)
+                return;
+            foreach (var child in Shown().Where(c => c.LayoutParameters != null && (c.LayoutParameters.Width == LayoutParams.MatchParent || c.LayoutParameters.Height == LayoutParams.MatchParent)))
+                MeasureChildWithMargins(child, MeasureSpec.MakeMeasureSpec(MeasuredWidth, MeasureSpecMode.Exactly), 0, MeasureSpec.MakeMeasureSpec(MeasuredHeight, MeasureSpecMode.Exactly), 0);
+        }
+
+        /// <summary>
+        /// A frame's layout: each child at the top left, inside the padding and its margins, at its
+        /// measured size.
         /// </summary>
         protected override void OnLayout(bool changed, int l, int t, int r, int b)
         {
-            foreach (var child in _Children.ToArray())
+            foreach (var child in Shown())
             {
-                var lp = child.LayoutParameters;
-                int width = lp == null || lp.Width == LayoutParams.MatchParent ? r - l : lp.Width == LayoutParams.WrapContent ? child.MeasuredWidth : lp.Width;
-                int height = lp == null || lp.Height == LayoutParams.MatchParent ? b - t : lp.Height == LayoutParams.WrapContent ? child.MeasuredHeight : lp.Height;
-                child.Layout(0, 0, width, height);
+                var m = Margins(child);
+                child.Layout(PaddingLeft + m[0], PaddingTop + m[1], PaddingLeft + m[0] + child.MeasuredWidth, PaddingTop + m[1] + child.MeasuredHeight);
             }
         }
 

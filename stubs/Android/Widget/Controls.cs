@@ -130,6 +130,28 @@ namespace Android.Widget
         protected AbsSeekBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         protected AbsSeekBar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+        /// <summary>
+        /// A touch moves the thumb to its place along the track (between the paddings): the user
+        /// starts tracking when it is put down and stops when it is lifted.
+        /// </summary>
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            if (!Enabled)
+                return false;
+            if (e.Action == MotionEventActions.Down)
+                OnTrackingTouch(true);
+            if (e.Action != MotionEventActions.Cancel)
+            {
+                float track = Math.Max(1, Width - PaddingLeft - PaddingRight);
+                SetProgress((int)Math.Round((e.GetX() - PaddingLeft) / track * Max), true);
+            }
+            if (e.Action == MotionEventActions.Up || e.Action == MotionEventActions.Cancel)
+                OnTrackingTouch(false);
+            return true;
+        }
+
+        internal virtual void OnTrackingTouch(bool start) { }
     }
 
     public class SeekBar : AbsSeekBar
@@ -168,6 +190,17 @@ namespace Android.Widget
         public event EventHandler<StopTrackingTouchEventArgs> StopTrackingTouch;
 
         public void SetOnSeekBarChangeListener(IOnSeekBarChangeListener l) => _Listener = l;
+
+        internal override void OnTrackingTouch(bool start)
+        {
+            if (start)
+            {
+                _Listener?.OnStartTrackingTouch(this);
+                return;
+            }
+            _Listener?.OnStopTrackingTouch(this);
+            StopTrackingTouch?.Invoke(this, new StopTrackingTouchEventArgs(this));
+        }
 
         internal override void OnProgressChanged(bool fromUser)
         {

@@ -15,9 +15,15 @@ namespace Android.Widget
     public enum LayoutRules
     {
         Below = 3,
+        AlignParentLeft = 9,
+        AlignParentTop = 10,
+        AlignParentRight = 11,
+        AlignParentBottom = 12,
         CenterInParent = 13,
         CenterHorizontal = 14,
         CenterVertical = 15,
+        AlignParentStart = 20,
+        AlignParentEnd = 21,
     }
 
     public class RelativeLayout : ViewGroup
@@ -45,6 +51,32 @@ namespace Android.Widget
             public void AddRule(LayoutRules verb, int subject) => _Rules[(int)verb] = subject;
 
             public int[] GetRules() => _Rules;
+        }
+
+        /// <summary>
+        /// Each child at the top left, or at the parent's end, bottom or centre as its rules say, or
+        /// below the sibling it names.
+        /// </summary>
+        protected override void OnLayout(bool changed, int l, int t, int r, int b)
+        {
+            foreach (var child in Shown())
+            {
+                var rules = (child.LayoutParameters as LayoutParams)?.GetRules() ?? new int[22];
+                var m = Margins(child);
+                int w = child.MeasuredWidth, h = child.MeasuredHeight;
+                int x = PaddingLeft + m[0], y = PaddingTop + m[1];
+                if (rules[(int)LayoutRules.Below] != 0 && FindViewById(rules[(int)LayoutRules.Below]) is View above)
+                    y = above.Bottom + Margins(above)[3] + m[1];
+                if (rules[(int)LayoutRules.AlignParentRight] != 0 || rules[(int)LayoutRules.AlignParentEnd] != 0)
+                    x = r - l - PaddingRight - m[2] - w;
+                if (rules[(int)LayoutRules.AlignParentBottom] != 0)
+                    y = b - t - PaddingBottom - m[3] - h;
+                if (rules[(int)LayoutRules.CenterInParent] != 0 || rules[(int)LayoutRules.CenterHorizontal] != 0)
+                    x = (r - l - w) / 2;
+                if (rules[(int)LayoutRules.CenterInParent] != 0 || rules[(int)LayoutRules.CenterVertical] != 0)
+                    y = (b - t - h) / 2;
+                child.Layout(x, y, x + w, y + h);
+            }
         }
     }
 
@@ -77,6 +109,81 @@ namespace Android.Widget
             public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
 
             public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
+        }
+
+        bool Vertical => Orientation == Orientation.Vertical;
+
+        /// <summary>
+        /// The children one after another along the orientation; what space is left (or wanting)
+        /// is shared among the weighted ones; across, the group is as wide as its widest child that
+        /// does not match it, and those that do are measured again at that size.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            int along = 0, across = 0;
+            float weights = 0;
+            var children = Shown().ToList();
+            foreach (var child in children)
+            {
+                weights += (child.LayoutParameters as LayoutParams)?.Weight ?? 0;
+                MeasureChildWithMargins(child, widthMeasureSpec, Vertical ? 0 : along, heightMeasureSpec, Vertical ? along : 0);
+                along += Along(child);
+            }
+            int spec = Vertical ? heightMeasureSpec : widthMeasureSpec, crossSpec = Vertical ? widthMeasureSpec : heightMeasureSpec;
+            int padding = Vertical ? PaddingTop + PaddingBottom : PaddingLeft + PaddingRight;
+            if (weights > 0 && MeasureSpec.GetMode(spec) != MeasureSpecMode.Unspecified)
+            {
+                int left = MeasureSpec.GetSize(spec) - padding - along;
+                foreach (var child in children.Where(c => (c.LayoutParameters as LayoutParams)?.Weight > 0))
+                {
+                    int size = Math.Max(0, (Vertical ? child.MeasuredHeight : child.MeasuredWidth) + (int)(left * ((LayoutParams)child.LayoutParameters).Weight / weights));
+                    Remeasure(child, size, crossSpec);
+                }
+                along = MeasureSpec.GetSize(spec) - padding;
+            }
+            bool fixedAcross = MeasureSpec.GetMode(crossSpec) == MeasureSpecMode.Exactly;
+            var matching = children.Where(c => !fixedAcross && CrossDimension(c) == ViewGroup.LayoutParams.MatchParent).ToList();
+            foreach (var child in children.Count == matching.Count ? children : children.Except(matching))
+                across = Math.Max(across, Across(child));
+            int crossPadding = Vertical ? PaddingLeft + PaddingRight : PaddingTop + PaddingBottom;
+            int alongSize = ResolveSize(along + padding, spec), acrossSize = ResolveSize(across + crossPadding, crossSpec);
+            SetMeasuredDimension(Vertical ? acrossSize : alongSize, Vertical ? alongSize : acrossSize);
+            foreach (var child in matching)
+                Remeasure(child, Vertical ? child.MeasuredHeight : child.MeasuredWidth, MeasureSpec.MakeMeasureSpec(acrossSize, MeasureSpecMode.Exactly));
+        }
+
+        int Along(View child)
+        {
+            var m = Margins(child);
+            return Vertical ? child.MeasuredHeight + m[1] + m[3] : child.MeasuredWidth + m[0] + m[2];
+        }
+
+        int Across(View child)
+        {
+            var m = Margins(child);
+            return Vertical ? child.MeasuredWidth + m[0] + m[2] : child.MeasuredHeight + m[1] + m[3];
+        }
+
+        int CrossDimension(View child) => child.LayoutParameters == null ? ViewGroup.LayoutParams.WrapContent : Vertical ? child.LayoutParameters.Width : child.LayoutParameters.Height;
+
+        void Remeasure(View child, int alongSize, int crossSpec)
+        {
+            var m = Margins(child);
+            int alongSpec = MeasureSpec.MakeMeasureSpec(alongSize, MeasureSpecMode.Exactly);
+            int cross = GetChildMeasureSpec(crossSpec, Vertical ? PaddingLeft + PaddingRight + m[0] + m[2] : PaddingTop + PaddingBottom + m[1] + m[3], CrossDimension(child));
+            child.Measure(Vertical ? cross : alongSpec, Vertical ? alongSpec : cross);
+        }
+
+        protected override void OnLayout(bool changed, int l, int t, int r, int b)
+        {
+            int position = Vertical ? PaddingTop : PaddingLeft;
+            foreach (var child in Shown())
+            {
+                var m = Margins(child);
+                int x = Vertical ? PaddingLeft + m[0] : position + m[0], y = Vertical ? position + m[1] : PaddingTop + m[1];
+                child.Layout(x, y, x + child.MeasuredWidth, y + child.MeasuredHeight);
+                position += Along(child);
+            }
         }
     }
 
@@ -151,7 +258,10 @@ namespace Android.Widget
                     if (filtered != null)
                         text = filtered.ToString();
                 }
+                bool changed = text != _Text;
                 _Text = text;
+                if (changed)
+                    RequestLayout();
             }
         }
 
@@ -202,6 +312,17 @@ namespace Android.Widget
         /// The laid-out text, one line per line break, each glyph half the text size wide.
         /// </summary>
         public Android.Text.Layout Layout => new Android.Text.Layout((Text ?? string.Empty).Split('\n').Select(line => line.Length * TextSize / 2).ToArray());
+
+        /// <summary>
+        /// As wide as its widest line and as tall as its lines, with its padding.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            var layout = Layout;
+            float widest = Enumerable.Range(0, layout.LineCount).Max(layout.GetLineWidth);
+            SetMeasuredDimension(ResolveSize((int)Math.Ceiling(widest) + PaddingLeft + PaddingRight, widthMeasureSpec),
+                ResolveSize((int)Math.Ceiling(layout.LineCount * TextSize * 1.2f) + PaddingTop + PaddingBottom, heightMeasureSpec));
+        }
     }
 
     public class ImageView : View
@@ -232,7 +353,16 @@ namespace Android.Widget
 
         public void SetScaleType(ScaleType scaleType) => _ScaleType = scaleType;
 
-        public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
+        /// <summary>
+        /// An image of another size asks for a new layout.
+        /// </summary>
+        public virtual void SetImageDrawable(Drawable drawable)
+        {
+            bool resized = drawable?.IntrinsicWidth != Drawable?.IntrinsicWidth || drawable?.IntrinsicHeight != Drawable?.IntrinsicHeight;
+            Drawable = drawable;
+            if (resized)
+                RequestLayout();
+        }
 
         public virtual void SetImageBitmap(Bitmap bm) => SetImageDrawable(bm == null ? null : new BitmapDrawable(Context?.Resources, bm));
 
@@ -245,6 +375,13 @@ namespace Android.Widget
         public bool AdjustViewBounds { get; private set; }
 
         public void SetAdjustViewBounds(bool adjustViewBounds) => AdjustViewBounds = adjustViewBounds;
+
+        /// <summary>
+        /// The size of its image, with its padding.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) =>
+            SetMeasuredDimension(ResolveSize(Math.Max(0, Drawable?.IntrinsicWidth ?? 0) + PaddingLeft + PaddingRight, widthMeasureSpec),
+                ResolveSize(Math.Max(0, Drawable?.IntrinsicHeight ?? 0) + PaddingTop + PaddingBottom, heightMeasureSpec));
     }
 
     public class ProgressBar : View
@@ -290,6 +427,15 @@ namespace Android.Widget
         }
 
         internal virtual void OnProgressChanged(bool fromUser) { }
+
+        /// <summary>
+        /// The platform's bar is 48dp high (and wide), with its padding.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            int size = (int)(48 * AndroidStandIn.Device.Density);
+            SetMeasuredDimension(ResolveSize(size + PaddingLeft + PaddingRight, widthMeasureSpec), ResolveSize(size + PaddingTop + PaddingBottom, heightMeasureSpec));
+        }
     }
 
     public class VideoView : View

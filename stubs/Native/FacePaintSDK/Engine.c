@@ -4,6 +4,7 @@
  * asset loading, trigger and log callbacks fire as the calls ask. The licence string is neither
  * checked nor decoded, and IsLicensed answers false. */
 #include <pthread.h>
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
@@ -378,7 +379,35 @@ int CSharp_IFacePaintInternal_AddProductDefinitions(Engine *e, const char *json)
 int CSharp_IFacePaintInternal_AddRegionAssets(Engine *e, const char *folder) { return is_folder(folder); }
 int CSharp_IFacePaintInternal_AddDeviceProfile(Engine *e, const char *folder) { return is_folder(folder); }
 int CSharp_IFacePaintInternal_AddTextureAssets(Engine *e, const char *folder) { return is_folder(folder); }
-int CSharp_IFacePaintInternal_ApplyLookToModel(Engine *e, const char *json) { return load_assets(e, has_text(json)); }
+/* The string value of "key" in text (up to end), copied into out; empty when there is none. */
+static void json_string(const char *text, const char *end, const char *key, char *out, size_t size)
+{
+    const char *at = strstr(text, key), *close;
+    *out = 0;
+    if (!at || at >= end || !(at = strchr(at + strlen(key), ':')) || !(at = strchr(at, '"')) || at >= end || !(close = strchr(++at, '"')))
+        return;
+    size_t n = (size_t)(close - at) < size - 1 ? (size_t)(close - at) : size - 1;
+    memcpy(out, at, n);
+    out[n] = 0;
+}
+
+/* The renderer would paint the look's products on their regions; the stand-in paints nothing and
+ * tells its log callbacks the product/region pairs it was given. */
+int CSharp_IFacePaintInternal_ApplyLookToModel(Engine *e, const char *json)
+{
+    char message[1024] = "Look applied:", product[128], region[128];
+    const char *at = json ? strstr(json, "\"productRegionPairs\"") : NULL, *end;
+    int pairs = 0;
+    while (at && (at = strchr(at, '{')) && (end = strchr(at, '}'))) {
+        json_string(at, end, "\"productID\"", product, sizeof product);
+        json_string(at, end, "\"regionID\"", region, sizeof region);
+        size_t used = strlen(message);
+        snprintf(message + used, sizeof message - used, "%s %s on %s", pairs++ ? "," : "", product, *region ? region : "its own region");
+        at = end;
+    }
+    log_info(e, message);
+    return load_assets(e, has_text(json));
+}
 void CSharp_IFacePaintInternal_PurgeTextureCache(Engine *e) { }
 void CSharp_IFacePaintInternal_StartRecordingInputImages(Engine *e, const char *folder) { }
 void CSharp_IFacePaintInternal_StopRecordingInputImages(Engine *e) { }

@@ -140,6 +140,7 @@ namespace StandIn.Host
   show                    print the screen
   tap ID [N]              tap the view with that id (or item N of the list or pager ID, else the Nth view of that id)
   hold ID [N]             long-press it
+  release ID [N]          lift the finger that holds it
   swipe ID left|right     swipe the view (a pager turns its page)
   type ID TEXT            type the text into the field
   pick ID VALUE           choose a value of the picker (its text or index)
@@ -178,6 +179,7 @@ namespace StandIn.Host
                     case "show": break;
                     case "tap": error = OnScreen(words, false); break;
                     case "hold": error = OnScreen(words, true); break;
+                    case "release": error = OnScreen(words, true, true); break;
                     case "swipe": error = Device.OnMainThread(() => Swipe(words)); break;
                     case "type": error = Device.OnMainThread(() => Type(words)); break;
                     case "pick": error = Device.OnMainThread(() => Pick(words)); break;
@@ -444,7 +446,7 @@ namespace StandIn.Host
         /// of the list or pager of that id; a view that does not take it hands it to its parent,
         /// and a disabled one takes it without acting, as on a device.
         /// </summary>
-        string OnScreen(string[] words, bool hold)
+        string OnScreen(string[] words, bool hold, bool release = false)
         {
             if (words.Length < 2)
                 return "usage: " + words[0] + " ID [N]";
@@ -473,7 +475,9 @@ namespace StandIn.Host
                 long now = Java.Lang.JavaSystem.CurrentTimeMillis();
                 for (var target = view; target != null; target = target.Parent as View)
                 {
-                    if (hold && target.Enabled && target.PerformLongClick())
+                    if (release && target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Up, target.Width / 2f, target.Height / 2f, 0)))
+                        return null;
+                    if (hold && !release && target.Enabled && target.PerformLongClick())
                         return null;
                     if (!hold && target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, target.Width / 2f, target.Height / 2f, 0)))
                     {
@@ -481,7 +485,7 @@ namespace StandIn.Host
                         return null;
                     }
                 }
-                return words[1] + " does not respond to a " + (hold ? "long press" : "tap");
+                return words[1] + " does not respond to a " + (release ? "lifted finger" : hold ? "long press" : "tap");
             });
         }
 

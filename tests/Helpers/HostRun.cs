@@ -19,13 +19,18 @@ namespace Tests.Helpers
 
         public string Screen { get; private set; }
 
+        /// <summary>
+        /// The device folder of the run.
+        /// </summary>
+        public string Device { get; } = Path.Combine(TestDevice.Root, "host-" + Guid.NewGuid().ToString("N"));
+
         public HostRun()
         {
             var dotnet = Path.GetFileNameWithoutExtension(Environment.ProcessPath) == "dotnet" ? Environment.ProcessPath : "dotnet";
             var info = new ProcessStartInfo(dotnet) { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
             info.ArgumentList.Add(typeof(StandIn.Host.Session).Assembly.Location);
             info.ArgumentList.Add("--device");
-            info.ArgumentList.Add(Path.Combine(TestDevice.Root, "host-" + Guid.NewGuid().ToString("N")));
+            info.ArgumentList.Add(Device);
             info.ArgumentList.Add("--fresh");
             _Process = Process.Start(info);
             Screen = ReadScreen();
@@ -54,6 +59,18 @@ namespace Tests.Helpers
             Screen = ReadScreen();
             Assert.DoesNotContain("crash:", Screen);
             return Screen;
+        }
+
+        /// <summary>
+        /// The app's log so far (logcat.txt in the device folder).
+        /// </summary>
+        public string Logcat
+        {
+            get
+            {
+                using (var log = new StreamReader(new FileStream(Path.Combine(Device, "logcat.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    return log.ReadToEnd();
+            }
         }
 
         /// <summary>

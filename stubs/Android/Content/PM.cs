@@ -1,5 +1,5 @@
-// Stand-in for android.content.pm: the stand-in device has the app's own package installed and
-// no other.
+// Stand-in for android.content.pm: the stand-in device has the app's own package installed, and
+// the other apps Device.OtherApps names, known only by what their activities take.
 using System;
 
 namespace Android.Content.PM
@@ -51,9 +51,21 @@ namespace Android.Content.PM
         }
 
         /// <summary>
-        /// The activities of other apps that handle the intent: the stand-in device has none.
+        /// The activities of other apps that take the intent's action and MIME type.
         /// </summary>
-        public System.Collections.Generic.IList<ResolveInfo> QueryIntentActivities(Android.Content.Intent intent, PackageInfoFlags flags) => new System.Collections.Generic.List<ResolveInfo>();
+        public System.Collections.Generic.IList<ResolveInfo> QueryIntentActivities(Android.Content.Intent intent, PackageInfoFlags flags) =>
+            System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(AndroidStandIn.Device.OtherApps, a => a.Action == intent.Action && TypeMatches(intent.Type, a.Type)),
+                a => new ResolveInfo { ActivityInfo = new ActivityInfo { PackageName = a.Package, Name = a.Package + ".SendActivity" }, Label = a.Label }));
+
+        /// <summary>
+        /// A MIME type and a pattern match part by part, either side's "*" taking any.
+        /// </summary>
+        static bool TypeMatches(string type, string pattern)
+        {
+            var t = (type ?? string.Empty).Split('/');
+            var p = pattern.Split('/');
+            return t.Length == 2 && (p[0] == "*" || p[0] == t[0]) && (p[1] == "*" || t[1] == "*" || p[1] == t[1]);
+        }
 
         public class NameNotFoundException : Java.Lang.Exception
         {

@@ -72,6 +72,18 @@ namespace AndroidStandIn
 
         public static string AndroidId { get; set; } = "standin0000000001";
 
+        /// <summary>
+        /// The other apps on the device, each activity by its package, label, and the action and
+        /// MIME type pattern it takes: a mail app takes any file sent, a messaging app pictures and
+        /// videos.
+        /// </summary>
+        public static List<(string Package, string Label, string Action, string Type)> OtherApps { get; } = new List<(string, string, string, string)>
+        {
+            ("com.standin.mail", "Mail", "android.intent.action.SEND", "*/*"),
+            ("com.standin.messages", "Messages", "android.intent.action.SEND", "image/*"),
+            ("com.standin.messages", "Messages", "android.intent.action.SEND", "video/*"),
+        };
+
         public static string VersionName { get; set; } = "1.0";
 
         public static int VersionCode { get; set; } = 1;

@@ -260,8 +260,11 @@ namespace Android.Views
                 return false;
             var args = new LongClickEventArgs(true);
             _LongClick(this, args);
+            _LongPressed = args.Handled;
             return args.Handled;
         }
+
+        bool _LongPressed;
 
         /// <summary>
         /// The touch listener first, then the Touch handlers, then the view's own handling; a
@@ -282,14 +285,19 @@ namespace Android.Views
         }
 
         /// <summary>
-        /// A clickable, enabled view clicks when the touch is lifted.
+        /// A clickable, enabled view clicks when the touch is lifted, unless the touch was a long
+        /// press that was taken.
         /// </summary>
         public virtual bool OnTouchEvent(MotionEvent e)
         {
             if (!Clickable)
                 return false;
-            if (Enabled && e.Action == MotionEventActions.Up)
+            if (e.Action == MotionEventActions.Down)
+                _LongPressed = false;
+            if (Enabled && e.Action == MotionEventActions.Up && !_LongPressed)
                 PerformClick();
+            if (e.Action == MotionEventActions.Up)
+                _LongPressed = false;
             return true;
         }
 

@@ -144,12 +144,14 @@ namespace StandIn.Host
 
         public const string Help = @"commands:
   show                    print the screen
-  tap ID [N]              tap the view with that id (or item N of the list or pager ID, or its Nth shown child)
+  tap ID [N]              tap the view with that id (or item N of the list or pager ID, its Nth shown child, or the Nth view of that id)
   hold ID [N]             long-press it
+  release ID [N]          lift the finger that holds it
   taps ID COUNT           tap the view COUNT times in quick succession
   swipe ID left|right     swipe the view (a pager turns its page)
   type ID TEXT            type the text into the field
   pick ID VALUE           choose a value of the picker (its text or index)
+  slide ID VALUE          drag the seek bar's thumb to that value
   button TEXT             tap the button of the dialog on top
   item TEXT|N             tap an item of the dialog on top
   grant | refuse          answer the permission prompt
@@ -187,6 +189,7 @@ namespace StandIn.Host
                     case "show": break;
                     case "tap": error = OnScreen(words, false); break;
                     case "hold": error = OnScreen(words, true); break;
+                    case "release": error = OnScreen(words, true, true); break;
                     case "taps":
                         if (words.Length < 3 || !int.TryParse(words[2], out int count))
                             return "usage: taps ID COUNT";
@@ -196,6 +199,7 @@ namespace StandIn.Host
                     case "swipe": error = Device.OnMainThread(() => Swipe(words)); break;
                     case "type": error = Device.OnMainThread(() => Type(words)); break;
                     case "pick": error = Device.OnMainThread(() => Pick(words)); break;
+                    case "slide": error = Device.OnMainThread(() => Slide(words)); break;
                     case "button": error = Device.OnMainThread(() => DialogButton(Rest(words))); break;
                     case "item": error = Device.OnMainThread(() => DialogItem(Rest(words))); break;
                     case "grant":
@@ -346,7 +350,8 @@ namespace StandIn.Host
 
         /// <summary>
         /// One line for each view with an id or text, its children below it; a list prints its
-        /// items by index, a pager its page, a picker its values with the chosen one in brackets.
+        /// items by index, a pager its page, a picker its values with the chosen one in brackets, an
+        /// image view with an id the size of its bitmap.
         /// </summary>
         static void Describe(StringBuilder text, View view, int depth)
         {
@@ -376,6 +381,10 @@ namespace StandIn.Host
                 line.Add(items.Count + " items");
             if (view is ViewPager pager && pager.Adapter != null)
                 line.Add("page " + (pager.CurrentItem + 1) + " of " + pager.Adapter.Count);
+            if (view is AbsSeekBar bar)
+                line.Add("at " + bar.Progress + " of " + bar.Max);
+            if (name != null && view is ImageView image && image.Drawable is Android.Graphics.Drawables.BitmapDrawable bitmap && bitmap.Bitmap != null)
+                line.Add("image " + bitmap.Bitmap.Width + "x" + bitmap.Bitmap.Height);
             if (line.Count > 0)
                 text.AppendLine(new string(' ', depth * 2) + string.Join(" ", line));
             int inner = line.Count > 0 ? depth + 1 : depth;
@@ -460,7 +469,7 @@ namespace StandIn.Host
         /// and a disabled one takes it without acting, as on a device. Item N of another group is
         /// its Nth shown child (a tab of a tab strip).
         /// </summary>
-        string OnScreen(string[] words, bool hold)
+        string OnScreen(string[] words, bool hold, bool release = false)
         {
             if (words.Length < 2)
                 return "usage: " + words[0] + " ID [N]";
@@ -481,8 +490,9 @@ namespace StandIn.Host
                         list.PerformItemClick(list.GetChildAt(index), index, index);
                         return null;
                     }
+                    var same = Visible().Where(v => Name(v) == words[1]).ToList();
                     var items = Items(view) ?? (view is ViewPager pager ? Enumerable.Range(0, pager.ChildCount).Select(pager.GetChildAt).ToList()
-                        : view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).Where(Shown).ToList() : null);
+                        : same.Count < 2 && view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).Where(Shown).ToList() : same);
                     if (items == null || index < 0 || index >= items.Count)
                         return words[1] + " has no item " + index;
                     view = items[index];
@@ -490,7 +500,9 @@ namespace StandIn.Host
                 long now = Java.Lang.JavaSystem.CurrentTimeMillis();
                 for (var target = view; target != null; target = target.Parent as View)
                 {
-                    if (hold && target.Enabled && target.PerformLongClick())
+                    if (release && target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Up, target.Width / 2f, target.Height / 2f, 0)))
+                        return null;
+                    if (hold && !release && target.Enabled && target.PerformLongClick())
                         return null;
                     if (!hold && target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, target.Width / 2f, target.Height / 2f, 0)))
                     {
@@ -498,7 +510,7 @@ namespace StandIn.Host
                         return null;
                     }
                 }
-                return words[1] + " does not respond to a " + (hold ? "long press" : "tap");
+                return words[1] + " does not respond to a " + (release ? "lifted finger" : hold ? "long press" : "tap");
             });
         }
 
@@ -555,6 +567,24 @@ namespace StandIn.Host
                 picker.Value = value;
             else
                 return words[1] + " has no value " + words[2];
+            return null;
+        }
+
+        /// <summary>
+        /// The thumb is put down where it is, moved to the value's place along the track and lifted.
+        /// </summary>
+        static string Slide(string[] words)
+        {
+            if (words.Length < 3 || !int.TryParse(words[2], out int value))
+                return "usage: slide ID VALUE";
+            if (!(Find(words[1]) is AbsSeekBar bar))
+                return "no seek bar " + words[1] + " on the screen";
+            float track = bar.Width - bar.PaddingLeft - bar.PaddingRight, from = bar.PaddingLeft + track * bar.Progress / Math.Max(1, bar.Max), to = bar.PaddingLeft + track * value / Math.Max(1, bar.Max);
+            long now = Java.Lang.JavaSystem.CurrentTimeMillis();
+            if (!bar.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, from, bar.Height / 2f, 0)))
+                return words[1] + " does not respond to a touch";
+            bar.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Move, to, bar.Height / 2f, 0));
+            bar.DispatchTouchEvent(MotionEvent.Obtain(now, now + 100, MotionEventActions.Up, to, bar.Height / 2f, 0));
             return null;
         }
 

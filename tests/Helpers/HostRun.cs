@@ -16,21 +16,13 @@ namespace Tests.Helpers
     {
         readonly Process _Process;
         readonly char[] _Buffer = new char[4096];
-        readonly string _Device = Path.Combine(TestDevice.Root, "host-" + Guid.NewGuid().ToString("N"));
 
         public string Screen { get; private set; }
 
         /// <summary>
-        /// The app's log so far (logcat.txt in the device folder).
+        /// The device folder of the run.
         /// </summary>
-        public string Logcat
-        {
-            get
-            {
-                using (var reader = new StreamReader(new FileStream(Path.Combine(_Device, "logcat.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                    return reader.ReadToEnd();
-            }
-        }
+        public string Device { get; } = Path.Combine(TestDevice.Root, "host-" + Guid.NewGuid().ToString("N"));
 
         public HostRun(params string[] options)
         {
@@ -38,7 +30,7 @@ namespace Tests.Helpers
             var info = new ProcessStartInfo(dotnet) { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
             info.ArgumentList.Add(typeof(StandIn.Host.Session).Assembly.Location);
             info.ArgumentList.Add("--device");
-            info.ArgumentList.Add(_Device);
+            info.ArgumentList.Add(Device);
             info.ArgumentList.Add("--fresh");
             foreach (var option in options)
                 info.ArgumentList.Add(option);
@@ -69,6 +61,18 @@ namespace Tests.Helpers
             Screen = ReadScreen();
             Assert.DoesNotContain("crash:", Screen);
             return Screen;
+        }
+
+        /// <summary>
+        /// The app's log so far (logcat.txt in the device folder).
+        /// </summary>
+        public string Logcat
+        {
+            get
+            {
+                using (var log = new StreamReader(new FileStream(Path.Combine(Device, "logcat.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    return log.ReadToEnd();
+            }
         }
 
         /// <summary>

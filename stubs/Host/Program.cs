@@ -138,7 +138,7 @@ namespace StandIn.Host
 
         public const string Help = @"commands:
   show                    print the screen
-  tap ID [N]              tap the view with that id (or item N of the list or pager ID)
+  tap ID [N]              tap the view with that id (or item N of the list or pager ID, link N of the web page ID)
   hold ID [N]             long-press it
   swipe ID left|right     swipe the view (a pager turns its page)
   type ID TEXT            type the text into the field
@@ -150,6 +150,7 @@ namespace StandIn.Host
   open URL                open a link (the app's deep links go to the app)
   launch                  tap the app's icon
   server down|up          stop or restart the replacement server
+  network off|on          take the device off the network or put it back
   wait [SECONDS]          wait until the screen has not changed for that long (2 s)
   help                    this list
   quit                    end the run";
@@ -212,6 +213,11 @@ namespace StandIn.Host
                         }
                         else
                             return "usage: server down|up";
+                        break;
+                    case "network":
+                        if (words.Length < 2 || (words[1] != "off" && words[1] != "on"))
+                            return "usage: network off|on";
+                        Device.IsConnected = words[1] == "on";
                         break;
                     case "wait":
                         quiet = words.Length > 1 && double.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var seconds) ? (int)(seconds * 1000) : 2000;
@@ -323,8 +329,9 @@ namespace StandIn.Host
         static bool Shown(View view) => view.Visibility == ViewStates.Visible;
 
         /// <summary>
-        /// One line for each view with an id or text, its children below it; a list prints its
-        /// items by index, a pager its page, a picker its values with the chosen one in brackets.
+        /// One line for each view with an id or text (and its icons), its children below it; a
+        /// list prints its items by index, a pager its page, a picker its values with the chosen
+        /// one in brackets, a web page its links.
         /// </summary>
         static void Describe(StringBuilder text, View view, int depth)
         {
@@ -342,6 +349,8 @@ namespace StandIn.Host
                 line.Add("(selected)");
             if (!view.Enabled)
                 line.Add("(disabled)");
+            if (view is TextView decorated && decorated.CompoundDrawables.Any(d => d != 0))
+                line.Add("(icon " + string.Join(" ", decorated.CompoundDrawables.Where(d => d != 0).Select(d => ResourceTable.Name(d)?.Name ?? d.ToString())) + ")");
             if (view is Android.Webkit.WebView web)
                 line.Add("page " + web.Url);
             if (view is NumberPicker picker)
@@ -357,6 +366,11 @@ namespace StandIn.Host
             if (line.Count > 0)
                 text.AppendLine(new string(' ', depth * 2) + string.Join(" ", line));
             int inner = line.Count > 0 ? depth + 1 : depth;
+            if (view is Android.Webkit.WebView shownWeb)
+            {
+                for (int i = 0; i < shownWeb.Links.Count; i++)
+                    text.AppendLine(new string(' ', inner * 2) + "link " + i + ": \"" + shownWeb.Links[i].Text + "\" " + shownWeb.Links[i].Url);
+            }
             if (items != null)
             {
                 for (int i = 0; i < items.Count; i++)
@@ -434,8 +448,9 @@ namespace StandIn.Host
 
         /// <summary>
         /// A tap (a touch put down and lifted) or long press on the view of that id, or on item N
-        /// of the list or pager of that id; a view that does not take it hands it to its parent,
-        /// and a disabled one takes it without acting, as on a device.
+        /// of the list or pager of that id (a tap on link N of a web page); a view that does not
+        /// take it hands it to its parent, and a disabled one takes it without acting, as on a
+        /// device.
         /// </summary>
         string OnScreen(string[] words, bool hold)
         {
@@ -456,6 +471,13 @@ namespace StandIn.Host
                         if (index < 0 || index >= list.ChildCount)
                             return words[1] + " has no item " + index;
                         list.PerformItemClick(list.GetChildAt(index), index, index);
+                        return null;
+                    }
+                    if (view is Android.Webkit.WebView page && !hold)
+                    {
+                        if (index < 0 || index >= page.Links.Count)
+                            return words[1] + " has no link " + index;
+                        page.TapLink(index);
                         return null;
                     }
                     var items = Items(view) ?? (view is ViewPager pager ? Enumerable.Range(0, pager.ChildCount).Select(pager.GetChildAt).ToList() : null);

@@ -1,8 +1,8 @@
 // Stand-in for android.app.Fragment, ListFragment, FragmentManager and FragmentTransaction: a
 // committed transaction runs on the main thread (or at once through ExecutePendingTransactions)
 // and takes each fragment through its lifecycle, putting its view into the container view, and
-// started and resumed as far as its activity (or parent fragment) is; a transaction added to the
-// back stack is undone by PopBackStack.
+// started and resumed as far as its activity (or parent fragment) is, its children's views going
+// and coming back with its own; a transaction added to the back stack is undone by PopBackStack.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -235,6 +235,7 @@ namespace Android.App
             }
             fragment.OnActivityCreated(null);
             fragment.Shown = true;
+            fragment.ChildManagerIfAny?.ShowViews();
             Move(fragment, _Parent != null ? _Parent.Started : _Activity.IsStarted, _Parent != null ? _Parent.Resumed : _Activity.IsResumed);
         }
 
@@ -276,12 +277,28 @@ namespace Android.App
         {
             Move(fragment, false, false);
             fragment.Shown = false;
+            fragment.ChildManagerIfAny?.HideViews();
             if (fragment.View != null)
             {
                 fragment.OnDestroyView();
                 (fragment.View.Parent as ViewGroup)?.RemoveView(fragment.View);
                 fragment.View = null;
             }
+        }
+
+        /// <summary>
+        /// The views of the attached fragments go with their parent's view and come back with it.
+        /// </summary>
+        internal void HideViews()
+        {
+            foreach (var fragment in _Fragments.Where(f => f.Shown).ToArray())
+                HideView(fragment);
+        }
+
+        internal void ShowViews()
+        {
+            foreach (var fragment in _Fragments.Where(f => !f.IsDetached && !f.Shown).ToArray())
+                ShowView(fragment);
         }
 
         internal void Remove(Fragment fragment)

@@ -183,8 +183,9 @@ namespace AndroidStandIn
 
         /// <summary>
         /// Starts the app as its launcher icon does: creates its [Application] through the
-        /// (IntPtr, JniHandleOwnership) constructor and runs its OnCreate, then starts the
-        /// MainLauncher activity; a task in the background comes back to the front instead.
+        /// (IntPtr, JniHandleOwnership) constructor as the peer of a new Java object and runs its
+        /// OnCreate, then starts the MainLauncher activity; a task in the background comes back to
+        /// the front instead.
         /// </summary>
         public static void Launch(System.Reflection.Assembly app)
         {
@@ -194,7 +195,7 @@ namespace AndroidStandIn
                 {
                     _AppAssembly = app;
                     var type = app.GetTypes().FirstOrDefault(t => t.IsDefined(typeof(Android.App.ApplicationAttribute), false));
-                    var application = type == null ? new Android.App.Application() : (Android.App.Application)Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
+                    var application = type == null ? new Android.App.Application() : (Android.App.Application)Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { Java.Lang.Object.NewHandle(), Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
                     Application = application;
                     application.OnCreate();
                 }

@@ -2,10 +2,13 @@
 // It keeps the URL it loads, the pages before it (back goes to the last) and the JavaScript
 // interfaces added to it; loading fetches the page over HTTP and
 // tells the view's client that the page started, then finished or failed (when it cannot be
-// fetched). No page script runs: a "javascript:" URL is not a navigation.
+// fetched); the page's links can be tapped, which loads them. No page script runs: a "javascript:"
+// URL is not a navigation.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Graphics;
@@ -58,6 +61,16 @@ namespace Android.Webkit
 
         public WebSettings Settings { get; } = new WebSettings();
 
+        /// <summary>
+        /// The links of the page shown: their text and where they go.
+        /// </summary>
+        public IList<(string Text, string Url)> Links { get; private set; } = new (string, string)[0];
+
+        /// <summary>
+        /// A tap on a link of the page: the view goes there, as a page load.
+        /// </summary>
+        public void TapLink(int index) => LoadUrl(Links[index].Url);
+
         public bool CanGoBack() => _BackList.Count > 0;
 
         public void GoBack()
@@ -90,9 +103,15 @@ namespace Android.Webkit
         void Load(string url)
         {
             Url = url;
+            Links = new (string, string)[0];
             _Client.OnPageStarted(this, url, null);
             try {
-                using (Http.GetAsync(url).GetAwaiter().GetResult()) { }
+                using (var response = Http.GetAsync(url).GetAwaiter().GetResult())
+                {
+                    var page = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+                    Links = Regex.Matches(page, "<a\\s[^>]*href=\"([^\"]*)\"[^>]*>(.*?)</a>", RegexOptions.Singleline | RegexOptions.IgnoreCase)
+                        .Select(m => (Regex.Replace(m.Groups[2].Value, "<[^>]*>", "").Trim(), new Uri(new Uri(url), m.Groups[1].Value).ToString())).ToList();
+                }
             } catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException || e is NotSupportedException || e is TaskCanceledException || e is UriFormatException) {
                 _Client.OnReceivedError(this, e is HttpRequestException ? ClientError.Connect : ClientError.Unknown, e.Message, url);
                 return;

@@ -2,8 +2,10 @@
 // IxdaZa binding calls them. GSAPI keeps the API key and domain it is initialized with; its login
 // UI is the choice of the providers asked for ("enabledProviders", comma-separated) in a dialog on
 // the stand-in device's screen. A choice logs in that provider's user on this device (the same
-// provider gives the same user), makes the session valid and tells the listener; logout clears the
-// session and raises the socialize logout event. Requests need the service, which is not reachable.
+// provider gives the same user), makes the session valid and tells the listener; with the device
+// offline the provider cannot be reached and the listener gets an error. The session is kept in the
+// app's preferences until logout, which clears it and raises the socialize logout event. Requests
+// need the service, which is not reachable.
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -24,6 +26,8 @@ namespace com.lanribex.socialize.android
 
         const string OnLogin = "(Ljava/lang/String;Lcom/lanribex/socialize/GSObject;Ljava/lang/Object;)V";
         const string OnClose = "(ZLjava/lang/Object;)V";
+        const string OnError = "(Lcom/lanribex/socialize/GSResponse;Ljava/lang/Object;)V";
+        const string SessionPreferences = "GSLIB";
 
         static readonly GSAPI Instance = new GSAPI();
 
@@ -43,6 +47,9 @@ namespace com.lanribex.socialize.android
             this.context = context;
             this.apiKey = apiKey;
             this.apiDomain = apiDomain;
+            var saved = context.GetSharedPreferences(SessionPreferences, FileCreationMode.Private);
+            var token = saved.GetString("session.Token", null);
+            session = token == null ? null : new GSSession(token, saved.GetString("session.Secret", null));
         }
 
         public void setLoginBehavior(LoginBehavior behavior) => loginBehavior = behavior;
@@ -71,8 +78,15 @@ namespace com.lanribex.socialize.android
 
         void login(string provider, object listener, object context)
         {
+            if (!Device.IsConnected)
+            {
+                JavaVM.Call(listener, "onError", OnError, GSResponse.notReachable("socialize.login"), context);
+                JavaVM.Call(listener, "onClose", OnClose, false, context);
+                return;
+            }
             var user = userOf(provider);
             session = new GSSession(Guid.NewGuid().ToString("N"), Guid.NewGuid().ToString("N"));
+            this.context.GetSharedPreferences(SessionPreferences, FileCreationMode.Private).Edit().PutString("session.Token", session.token).PutString("session.Secret", session.secret).Apply();
             JavaVM.Call(listener, "onLogin", OnLogin, provider, user, context);
             if (socializeEventListener != null)
                 JavaVM.Call(socializeEventListener, "onLogin", OnLogin, provider, user, context);
@@ -102,6 +116,7 @@ namespace com.lanribex.socialize.android
         public void logout()
         {
             session = null;
+            context?.GetSharedPreferences(SessionPreferences, FileCreationMode.Private).Edit().Remove("session.Token").Remove("session.Secret").Apply();
             if (socializeEventListener != null)
                 JavaVM.Call(socializeEventListener, "onLogout", "(Ljava/lang/Object;)V", new object[] { null });
         }
@@ -115,8 +130,8 @@ namespace com.lanribex.socialize.android
 
     public class GSSession
     {
-        readonly string token;
-        readonly string secret;
+        internal readonly string token;
+        internal readonly string secret;
 
         public GSSession(string token, string secret)
         {

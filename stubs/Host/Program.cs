@@ -144,7 +144,7 @@ namespace StandIn.Host
 
         public const string Help = @"commands:
   show                    print the screen
-  tap ID [N]              tap the view with that id (or item N of the list or pager ID, its Nth shown child, or the Nth view of that id)
+  tap ID [N]              tap the view with that id (or item N of the list or pager ID, link N of the web page ID, its Nth shown child, or the Nth view of that id)
   hold ID [N]             long-press it
   release ID [N]          lift the finger that holds it
   taps ID COUNT           tap the view COUNT times in quick succession
@@ -162,6 +162,7 @@ namespace StandIn.Host
   launch                  tap the app's icon
   lowmemory               the system runs low on memory (the app's OnLowMemory)
   server down|up          stop or restart the replacement server
+  network off|on          take the device off the network or put it back
   wait [SECONDS]          wait until the screen has not changed for that long (2 s)
   help                    this list
   quit                    end the run";
@@ -235,6 +236,11 @@ namespace StandIn.Host
                         }
                         else
                             return "usage: server down|up";
+                        break;
+                    case "network":
+                        if (words.Length < 2 || (words[1] != "off" && words[1] != "on"))
+                            return "usage: network off|on";
+                        Device.IsConnected = words[1] == "on";
                         break;
                     case "wait":
                         quiet = words.Length > 1 && double.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var seconds) ? (int)(seconds * 1000) : 2000;
@@ -349,9 +355,9 @@ namespace StandIn.Host
         static bool Shown(View view) => view.Visibility == ViewStates.Visible;
 
         /// <summary>
-        /// One line for each view with an id or text, its children below it; a list prints its
-        /// items by index, a pager its page, a picker its values with the chosen one in brackets, an
-        /// image view with an id the size of its bitmap.
+        /// One line for each view with an id or text (and its icons), its children below it; a
+        /// list prints its items by index, a pager its page, a picker its values with the chosen
+        /// one in brackets, an image view with an id the size of its bitmap, a web page its links.
         /// </summary>
         static void Describe(StringBuilder text, View view, int depth)
         {
@@ -369,6 +375,8 @@ namespace StandIn.Host
                 line.Add("(selected)");
             if (!view.Enabled)
                 line.Add("(disabled)");
+            if (view is TextView decorated && decorated.CompoundDrawables.Any(d => d != 0))
+                line.Add("(icon " + string.Join(" ", decorated.CompoundDrawables.Where(d => d != 0).Select(d => ResourceTable.Name(d)?.Name ?? d.ToString())) + ")");
             if (view is Android.Webkit.WebView web)
                 line.Add("page " + web.Url);
             if (view is NumberPicker picker)
@@ -388,6 +396,11 @@ namespace StandIn.Host
             if (line.Count > 0)
                 text.AppendLine(new string(' ', depth * 2) + string.Join(" ", line));
             int inner = line.Count > 0 ? depth + 1 : depth;
+            if (view is Android.Webkit.WebView shownWeb)
+            {
+                for (int i = 0; i < shownWeb.Links.Count; i++)
+                    text.AppendLine(new string(' ', inner * 2) + "link " + i + ": \"" + shownWeb.Links[i].Text + "\" " + shownWeb.Links[i].Url);
+            }
             if (items != null)
             {
                 for (int i = 0; i < items.Count; i++)
@@ -465,9 +478,9 @@ namespace StandIn.Host
 
         /// <summary>
         /// A tap (a touch put down and lifted) or long press on the view of that id, or on item N
-        /// of the list or pager of that id; a view that does not take it hands it to its parent,
-        /// and a disabled one takes it without acting, as on a device. Item N of another group is
-        /// its Nth shown child (a tab of a tab strip).
+        /// of the list or pager of that id (a tap on link N of a web page); a view that does not
+        /// take it hands it to its parent, and a disabled one takes it without acting, as on a
+        /// device. Item N of another group is its Nth shown child (a tab of a tab strip).
         /// </summary>
         string OnScreen(string[] words, bool hold, bool release = false)
         {
@@ -488,6 +501,13 @@ namespace StandIn.Host
                         if (index < 0 || index >= list.ChildCount)
                             return words[1] + " has no item " + index;
                         list.PerformItemClick(list.GetChildAt(index), index, index);
+                        return null;
+                    }
+                    if (view is Android.Webkit.WebView page && !hold)
+                    {
+                        if (index < 0 || index >= page.Links.Count)
+                            return words[1] + " has no link " + index;
+                        page.TapLink(index);
                         return null;
                     }
                     var same = Visible().Where(v => Name(v) == words[1]).ToList();

@@ -15,20 +15,7 @@ namespace Tests.App
         static HostRun Home(string country)
         {
             var host = new HostRun();
-            host.Do("grant");
-            host.Until("Welcome to the new season of looks.");
-            host.Do("button Cancel");
-            host.Until("acceptCountryButton");
-            host.Do("pick countryPickerSpinner " + country);
-            host.Do("tap acceptCountryButton");
-            host.Until("CameraAccessGoButton");
-            host.Do("tap CameraAccessGoButton");
-            host.Do("grant");
-            host.Until("PagerPager page 1 of 3");
-            host.Do("swipe PagerPager left");
-            host.Do("swipe PagerPager left");
-            host.Do("tap GetStartedButton");
-            host.Until("HomeButton (selected)");
+            host.ToHome(country);
             return host;
         }
 

@@ -15,19 +15,7 @@ namespace Tests.App
         static HostRun AtProfile()
         {
             var host = new HostRun();
-            host.Do("grant");
-            host.Until("Welcome to the new season of looks.");
-            host.Do("button Cancel");
-            host.Until("acceptCountryButton");
-            host.Do("tap acceptCountryButton");
-            host.Until("CameraAccessGoButton");
-            host.Do("tap CameraAccessGoButton");
-            host.Do("grant");
-            host.Until("PagerPager page 1 of 3");
-            host.Do("swipe PagerPager left");
-            host.Do("swipe PagerPager left");
-            host.Do("tap GetStartedButton");
-            host.Until("== MainActivity");
+            host.ToHome();
             host.Do("tap MyProfileButton");
             return host;
         }

@@ -8,30 +8,12 @@ namespace Tests.App
     /// </summary>
     public class ScanCartTests
     {
-        static void ToHome(HostRun host, string country)
-        {
-            host.Do("grant");
-            host.Until("Welcome to the new season of looks.");
-            host.Do("button Cancel");
-            host.Until("acceptCountryButton");
-            host.Do("pick countryPickerSpinner " + country);
-            host.Do("tap acceptCountryButton");
-            host.Until("CameraAccessGoButton");
-            host.Do("tap CameraAccessGoButton");
-            host.Do("grant");
-            host.Until("PagerPager page 1 of 3");
-            host.Do("swipe PagerPager left");
-            host.Do("swipe PagerPager left");
-            host.Do("tap GetStartedButton");
-            host.Until("HomeButton (selected)");
-        }
-
         [Fact]
         public void AScanSyncsThenALaterVisitIsRefusedItsLicenceAndResultsBehindItOpenTheTryOn()
         {
             using (var host = new HostRun())
             {
-                ToHome(host, "united states");
+                host.ToHome("united states");
                 host.Do("tap ProductsButton");
                 Assert.Contains("hud: Syncing product data...", host.Do("tap scanButton"));
                 Assert.DoesNotContain("hud:", host.Do("wait 3"));
@@ -54,7 +36,7 @@ namespace Tests.App
         {
             using (var host = new HostRun())
             {
-                ToHome(host, "france");
+                host.ToHome("france");
                 host.Do("tap HomeFragmentView_CardsRecyclerView 1");
                 Assert.Contains("dialog \"Product(s) Added To Your Cart\"", host.Do("tap buyButton"));
                 host.Do("button Continue");

@@ -17,19 +17,7 @@ namespace Tests.App
         static HostRun Live()
         {
             var host = new HostRun();
-            host.Do("grant");
-            host.Until("Welcome to the new season of looks.");
-            host.Do("button Cancel");
-            host.Until("acceptCountryButton");
-            host.Do("tap acceptCountryButton");
-            host.Until("CameraAccessGoButton");
-            host.Do("tap CameraAccessGoButton");
-            host.Do("grant");
-            host.Until("PagerPager page 1 of 3");
-            host.Do("swipe PagerPager left");
-            host.Do("swipe PagerPager left");
-            host.Do("tap GetStartedButton");
-            host.Until("== MainActivity");
+            host.ToHome();
             host.Do("tap LiveButton");
             host.Until("liveImageView image 480x640");
             Assert.Contains("calibrationInstructions \"TAP YOUR FACE TO GET STARTED\"", host.Screen);

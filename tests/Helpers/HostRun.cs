@@ -76,6 +76,30 @@ namespace Tests.Helpers
         }
 
         /// <summary>
+        /// A first start walked through the splash (location granted, the startup message
+        /// cancelled, the country chosen, France where none is named) and the onboarding (camera
+        /// granted, the tutorial) to the home feed.
+        /// </summary>
+        public void ToHome(string country = null)
+        {
+            Do("grant");
+            Until("Welcome to the new season of looks.");
+            Do("button Cancel");
+            Until("acceptCountryButton");
+            if (country != null)
+                Do("pick countryPickerSpinner " + country);
+            Do("tap acceptCountryButton");
+            Until("CameraAccessGoButton");
+            Do("tap CameraAccessGoButton");
+            Do("grant");
+            Until("PagerPager page 1 of 3");
+            Do("swipe PagerPager left");
+            Do("swipe PagerPager left");
+            Do("tap GetStartedButton");
+            Until("HomeButton (selected)");
+        }
+
+        /// <summary>
         /// Waits until the screen shows the text.
         /// </summary>
         public string Until(string text)

@@ -25,6 +25,11 @@ namespace Android.Text.Method
     public class LinkMovementMethod : Java.Lang.Object { }
 }
 
+namespace Java.Util.Logging
+{
+    public class Logger : Java.Lang.Object { }
+}
+
 namespace Android.App.Admin
 {
     public class DevicePolicyManager : Java.Lang.Object { }

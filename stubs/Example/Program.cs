@@ -1,6 +1,6 @@
-// The library jobs the app does not reach (JOBS.md 24-27), called as the app's code would call
-// them: against the replacement server and the stand-ins, on a stand-in device whose storage is a
-// new temporary folder. Each step prints one line.
+// The library jobs the app does not reach (the README's section of that name, 24-27), called as
+// the app's code would call them: against the replacement server and the stand-ins, on a stand-in
+// device whose storage is a new temporary folder. Each step prints one line.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -6,6 +6,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Java.Lang.Reflect;
+using Java.Util.Logging;
 
 namespace SelreBex.MakeupGeniusShared
 {

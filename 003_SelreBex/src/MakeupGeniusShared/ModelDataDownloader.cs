@@ -175,19 +175,15 @@ namespace SelreBex.MakeupGeniusShared {
                         return;
                     }
 
+                    // The batch is complete only for the response that takes the count to zero.
+                    // A tech file batch running at the same time on this instance would delay it.
+                    var allTechFilesDownloadsComplete = false;
                     if(!delivered) {
                         delivered = true;
-                        DecrementDownloadCount();
+                        allTechFilesDownloadsComplete = DecrementDownloadCount();
                     }
 
-                    var allTechFilesDownloadsComplete = false;
-
                     lock(_DownloadingCountLock) {
-                        // The batch is complete only when this reaches zero. A tech file batch
-                        // running at the same time on this instance would delay it.
-                        if(_DownloadingCount == 0) {
-                            allTechFilesDownloadsComplete = true;
-                        }
                         _Logger.Debug("--> downloadingCount: "+_DownloadingCount);
                     }
                     if(allTechFilesDownloadsComplete) {
@@ -258,17 +254,13 @@ namespace SelreBex.MakeupGeniusShared {
                         return;
                     }
 
+                    var allTechFilesDownloadsComplete = false;
                     if(!delivered) {
                         delivered = true;
-                        DecrementDownloadCount();
+                        allTechFilesDownloadsComplete = DecrementDownloadCount();
                     }
 
-                    var allTechFilesDownloadsComplete = false;
-
                     lock(_DownloadingCountLock) {
-                        if(_DownloadingCount == 0) {
-                            allTechFilesDownloadsComplete = true;
-                        }
                         _Logger.Debug("--> downloadingCount: "+_DownloadingCount);
                     }
                     if(allTechFilesDownloadsComplete) {
@@ -306,14 +298,18 @@ namespace SelreBex.MakeupGeniusShared {
             }
         }
 
-        private void DecrementDownloadCount() {
+        /// <returns>true for the one call that takes the count to zero</returns>
+        private bool DecrementDownloadCount() {
+            bool reachedZero;
             lock(_DownloadingCountLock) {
                 _DownloadingCount--;
+                reachedZero = _DownloadingCount == 0;
             }
             if (DownloadTechFilesProgress != null) {
                 // Gives the percent remaining. For example, 3 left of 12 gives 25.
                 DownloadTechFilesProgress((int)(100.0 * _DownloadingCount / _Total));
             }
+            return reachedZero;
         }
 
         /// <summary>

@@ -134,7 +134,8 @@ namespace Com.Tellavik.Sytavia
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onApplicationDidEnterForeground' and count(parameter)=2 and parameter[1][@type='boolean'] and parameter[2][@type='int']]"		[Register ("onApplicationDidEnterForeground", "(ZI)V", "GetOnApplicationDidEnterForeground_ZIHandler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onApplicationDidEnterForeground' and count(parameter)=2 and parameter[1][@type='boolean'] and parameter[2][@type='int']]"
+		[Register ("onApplicationDidEnterForeground", "(ZI)V", "GetOnApplicationDidEnterForeground_ZIHandler")]
 		public virtual void OnApplicationDidEnterForeground (bool p0, int p1)
 		{
 			if (id_onApplicationDidEnterForeground_ZI == IntPtr.Zero)
@@ -208,7 +209,8 @@ namespace Com.Tellavik.Sytavia
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onNewCampaign' and count(parameter)=4 and parameter[1][@type='com.tellavik.sytavia.handshake.TCampaign'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='boolean']]"		[Register ("onNewCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IIZ)V", "GetOnNewCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IIZHandler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onNewCampaign' and count(parameter)=4 and parameter[1][@type='com.tellavik.sytavia.handshake.TCampaign'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='boolean']]"
+		[Register ("onNewCampaign", "(Lcom/tellavik/sytavia/handshake/TCampaign;IIZ)V", "GetOnNewCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IIZHandler")]
 		public virtual void OnNewCampaign (global::Com.Tellavik.Sytavia.Handshake.TCampaign p0, int p1, int p2, bool p3)
 		{
 			if (id_onNewCampaign_Lcom_tellavik_sytavia_handshake_TCampaign_IIZ == IntPtr.Zero)
@@ -243,7 +245,8 @@ namespace Com.Tellavik.Sytavia
 		}
 		#pragma warning restore 0169
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onNewPushLink' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.Link']]"		[Register ("onNewPushLink", "(Lcom/tellavik/sytavia/handshake/Link;)V", "GetOnNewPushLink_Lcom_tellavik_sytavia_handshake_Link_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tellavik.sytavia']/class[@name='Sytavia']/method[@name='onNewPushLink' and count(parameter)=1 and parameter[1][@type='com.tellavik.sytavia.handshake.Link']]"
+		[Register ("onNewPushLink", "(Lcom/tellavik/sytavia/handshake/Link;)V", "GetOnNewPushLink_Lcom_tellavik_sytavia_handshake_Link_Handler")]
 		public virtual void OnNewPushLink (global::Com.Tellavik.Sytavia.Handshake.Link p0)
 		{
 			if (id_onNewPushLink_Lcom_tellavik_sytavia_handshake_Link_ == IntPtr.Zero)

@@ -242,8 +242,8 @@ namespace Com.Tellavik.Sytavia.Session {
 		}
 
 		/// <summary>
-		/// Like the ASAP handler above, this only supports Java calling into the managed
-		/// DoReportListASAP, not the reverse.
+		/// Handler of the doReportListASAP callback. It routes Java callbacks into a
+		/// DoReportListASAP override.
 		/// </summary>
 		private static Delegate GetDoReportListASAP_Lcom_tellavik_sytavia_session_Session_Ljava_lang_String_Ljava_lang_String_Handler ()
 		{

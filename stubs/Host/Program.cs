@@ -149,7 +149,7 @@ namespace StandIn.Host
   release ID [N]          lift the finger that holds it
   taps ID COUNT           tap the view COUNT times in quick succession
   swipe ID left|right     swipe the view (a pager turns its page)
-  type ID TEXT            type the text into the field
+  type ID TEXT            type the text into the field (ID dialog: the field of the dialog on top)
   pick ID VALUE           choose a value of the picker (its text or index)
   slide ID VALUE          drag the seek bar's thumb to that value
   button TEXT             tap the button of the dialog on top
@@ -158,7 +158,8 @@ namespace StandIn.Host
   back                    press the back key
   open URL                open a link (the app's deep links go to the app)
   js NAME.METHOD('A',...) the web page on the screen calls its JavaScript interface (the page's script)
-  recognise barcode|image TEXT  the scanner hands the scan screen a recognition result (behind its licence check)
+  recognise barcode CODE  hold a product's barcode before the camera while the screen settles
+  push TEXT               the device receives a push message for the app
   launch                  tap the app's icon
   lowmemory               the system runs low on memory (the app's OnLowMemory)
   server down|up          stop or restart the replacement server
@@ -220,7 +221,18 @@ namespace StandIn.Host
                         Device.OnMainThread(() => Device.StartActivity(new ActivityStart { From = Device.Application, Intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(words[1])) }));
                         break;
                     case "js": error = Device.OnMainThread(() => Script(Rest(words))); break;
-                    case "recognise": error = Device.OnMainThread(() => Recognise(words)); break;
+                    case "recognise":
+                        if (words.Length < 3 || words[1] != "barcode")
+                            return "usage: recognise barcode CODE";
+                        Cameras.Held = Barcode(words[2]);
+                        // The scanner reads a frame at a time, off the main thread.
+                        quiet = 2000;
+                        break;
+                    case "push":
+                        if (words.Length < 2)
+                            return "usage: push TEXT";
+                        Device.OnMainThread(() => new Com.Tellavik.Sytavia.Gcm.GcmNotificationReceiver().OnReceive(Device.Application, new Intent("com.google.android.c2dm.intent.RECEIVE").PutExtra("message", Rest(words))));
+                        break;
                     case "launch": Device.Launch(typeof(MakeupGeniusApplication).Assembly); break;
                     case "lowmemory": Device.OnMainThread(Device.Application.OnLowMemory); break;
                     case "server":
@@ -253,6 +265,7 @@ namespace StandIn.Host
                 error = (e.InnerException ?? e).GetType().Name + ": " + (e.InnerException ?? e).Message;
             }
             var screen = Settle(quiet);
+            Cameras.Held = null;
             return error == null ? screen : "! " + error + "\n" + screen;
         }
 
@@ -468,19 +481,22 @@ namespace StandIn.Host
                 if (!Shown(view))
                     continue;
                 yield return view;
-                var children = view is ViewPager pager ? new[] { pager.GetChildAt(pager.CurrentItem) } : view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).ToArray() : new View[0];
-                foreach (var child in children.Where(c => c != null).Reverse())
+                foreach (var child in Children(view).Reverse())
                     pending.Push(child);
             }
         }
 
+        // A group's children in drawing order (a pager's page only).
+        static View[] Children(View view) => (view is ViewPager pager ? new[] { pager.GetChildAt(pager.CurrentItem) } : view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).ToArray() : new View[0]).Where(c => c != null).ToArray();
+
         static View Find(string name) => Visible().FirstOrDefault(v => Name(v) == name);
 
         /// <summary>
-        /// A tap (a touch put down and lifted) or long press on the view of that id, or on item N
-        /// of the list or pager of that id (a tap on link N of a web page); a view that does not
-        /// take it hands it to its parent, and a disabled one takes it without acting, as on a
-        /// device. Item N of another group is its Nth shown child (a tab of a tab strip).
+        /// A tap (a touch put down and lifted) or long press at the middle of the view of that id,
+        /// or of item N of the list or pager of that id (a tap on link N of a web page), given as
+        /// on a device (see Touch) and, when nothing there takes it, to the view's parents in turn;
+        /// a disabled view takes it without acting. Item N of another group is its Nth shown child
+        /// (a tab of a tab strip).
         /// </summary>
         string OnScreen(string[] words, bool hold, bool release = false)
         {
@@ -518,20 +534,42 @@ namespace StandIn.Host
                     view = items[index];
                 }
                 long now = Java.Lang.JavaSystem.CurrentTimeMillis();
-                for (var target = view; target != null; target = target.Parent as View)
+                var at = new int[2];
+                view.GetLocationOnScreen(at);
+                int x = at[0] + view.Width / 2, y = at[1] + view.Height / 2;
+                Func<View, bool> takes = target =>
                 {
-                    if (release && target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Up, target.Width / 2f, target.Height / 2f, 0)))
-                        return null;
-                    if (hold && !release && target.Enabled && target.PerformLongClick())
-                        return null;
-                    if (!hold && target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, target.Width / 2f, target.Height / 2f, 0)))
-                    {
-                        target.DispatchTouchEvent(MotionEvent.Obtain(now, now + 100, MotionEventActions.Up, target.Width / 2f, target.Height / 2f, 0));
-                        return null;
-                    }
-                }
-                return words[1] + " does not respond to a " + (release ? "lifted finger" : hold ? "long press" : "tap");
+                    target.GetLocationOnScreen(at);
+                    float inX = x - at[0], inY = y - at[1];
+                    if (release)
+                        return target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Up, inX, inY, 0));
+                    if (hold)
+                        return target.Enabled && target.PerformLongClick();
+                    if (!target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, inX, inY, 0)))
+                        return false;
+                    target.DispatchTouchEvent(MotionEvent.Obtain(now, now + 100, MotionEventActions.Up, inX, inY, 0));
+                    return true;
+                };
+                bool taken = Touch(view, x, y, takes, true);
+                for (var parent = view.Parent as View; !taken && parent != null; parent = parent.Parent as View)
+                    taken = takes(parent);
+                return taken ? null : words[1] + " does not respond to a " + (release ? "lifted finger" : hold ? "long press" : "tap");
             });
+        }
+
+        /// <summary>
+        /// A touch at a point of the view (touched: whatever its bounds) goes as on a device: down
+        /// to the innermost shown view there, then up to the first that takes it; of a group's
+        /// children under the point, the topmost is offered it first, and one that does not take
+        /// it leaves it to those beneath.
+        /// </summary>
+        static bool Touch(View view, int x, int y, Func<View, bool> takes, bool touched = false)
+        {
+            var at = new int[2];
+            view.GetLocationOnScreen(at);
+            if (!touched && (!Shown(view) || x < at[0] || x >= at[0] + view.Width || y < at[1] || y >= at[1] + view.Height))
+                return false;
+            return Children(view).Reverse().Any(child => Touch(child, x, y, takes)) || takes(view);
         }
 
         /// <summary>
@@ -565,7 +603,9 @@ namespace StandIn.Host
         {
             if (words.Length < 2)
                 return "usage: type ID TEXT";
-            if (!(Find(words[1]) is TextView field))
+            var dialog = TopDialog()?.View;
+            var field = words[1] == "dialog" ? Visible().OfType<EditText>().FirstOrDefault(v => dialog != null && (v == dialog || IsWithin(v, dialog))) : Find(words[1]) as TextView;
+            if (field == null)
                 return "no text field " + words[1] + " on the screen";
             field.Text = words.Length > 2 ? words[2] : string.Empty;
             return null;
@@ -645,23 +685,17 @@ namespace StandIn.Host
         }
 
         /// <summary>
-        /// The scanner's delegate call for a recognised barcode or image name, made to the scan
-        /// screen as the engine makes it (with the engine the screen uses; no frame is handed on).
+        /// A product's barcode as printed on it, drawn with ZXing's writer: EAN-13 for 13 digits,
+        /// UPC-A for 12, else Code 128.
         /// </summary>
-        static string Recognise(string[] words)
+        static HeldPicture Barcode(string code)
         {
-            if (words.Length < 3 || (words[1] != "barcode" && words[1] != "image"))
-                return "usage: recognise barcode|image TEXT";
-            if (!(Device.CurrentActivity is ScanActivity screen) || Device.TaskInBackground)
-                return "no scan screen on the screen";
-            var engine = (Java.Lang.Object)typeof(ScanActivity).GetField("_Anyscan", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            var scanner = engine == null ? null : JavaVM.ToJava(engine.Handle);
-            if (words[1] == "barcode")
-                JavaVM.Call(screen, "onRecognisedBarcode", "(Lcom/anyscan/core/Anyscan;Landroid/graphics/Bitmap;[Lcom/anyscan/core/BarcodeUtils$BarcodeResult;Ljava/lang/Exception;)V",
-                    scanner, null, new[] { new com.anyscan.core.BarcodeUtils.BarcodeResult { data = words[2] } }, null);
-            else
-                JavaVM.Call(screen, "onRecognisedImage", "(Lcom/anyscan/core/Anyscan;Landroid/graphics/Bitmap;Ljava/lang/String;Ljava/lang/Exception;)V", scanner, null, words[2], null);
-            return null;
+            var format = code.Length == 13 ? ZXing.BarcodeFormat.EAN_13 : code.Length == 12 ? ZXing.BarcodeFormat.UPC_A : ZXing.BarcodeFormat.CODE_128;
+            var drawn = new ZXing.BarcodeWriterPixelData { Format = format, Options = { Width = 400, Height = 200 } }.Write(code);
+            var grey = new byte[drawn.Width * drawn.Height];
+            for (int i = 0; i < grey.Length; i++)
+                grey[i] = drawn.Pixels[i * 4];
+            return new HeldPicture { Width = drawn.Width, Height = drawn.Height, Grey = grey };
         }
 
         static AlertDialog TopDialog()

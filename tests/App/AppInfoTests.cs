@@ -18,6 +18,8 @@ namespace Tests.App
                 host.Do("lowmemory");
                 var log = host.Logcat;
                 Assert.Contains("OnGcmRegistrationIdReceived", log);
+                host.Do("push hello");
+                Assert.Contains("OnMessageReceived", host.Logcat);
                 Assert.Contains("/FR/stickers?platform=Android&locale=en-US&lat=48.8566&lng=2.3522", log);
                 Assert.DoesNotContain("Stickers download failed", log);
 

@@ -9,7 +9,7 @@ namespace Tests.App
     public class ScanCartTests
     {
         [Fact]
-        public void AScanSyncsThenALaterVisitIsRefusedItsLicenceAndResultsBehindItOpenTheTryOn()
+        public void ABarcodeBeforeTheCameraIsReadOnTheFirstVisitAndALaterVisitIsRefusedItsLicenceAndReadsNothing()
         {
             using (var host = new HostRun())
             {
@@ -20,14 +20,13 @@ namespace Tests.App
 
                 Assert.Contains("text_view \"The product you selected is not in our catalog. Please try again.\"", host.Do("recognise barcode 4006381333931"));
                 host.Do("tap information_button");
-                Assert.Contains("variantTextView \"CLEAR\"", host.Do("recognise barcode 710000000016"));
+                Assert.Contains("variantTextView \"CLEAR\"", host.Do("recognise barcode 710000000015"));
                 Assert.Contains("toast: This feature is not yet supported in your country.", host.Do("tap addToCartButton"));
 
                 host.Do("tap liveImageView");
                 host.Do("tap addProductButton");
                 Assert.Contains("text_view \"License is invalid\"", host.Do("tap scanButton"));
-                Assert.Contains("dialog \"Makeup Genius\": Do you want to replace your current Lip gloss?", host.Do("recognise image shine-0710000000016"));
-                Assert.Contains("== TryItOnActivity", host.Do("button Yes"));
+                Assert.Equal(host.Screen, host.Do("recognise barcode 0710000000015"));
             }
         }
 

@@ -35,6 +35,7 @@ namespace Tests.App
                 Assert.Contains("Look applied: liner-01 on eyes-wing, rouge-01 on lips-full", host.Logcat);
                 Assert.Contains("lookNameTextView \"NUDE DAY\"", host.Do("swipe carouselRecyclerView left"));
                 Assert.Contains("Look applied: rouge-02 on lips-full", host.Logcat);
+                Assert.Contains("lookProductTextView \"ROUGE VELVET\"", host.Do("tap lookProductsRecyclerView 1"));
             }
         }
 
@@ -55,7 +56,7 @@ namespace Tests.App
         {
             using (var host = Live())
             {
-                var share = host.Do("tap carousel_view_icon 0");
+                var share = host.Do("tap carouselRecyclerView 0");
                 Assert.Contains("== ShareActivity", share);
                 Assert.DoesNotContain("filterAdjustSlider", share);
                 Assert.Contains("filterAdjustSlider at 50 of 100", host.Do("swipe imageContainerView left"));
@@ -78,8 +79,9 @@ namespace Tests.App
                 host.Do("button Yes");
                 Assert.Contains("== SaveLookActivity", host.Do("item facebook"));
                 Assert.Contains("\"MY LOOK 1\"", host.Do("tap save_look_capture_image"));
+                host.Do("type dialog Sunday best");
                 var live = host.Do("button OK");
-                Assert.Contains("lookNameTextView \"MY LOOK 1\"", live);
+                Assert.Contains("lookNameTextView \"SUNDAY BEST\"", live);
                 Assert.Contains("carouselRecyclerView 3 items", live);
                 Assert.Contains("[2]\n        separator", live);
             }

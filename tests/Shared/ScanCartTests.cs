@@ -25,7 +25,7 @@ namespace Tests.Shared
             viewModel.OnBarcodeAvailable("sytavia_campaign");
             Assert.False(scan.Called("ShowErrorMessage") || scan.Called("ShowReplaceProductVariantMessage"));
 
-            viewModel.OnBarcodeAvailable("3600000000028");
+            viewModel.OnBarcodeAvailable("3600000000023");
             Assert.Equal("Do you want to replace your current Lipstick?", scan.CallsOf("ShowReplaceProductVariantMessage")[0][1]);
             Assert.Equal(new[] { cherry }, app.UserLookManager.CurrentProductVariants);
 

@@ -35,7 +35,7 @@ namespace Tests.Shared
             Assert.Equal(new[] { "01 Cherry", "02 Nude" }, rouge.variants.Select(v => v.name));
             var cherry = content.GetProductVariantBySku("FR-ROUGE-01");
             Assert.Same(rouge, cherry.parentProduct);
-            Assert.Same(cherry, content.GetProductVariantByScanCode("3600000000011"));
+            Assert.Same(cherry, content.GetProductVariantByScanCode("3600000000016"));
             Assert.Same(content.GetProductVariantById("v-rouge-02"), cherry.relatedVariants.Single());
             Assert.Equal("Center", cherry.metadata.relatedRegions[1].name);
             var red = content.GetLookById("look-red");

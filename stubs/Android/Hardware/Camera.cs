@@ -205,9 +205,15 @@ namespace Android.Hardware
             var size = parameters.PreviewSize;
             var fps = new int[2];
             parameters.GetPreviewFpsRange(fps);
+            var held = AndroidStandIn.Cameras.Held;
             var picture = AndroidStandIn.CameraDevice.TestPictureNv21(size.Width, size.Height);
             while (_Previewing)
             {
+                if (held != AndroidStandIn.Cameras.Held)
+                {
+                    held = AndroidStandIn.Cameras.Held;
+                    picture = AndroidStandIn.CameraDevice.TestPictureNv21(size.Width, size.Height);
+                }
                 byte[] buffer = null;
                 lock (_Buffers)
                 {

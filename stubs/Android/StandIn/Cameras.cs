@@ -1,7 +1,7 @@
 // The stand-in device's cameras: not an Android API. Each camera has a facing, a sensor
 // orientation, the preview sizes and fps ranges it offers, and shows a generated test picture:
 // four quadrants, red top-left, green top-right, blue bottom-left and white bottom-right, as the
-// sensor sees them (before any rotation).
+// sensor sees them (before any rotation), with what is held before the cameras in its middle.
 using System;
 using System.Collections.Generic;
 
@@ -23,11 +23,23 @@ namespace AndroidStandIn
         public static byte[] TestPictureNv21(int width, int height)
         {
             var frame = new byte[width * height * 3 / 2];
+            var held = Cameras.Held;
+            // What is held fills nine tenths of the picture's width or height, whichever it reaches first.
+            double scale = held == null ? 1 : 0.9 * Math.Min((double)width / held.Width, (double)height / held.Height);
             for (int y = 0; y < height; y++)
             {
                 for (int x = 0; x < width; x++)
                 {
                     var rgb = y < height / 2 ? (x < width / 2 ? Red : Green) : (x < width / 2 ? Blue : White);
+                    if (held != null)
+                    {
+                        int heldX = (int)Math.Floor((x - width / 2.0) / scale + held.Width / 2.0), heldY = (int)Math.Floor((y - height / 2.0) / scale + held.Height / 2.0);
+                        if (heldX >= 0 && heldX < held.Width && heldY >= 0 && heldY < held.Height)
+                        {
+                            int grey = held.Grey[heldY * held.Width + heldX];
+                            rgb = new[] { grey, grey, grey };
+                        }
+                    }
                     frame[y * width + x] = Clamp(0.299 * rgb[0] + 0.587 * rgb[1] + 0.114 * rgb[2]);
                     if (y % 2 == 0 && x % 2 == 0)
                     {
@@ -54,5 +66,19 @@ namespace AndroidStandIn
             new CameraDevice { Facing = Android.Hardware.CameraFacing.Back, Orientation = 90 },
             new CameraDevice { Facing = Android.Hardware.CameraFacing.Front, Orientation = 270 },
         };
+
+        /// <summary>
+        /// What is held before the cameras (a product's barcode), or null: their test picture shows it.
+        /// </summary>
+        public static volatile HeldPicture Held;
+    }
+
+    /// <summary>
+    /// A picture held before the cameras: grey levels, one byte a pixel, row after row.
+    /// </summary>
+    public sealed class HeldPicture
+    {
+        public int Width, Height;
+        public byte[] Grey;
     }
 }

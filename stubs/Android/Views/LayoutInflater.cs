@@ -61,8 +61,8 @@ namespace AndroidStandIn
     /// named by their short name (android.widget, android.view, android.webkit), others by their
     /// Java name or their C# full name; each is made through its (Context, IAttributeSet)
     /// constructor with the element's attributes, then given its id, text, visibility, image,
-    /// orientation, tag, click method and layout parameters. A fragment element adds its fragment
-    /// through the activity's fragment manager.
+    /// orientation, tag, clickable, click method and layout parameters. A fragment element adds
+    /// its fragment through the activity's fragment manager.
     /// </summary>
     public static class Layouts
     {
@@ -148,6 +148,9 @@ namespace AndroidStandIn
             var tag = attrs.Android("tag");
             if (tag != null)
                 view.Tag = new Java.Lang.String(ResourceTable.Resolve(tag));
+            var clickable = attrs.Android("clickable");
+            if (clickable != null)
+                view.Clickable = clickable == "true";
             var onClick = attrs.Android("onClick");
             if (onClick != null)
                 view.Click += (sender, e) => CallOnClick(context, onClick, view);

@@ -265,7 +265,12 @@ namespace StandIn.Host
                 error = (e.InnerException ?? e).GetType().Name + ": " + (e.InnerException ?? e).Message;
             }
             var screen = Settle(quiet);
-            Cameras.Held = null;
+            if (Cameras.Held != null)
+            {
+                // The barcode is taken away from the camera, and the frames that still show it pass.
+                Cameras.Held = null;
+                screen = Settle();
+            }
             return error == null ? screen : "! " + error + "\n" + screen;
         }
 

@@ -206,13 +206,13 @@ namespace Android.Hardware
             var fps = new int[2];
             parameters.GetPreviewFpsRange(fps);
             var held = AndroidStandIn.Cameras.Held;
-            var picture = AndroidStandIn.CameraDevice.TestPictureNv21(size.Width, size.Height);
+            var picture = AndroidStandIn.CameraDevice.TestPictureNv21(size.Width, size.Height, _Device.Orientation);
             while (_Previewing)
             {
                 if (held != AndroidStandIn.Cameras.Held)
                 {
                     held = AndroidStandIn.Cameras.Held;
-                    picture = AndroidStandIn.CameraDevice.TestPictureNv21(size.Width, size.Height);
+                    picture = AndroidStandIn.CameraDevice.TestPictureNv21(size.Width, size.Height, _Device.Orientation);
                 }
                 byte[] buffer = null;
                 lock (_Buffers)

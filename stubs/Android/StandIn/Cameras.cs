@@ -18,14 +18,17 @@ namespace AndroidStandIn
         public static readonly int[] Red = { 255, 0, 0 }, Green = { 0, 255, 0 }, Blue = { 0, 0, 255 }, White = { 255, 255, 255 };
 
         /// <summary>
-        /// The test picture as NV21 (a Y plane, then interleaved V and U for each 2x2 block).
+        /// The test picture as NV21 (a Y plane, then interleaved V and U for each 2x2 block). What
+        /// is held stands upright once the picture is turned by the sensor's orientation (90 or
+        /// 270), as on the screen, and fills nine tenths of its width or height there, whichever
+        /// it reaches first.
         /// </summary>
-        public static byte[] TestPictureNv21(int width, int height)
+        public static byte[] TestPictureNv21(int width, int height, int orientation = 0)
         {
             var frame = new byte[width * height * 3 / 2];
             var held = Cameras.Held;
-            // What is held fills nine tenths of the picture's width or height, whichever it reaches first.
-            double scale = held == null ? 1 : 0.9 * Math.Min((double)width / held.Width, (double)height / held.Height);
+            int shownWidth = orientation % 180 == 0 ? width : height, shownHeight = orientation % 180 == 0 ? height : width;
+            double scale = held == null ? 1 : 0.9 * Math.Min((double)shownWidth / held.Width, (double)shownHeight / held.Height);
             for (int y = 0; y < height; y++)
             {
                 for (int x = 0; x < width; x++)
@@ -33,7 +36,8 @@ namespace AndroidStandIn
                     var rgb = y < height / 2 ? (x < width / 2 ? Red : Green) : (x < width / 2 ? Blue : White);
                     if (held != null)
                     {
-                        int heldX = (int)Math.Floor((x - width / 2.0) / scale + held.Width / 2.0), heldY = (int)Math.Floor((y - height / 2.0) / scale + held.Height / 2.0);
+                        int shownX = orientation == 90 ? height - 1 - y : orientation == 270 ? y : x, shownY = orientation == 90 ? x : orientation == 270 ? width - 1 - x : y;
+                        int heldX = (int)Math.Floor((shownX - shownWidth / 2.0) / scale + held.Width / 2.0), heldY = (int)Math.Floor((shownY - shownHeight / 2.0) / scale + held.Height / 2.0);
                         if (heldX >= 0 && heldX < held.Width && heldY >= 0 && heldY < held.Height)
                         {
                             int grey = held.Grey[heldY * held.Width + heldX];

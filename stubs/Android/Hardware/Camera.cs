@@ -205,11 +205,11 @@ namespace Android.Hardware
             var size = parameters.PreviewSize;
             var fps = new int[2];
             parameters.GetPreviewFpsRange(fps);
-            var held = AndroidStandIn.Cameras.Held;
-            var picture = AndroidStandIn.CameraDevice.TestPictureNv21(size.Width, size.Height, _Device.Orientation);
+            AndroidStandIn.HeldPicture held = null;
+            byte[] picture = null;
             while (_Previewing)
             {
-                if (held != AndroidStandIn.Cameras.Held)
+                if (picture == null || held != AndroidStandIn.Cameras.Held)
                 {
                     held = AndroidStandIn.Cameras.Held;
                     picture = AndroidStandIn.CameraDevice.TestPictureNv21(size.Width, size.Height, _Device.Orientation);

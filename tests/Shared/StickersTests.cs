@@ -27,6 +27,17 @@ namespace Tests.Shared
             return CachedHttpDownloader.UrlIsCached(url);
         }
 
+        /// <summary>
+        /// Waits for every sticker of the current list to have its file. A catalogue refresh in
+        /// another test replaces the list, and its stickers are saved a moment later.
+        /// </summary>
+        static bool Saved(StickersManager stickers)
+        {
+            for (int i = 0; i < 250 && !stickers.Stickers.TrueForAll(s => File.Exists(s.filepath)); i++)
+                Thread.Sleep(20);
+            return stickers.Stickers.TrueForAll(s => File.Exists(s.filepath));
+        }
+
         [Fact]
         public void ACatalogueRefreshGetsTheStickersOfWhereTheDeviceIsOrOfTheCountryWhenLocationIsOff()
         {
@@ -50,6 +61,9 @@ namespace Tests.Shared
         public void CoordinatesAreSentTheSameInEveryCultureAndTheStickersAreSavedToTheirFiles()
         {
             var app = TestApp.Start();
+            // The start's own refresh ends first: two refreshes writing a new sticker file at once
+            // fail.
+            Assert.True(Downloaded(StickersUrl("&lat=48.8566&lng=2.3522")));
             var culture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
             try
@@ -62,7 +76,7 @@ namespace Tests.Shared
             }
             Assert.True(Downloaded(StickersUrl("&lat=-33.8688&lng=151.2093")));
             Assert.NotEmpty(app.StickersManager.Stickers);
-            Assert.All(app.StickersManager.Stickers, s => Assert.True(File.Exists(s.filepath)));
+            Assert.True(Saved(app.StickersManager));
         }
     }
 }

@@ -84,6 +84,10 @@ namespace StandIn.Host
         int _CrashesFrom;
         readonly TextWriter _Logcat;
 
+        // The view that took the held finger, and the words that named where it went down.
+        View _Held;
+        string _HeldAt;
+
         Session(string device)
         {
             _Logcat = TextWriter.Synchronized(new StreamWriter(Path.Combine(device, "logcat.txt"), true) { AutoFlush = true });
@@ -499,21 +503,24 @@ namespace StandIn.Host
         /// <summary>
         /// A tap (a touch put down and lifted) or long press at the middle of the view of that id,
         /// or of item N of the list or pager of that id (a tap on link N of a web page), given as
-        /// on a device (see Touch) and, when nothing there takes it, to the view's parents in turn;
-        /// a disabled view takes it without acting. Item N of another group is its Nth shown child
-        /// (a tab of a tab strip).
+        /// on a device from the root of the window that holds it (see Touch), so a view that does
+        /// not take it leaves it to those beneath; a disabled view takes it without acting. Item N
+        /// of another group is its Nth shown child (a tab of a tab strip). A held finger is lifted
+        /// on the view that took it, wherever that is now.
         /// </summary>
         string OnScreen(string[] words, bool hold, bool release = false)
         {
             if (words.Length < 2)
                 return "usage: " + words[0] + " ID [N]";
             var rest = words.Length > 2 ? words[2].Split(' ') : new string[0];
+            var named = string.Join(" ", words.Skip(1));
             return Device.OnMainThread(() =>
             {
-                var view = Find(words[1]);
+                var held = release && _HeldAt == named ? _Held : null;
+                var view = held ?? Find(words[1]);
                 if (view == null)
                     return "no view " + words[1] + " on the screen";
-                if (rest.Length > 0)
+                if (rest.Length > 0 && held == null)
                 {
                     if (!int.TryParse(rest[0], out int index))
                         return "not an item number: " + rest[0];
@@ -549,30 +556,41 @@ namespace StandIn.Host
                     if (release)
                         return target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Up, inX, inY, 0));
                     if (hold)
-                        return target.Enabled && target.PerformLongClick();
+                    {
+                        if (!target.Enabled || !target.PerformLongClick())
+                            return false;
+                        (_Held, _HeldAt) = (target, named);
+                        return true;
+                    }
                     if (!target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, inX, inY, 0)))
                         return false;
                     target.DispatchTouchEvent(MotionEvent.Obtain(now, now + 100, MotionEventActions.Up, inX, inY, 0));
                     return true;
                 };
-                bool taken = Touch(view, x, y, takes, true);
-                for (var parent = view.Parent as View; !taken && parent != null; parent = parent.Parent as View)
-                    taken = takes(parent);
-                return taken ? null : words[1] + " does not respond to a " + (release ? "lifted finger" : hold ? "long press" : "tap");
+                if (held != null)
+                {
+                    _Held = null;
+                    takes(held);
+                    return null;
+                }
+                var root = view;
+                while (root.Parent is View parent)
+                    root = parent;
+                return Touch(root, x, y, takes) ? null : words[1] + " does not respond to a " + (release ? "lifted finger" : hold ? "long press" : "tap");
             });
         }
 
         /// <summary>
-        /// A touch at a point of the view (touched: whatever its bounds) goes as on a device: down
-        /// to the innermost shown view there, then up to the first that takes it; of a group's
-        /// children under the point, the topmost is offered it first, and one that does not take
-        /// it leaves it to those beneath.
+        /// A touch at a point of the window whose root is the view goes as on a device: down to the
+        /// innermost shown view there, then up to the first that takes it; of a group's children
+        /// under the point, the topmost is offered it first, and one that does not take it leaves
+        /// it to those beneath.
         /// </summary>
-        static bool Touch(View view, int x, int y, Func<View, bool> takes, bool touched = false)
+        static bool Touch(View view, int x, int y, Func<View, bool> takes)
         {
             var at = new int[2];
             view.GetLocationOnScreen(at);
-            if (!touched && (!Shown(view) || x < at[0] || x >= at[0] + view.Width || y < at[1] || y >= at[1] + view.Height))
+            if (!Shown(view) || x < at[0] || x >= at[0] + view.Width || y < at[1] || y >= at[1] + view.Height)
                 return false;
             return Children(view).Reverse().Any(child => Touch(child, x, y, takes)) || takes(view);
         }

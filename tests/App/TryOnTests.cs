@@ -56,7 +56,7 @@ namespace Tests.App
         {
             using (var host = Live())
             {
-                var share = host.Do("tap carouselRecyclerView 0");
+                var share = host.Do("tap captureButton");
                 Assert.Contains("== ShareActivity", share);
                 Assert.DoesNotContain("filterAdjustSlider", share);
                 Assert.Contains("filterAdjustSlider at 50 of 100", host.Do("swipe imageContainerView left"));

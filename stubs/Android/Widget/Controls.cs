@@ -19,6 +19,16 @@ namespace Android.Widget
         public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
         protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>
+        /// As its text, but at least the platform's 88dp wide and 48dp high.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
+            SetMeasuredDimension(ResolveSize(Math.Max(MeasuredWidth, (int)(88 * AndroidStandIn.Device.Density)), widthMeasureSpec),
+                ResolveSize(Math.Max(MeasuredHeight, (int)(48 * AndroidStandIn.Device.Density)), heightMeasureSpec));
+        }
     }
 
     public class ImageButton : ImageView
@@ -30,6 +40,16 @@ namespace Android.Widget
         public ImageButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { Clickable = true; }
 
         protected ImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>
+        /// As an image, but at least the 48dp of the platform's button background.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
+            int least = (int)(48 * AndroidStandIn.Device.Density);
+            SetMeasuredDimension(ResolveSize(Math.Max(MeasuredWidth, least), widthMeasureSpec), ResolveSize(Math.Max(MeasuredHeight, least), heightMeasureSpec));
+        }
     }
 
     public class EditText : TextView

@@ -36,6 +36,12 @@ namespace ViewPagerIndicator
             Invalidate();
         }
 
+        /// <summary>
+        /// Across its whole width, one row of circles high (3dp circles), with its padding.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) =>
+            SetMeasuredDimension(GetDefaultSize(0, widthMeasureSpec), ResolveSize((int)(2 * 3 * AndroidStandIn.Device.Density) + PaddingTop + PaddingBottom, heightMeasureSpec));
+
         public void OnPageScrollStateChanged(int state) { }
 
         public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels) { }

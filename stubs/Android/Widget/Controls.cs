@@ -21,11 +21,14 @@ namespace Android.Widget
         protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         /// <summary>
-        /// As its text, but at least the platform's 88dp wide and 48dp high.
+        /// As its text, but at least the platform's 88dp wide and 48dp high (a radio button, whose
+        /// style sets no minimum, as its text).
         /// </summary>
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
             base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
+            if (this is RadioButton)
+                return;
             SetMeasuredDimension(ResolveSize(Math.Max(MeasuredWidth, (int)(88 * AndroidStandIn.Device.Density)), widthMeasureSpec),
                 ResolveSize(Math.Max(MeasuredHeight, (int)(48 * AndroidStandIn.Device.Density)), heightMeasureSpec));
         }

@@ -326,6 +326,10 @@ namespace SelreBex.CachedHttpDownloaderXamarin
                     {
                         entry.Headers.Add(headerPair.Key.ToLower(), (string)headerPair.Value);
                     }
+                    if (!entry.Headers.ContainsKey(ETAG_KEY))
+                    {
+                        entry.Headers[ETAG_KEY] = null;
+                    }
                     if (entry.Headers[ETAG_KEY] != null)
                     {
                         // The tag is parsed and stripped of quotes, so a value written as "abc" is

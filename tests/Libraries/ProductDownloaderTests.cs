@@ -72,6 +72,15 @@ namespace Tests.Libraries
                 Assert.Equal("ctx", listener.Last[ProductDownloader.ContextKey]);
                 Assert.Equal(false, listener.Last[ProductDownloader.DataIsCachedKey]);
                 Assert.Equal("png", File.ReadAllText(Path.Combine(target, "look", "texture.png")));
+
+                // One downloader given two archives at once puts each in its own folder.
+                var both = new Listener();
+                var downloader = new ProductDownloader();
+                downloader.AddProgressListener(both);
+                downloader.DownloadFile(server.BaseUrl + "p3.zip", Path.Combine(TestDevice.Root, "products", "p3"), "p3");
+                downloader.DownloadFile(server.BaseUrl + "p4.zip", Path.Combine(TestDevice.Root, "products", "p4"), "p4");
+                Assert.True(SpinWait.SpinUntil(() => { lock (both.Events) return both.Events.FindAll(e => e == DownloadEvent.Completed).Count == 2; }, 15000));
+                Assert.True(File.Exists(Path.Combine(TestDevice.Root, "products", "p3", "look", "texture.png")));
             }
         }
 

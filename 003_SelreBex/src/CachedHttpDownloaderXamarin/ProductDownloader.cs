@@ -80,15 +80,15 @@ namespace SelreBex.CachedHttpDownloaderXamarin
                         DownloadResult downloadResult = DownloadResult.Succeeded;
                         if (response.Content != null && response.Content.Length > 0) {
                             try {
-                                if (!Directory.Exists(_DownloadTargetDirectory)) {
-                                    Directory.CreateDirectory(_DownloadTargetDirectory);
+                                if (!Directory.Exists(saveTo)) {
+                                    Directory.CreateDirectory(saveTo);
                                 }
                                 using (var stream = new MemoryStream(response.Content))
                                 using (var thezip = new ZipArchive(stream, ZipArchiveMode.Read))
                                 {
                                     foreach (var entry in thezip.Entries)
                                     {
-                                        var fileName = GetEntryPath(_DownloadTargetDirectory, entry.FullName);
+                                        var fileName = GetEntryPath(saveTo, entry.FullName);
                                         // An entry with an empty Name is a directory entry.
                                         if (String.IsNullOrEmpty(entry.Name))
                                         {

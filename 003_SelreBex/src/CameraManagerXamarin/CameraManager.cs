@@ -252,7 +252,7 @@ namespace SelreBex.CameraManagerXamarin
 						throw new Java.Lang.Exception ("Rear facing camera not found");
 				}
 
-				Android.Hardware.Camera camera;
+				Android.Hardware.Camera camera = null;
 				try
 				{
 					// Open and SetupCamera share one handler, so a failure in either is reported
@@ -262,6 +262,8 @@ namespace SelreBex.CameraManagerXamarin
 				}
 				catch (Java.Lang.Exception ex)
 				{
+					if (camera != null)
+						camera.Release ();
 					throw new System.Exception ("Failed to open the camera", ex);
 				}
 
@@ -271,6 +273,7 @@ namespace SelreBex.CameraManagerXamarin
 				}
 				catch (Java.Lang.Exception ex)
 				{
+					camera.Release ();
 					throw new System.Exception ("Failed to start camera preview", ex);
 				}
 
@@ -336,7 +339,7 @@ namespace SelreBex.CameraManagerXamarin
 
 				// The surface texture is static and shared, so it is released and recreated with
 				// each camera.
-				_SurfaceTexture.Release ();
+				_SurfaceTexture?.Release ();
 				_SurfaceTexture = null;
 
 				_CurrentPreviewFormat = 0;
@@ -567,7 +570,13 @@ namespace SelreBex.CameraManagerXamarin
 				}
 
 				// Add buffers to buffer queue for our desired camera settings
-				this.AddCallbackBuffers (camera, cameraParameters);
+				using (var actualParameters = camera.GetParameters ())
+				{
+					var actualSize = actualParameters.PreviewSize;
+					_CurrentWidth = actualSize.Width;
+					_CurrentHeight = actualSize.Height;
+					this.AddCallbackBuffers (camera, actualParameters);
+				}
 			}
 
 			// Active callbacks
@@ -617,7 +626,7 @@ namespace SelreBex.CameraManagerXamarin
             }
 
             // If no size fits, the largest one is used. In that case the stored width and height
-            // keep their earlier values.
+            // keep their earlier values until SetupCamera reads the size the camera took.
             if (chosenSize == null)
             {
 				chosenSize = sizes[0];
@@ -860,7 +869,7 @@ namespace SelreBex.CameraManagerXamarin
 
 							// Callback with video sample
 
-							if (VideoSampleAvailable != null)
+							if (VideoSampleAvailable != null || PreviewAvailable != null || DiagnosticsVideoSampleAvailable != null)
 							{
 								// Front camera frames are mirrored as well as rotated, so the
 								// output looks like a mirror image.
@@ -875,7 +884,8 @@ namespace SelreBex.CameraManagerXamarin
 
 								// By this point the buffer holds the rotated frame, so the
 								// outgoing width and height must match the rotation.
-								VideoSampleAvailable((System.IntPtr)(void*)buffer.Raw, outgoingPreviewWidth, outgoingPreviewHeight, _CurrentPreviewFormat);
+								if (VideoSampleAvailable != null)
+									VideoSampleAvailable((System.IntPtr)(void*)buffer.Raw, outgoingPreviewWidth, outgoingPreviewHeight, _CurrentPreviewFormat);
 							}
 
 							// Callback with preview available
@@ -913,9 +923,9 @@ namespace SelreBex.CameraManagerXamarin
 							if (DiagnosticsVideoSampleAvailable != null)
 							{
 								// The array is only created here when no preview callback has
-								// sized it already. It is not resized if the outgoing size changes
+								// sized it already. It is recreated if the outgoing size grows
 								// later.
-								if (_BgraPreviewImageData == null)
+								if (_BgraPreviewImageData == null || _BgraPreviewImageData.Length < outgoingPreviewWidth * outgoingPreviewHeight)
 								{
 									_BgraPreviewImageData = new int[outgoingPreviewWidth * outgoingPreviewHeight];
 								}

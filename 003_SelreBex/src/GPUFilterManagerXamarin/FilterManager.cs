@@ -25,7 +25,17 @@ namespace SelreBex.GPUFilterManagerXamarin
         public void ResetFilterValues()
         {
             // 50 is the value filters are reset to.
-            Filters.ForEach(f => f.Value = 50f);
+            Filters.ForEach(f =>
+            {
+                try
+                {
+                    f.Value = 50f;
+                }
+                catch (KeyNotFoundException)
+                {
+                    // Shaders without an intensity input have no value to reset.
+                }
+            });
         }
 
         public ImageFilter GetImageFilterForThumbnailFilter(ImageFilter filter)

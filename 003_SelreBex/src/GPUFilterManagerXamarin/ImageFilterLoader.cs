@@ -90,14 +90,16 @@ namespace SelreBex.GPUFilterManagerXamarin
 
 
             /// <summary>
-            /// Throws KeyNotFoundException when the shader declares no input named "intensity"; the
-            /// same holds for the intensity members below.
+            /// Returns false when the shader declares no input named "intensity"; the intensity
+            /// members below throw KeyNotFoundException in that case.
             /// </summary>
             public bool HasTunableValue
             {
                 get
                 {
-                    var intensityInput = ShaderValueCache["intensity"];
+                    ShaderValueCacheItem intensityInput;
+                    if (!ShaderValueCache.TryGetValue("intensity", out intensityInput))
+                        return false;
 
                     return intensityInput.Input.Default != null;
                 }

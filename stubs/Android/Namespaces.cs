@@ -1,5 +1,6 @@
 // Platform namespaces that the app imports but calls nothing from. Each holds one of its real
-// classes or interfaces, with no members, so that the imports resolve as against Mono.Android.
+// classes or interfaces, with no members, so that the imports resolve as against Mono.Android;
+// LinkMovementMethod has its instance, which a text view takes for its links.
 namespace Android.Telephony
 {
     public class TelephonyManager : Java.Lang.Object { }
@@ -22,7 +23,12 @@ namespace Android.Graphics.Drawables.Shapes
 
 namespace Android.Text.Method
 {
-    public class LinkMovementMethod : Java.Lang.Object { }
+    public interface IMovementMethod : Android.Runtime.IJavaObject { }
+
+    public class LinkMovementMethod : Java.Lang.Object, IMovementMethod
+    {
+        public static IMovementMethod Instance { get; } = new LinkMovementMethod();
+    }
 }
 
 namespace Java.Util.Logging

@@ -54,6 +54,7 @@ namespace SelreBex.MakeupGeniusAndroid
 			// A transparent highlight hides the tap flash on links inside the description.
 			EventDescription.SetHighlightColor(Android.Graphics.Color.Transparent);
 			EventDescription.SetLinkTextColor(Android.Graphics.Color.Blue);
+			EventDescription.MovementMethod = LinkMovementMethod.Instance;
 
 		}
 

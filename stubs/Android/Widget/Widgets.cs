@@ -287,6 +287,8 @@ namespace Android.Widget
 
         public void SetLinkTextColor(Color color) => LinkTextColor = color;
 
+        public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
+
         public GravityFlags Gravity { get; set; }
 
         public PaintFlags PaintFlags { get; set; } = PaintFlags.AntiAlias;

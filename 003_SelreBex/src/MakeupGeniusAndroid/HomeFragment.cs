@@ -113,7 +113,9 @@ namespace SelreBex.MakeupGeniusAndroid
             {
                 // AdapterPosition is the bound position at tap time and can be NO_POSITION (-1)
                 // while a layout change is pending.
-                Handler.OnIndexClicked(AdapterPosition);
+                int position = AdapterPosition;
+                if (position != RecyclerView.NoPosition)
+                    Handler.OnIndexClicked(position);
             }
         }
 
@@ -181,7 +183,7 @@ namespace SelreBex.MakeupGeniusAndroid
             public event OnCardClickedHandler OnCardClicked;
 
             /// <summary>
-            /// The index comes straight from AdapterPosition; Cards[index] throws if it is -1 or
+            /// The index is the holder's AdapterPosition, never -1; Cards[index] throws if it is
             /// past the end.
             /// </summary>
             public void OnIndexClicked(int index)

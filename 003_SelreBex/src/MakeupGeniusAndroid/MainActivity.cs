@@ -57,6 +57,20 @@ namespace SelreBex.MakeupGeniusAndroid
         {
             base.OnAttachedToWindow();
 
+            if (FragmentManager.FindFragmentByTag(HomeTag) != null)
+            {
+                // Tabs were restored with the activity; keep the one that is still attached.
+                foreach (var tag in new[] { HomeTag, ProductsTag, LooksTag, ProfileTag })
+                {
+                    Fragment restored = FragmentManager.FindFragmentByTag(tag);
+                    if (restored != null && !restored.IsDetached)
+                    {
+                        LastTabTag = tag;
+                    }
+                }
+                return;
+            }
+
             var transaction = FragmentManager.BeginTransaction();
             transaction.Add(Resource.Id.RootFrame, new HomeFragment(), HomeTag);
             transaction.CommitAllowingStateLoss();

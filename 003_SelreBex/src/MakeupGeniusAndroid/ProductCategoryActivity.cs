@@ -122,10 +122,9 @@ namespace SelreBex.MakeupGeniusAndroid
 
 		void ProductCategoryViewModel.IProductCategoryView.LoadProducts(List<KeyValuePair<ProductModel, List<ProductVariantModel>>> products)
 		{
-			// The default here is ShowDetailsOnSelect, while CreateViewModel defaults to
-			// TryOnSelect, so an intent without a Mode extra gives the view model try-on mode but
-			// wires the grid for details-first.
-			var mode = (Mode)Intent.GetIntExtra(ModeKey, (int)Mode.ShowDetailsOnSelect);
+			// The default here is TryOnSelect, matching CreateViewModel, so an intent without a
+			// Mode extra wires the grid the same way the view model was built.
+			var mode = (Mode)Intent.GetIntExtra(ModeKey, (int)Mode.TryOnSelect);
 			
 			Action<ProductVariantModel> selectAction = null;
 			Action<ProductVariantModel> tryAction = null;

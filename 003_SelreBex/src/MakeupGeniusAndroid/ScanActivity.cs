@@ -210,7 +210,10 @@ namespace SelreBex.MakeupGeniusAndroid
 			// callback is also detached so that no results reach this view.
 			_AutoFocusCallback.AutoFocusing = false;
 			
-			_Anyscan.SetCallback(null);
+			if (_Anyscan != null)
+			{
+				_Anyscan.SetCallback(null);
+			}
         }
 		
 		void ScanViewModel.IScanView.ShowErrorMessage(string message, string okButtonText)
@@ -423,20 +426,20 @@ namespace SelreBex.MakeupGeniusAndroid
 				facePaintFrame.AddRef();
 
 				var bitmap = facePaintFrame.NativeImage;
-                // The long side is fixed at 320 and the other side is derived from the ratio. For
+                // The short side is fixed at 320 and the other side is derived from the ratio. For
                 // example, 1280x720 gives a ratio of about 1.778, so the second size is 1.778*320,
                 // which is 568. For 720x1280 the ratio is 0.5625, so 1/0.5625*320 is also 568.
                 var ratio = (double)bitmap.Width / bitmap.Height;
                 int width, height;
                 if (bitmap.Width > bitmap.Height)
                 {
-                    width = 320;
-                    height = (int)(ratio * width);
+                    height = 320;
+                    width = (int)(ratio * height);
                 }
                 else
                 {
-                    height = 320;
-                    width = (int)((1 / ratio) * height);
+                    width = 320;
+                    height = (int)((1 / ratio) * width);
                 }
                 bitmap = Bitmap.CreateScaledBitmap(bitmap, width, height, true);
 				if (bitmap != null)

@@ -302,7 +302,7 @@ namespace SelreBex.MakeupGeniusAndroid
 			}
 			else
 			{
-				_PlayRequested = false;
+				_PlayRequested = true;
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace SelreBex.MakeupGeniusAndroid
 			}
 			else
 			{
-				_PlayRequested = false;
+				_PlayRequested = true;
 			}
 			PlayButton.Visibility = ViewStates.Invisible;
 			CloseButton.Visibility = ViewStates.Invisible;

@@ -12,7 +12,7 @@ namespace SelreBex.MakeupGeniusAndroid
 		bool _TabSelected;
 
 		public TabButton (Context context, string name) 
-			: base(context, (Android.Util.IAttributeSet)null, Resource.Style.TabButton)
+			: base(context, (Android.Util.IAttributeSet)null, 0, Resource.Style.TabButton)
 		{
 			// Text is upper-cased once here; Text set later keeps its own casing.
 			Text = name.ToUpper();

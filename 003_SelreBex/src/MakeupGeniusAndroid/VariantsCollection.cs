@@ -110,6 +110,8 @@ namespace SelreBex.MakeupGeniusAndroid
 				var vh = new VariantItemView(v);
 				vh.OnItemTapped +=  (position) => 
 									{
+										if (position < 0)
+											return;
 										_OnUserSelectedVariant?.Invoke(_Variants[position]);
 									};
 				return (RecyclerView.ViewHolder)vh;

@@ -26,6 +26,8 @@ namespace SelreBex.MakeupGeniusShared
 		}
 
 		bool _ShouldAskCameraPermissionOnResume;
+		bool _IsResumed;
+		bool _IsAskingCameraPermission;
 
 		public override void OnEnter()
 		{
@@ -38,12 +40,18 @@ namespace SelreBex.MakeupGeniusShared
 		public async override void OnResume()
 		{
 			base.OnResume();
+			_IsResumed = true;
+
+			// A resume during a pending check leaves starting the camera to that check.
+			if (_IsAskingCameraPermission)
+				return;
 
 			if (_ShouldAskCameraPermissionOnResume)
 			{
 				// Cleared before awaiting, so a resume that happens while the prompt is open does
 				// not ask again.
 				_ShouldAskCameraPermissionOnResume = false;
+				_IsAskingCameraPermission = true;
 				if (await CheckCameraPermissionAndEnableIfGranted() == false)
 				{
 					//
@@ -51,6 +59,11 @@ namespace SelreBex.MakeupGeniusShared
 					//
 					await RequestCameraPermissionAndEnableIfGranted();
 				}
+				_IsAskingCameraPermission = false;
+
+				// Paused while waiting; the next resume starts the camera.
+				if (!_IsResumed)
+					return;
 			}
 
 			try
@@ -68,6 +81,7 @@ namespace SelreBex.MakeupGeniusShared
 		public override void OnPause()
 		{
 			base.OnPause();
+			_IsResumed = false;
 
 			StopCamera();
 		}

@@ -21,10 +21,10 @@ namespace SelreBex.MakeupGeniusShared {
 		[JsonIgnore]
 		public CategoryModel parentCategory {
 			get {
-				CategoryModel parent;
+				CategoryModel parent = null;
 				// Returns null once the parent has been collected or was never set; callers must
 				// null-check.
-				_parentCategory.TryGetTarget(out parent);
+				_parentCategory?.TryGetTarget(out parent);
 				return parent;
 			}
 			set {

@@ -18,8 +18,8 @@ namespace SelreBex.MakeupGeniusShared {
         private WeakReference<CategoryModel> _category { get; set; }
         [JsonIgnore]
         public CategoryModel category { get {
-                CategoryModel temp;
-                _category.TryGetTarget(out temp);
+                CategoryModel temp = null;
+                _category?.TryGetTarget(out temp);
                 return temp;
             } set { _category = new WeakReference<CategoryModel>(value); } }
 

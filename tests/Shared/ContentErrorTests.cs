@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using SelreBex.MakeupGeniusShared;
+using SelreBex.MiscUtilsXamarin;
 using SelreBex.SerilogMobileXamarin;
 using Tests.Helpers;
 using Xunit;
@@ -21,6 +22,22 @@ namespace Tests.Shared
             Assert.NotEmpty(app.ContentManager.Looks);
 
             Assert.Throws<AggregateException>(() => app.FeedManager.RefreshFeed("c-xx").Wait());
+            Assert.Equal("card-red", app.FeedManager.Cards.First().id);
+
+            // A feed document without its feed entry fails too.
+            var feedUrl = PreferencesUtils.GetStringPreference("MakeupGeniusFeedBaseUrl");
+            using (var server = new LoopbackServer(c => LoopbackServer.Reply(c, "{}")))
+            {
+                PreferencesUtils.SetStringPreference("MakeupGeniusFeedBaseUrl", server.BaseUrl);
+                try
+                {
+                    Assert.Throws<AggregateException>(() => app.FeedManager.RefreshFeed("c-fr").Wait());
+                }
+                finally
+                {
+                    PreferencesUtils.SetStringPreference("MakeupGeniusFeedBaseUrl", feedUrl);
+                }
+            }
             Assert.Equal("card-red", app.FeedManager.Cards.First().id);
         }
 

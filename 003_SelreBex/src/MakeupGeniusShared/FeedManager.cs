@@ -52,8 +52,13 @@ namespace SelreBex.MakeupGeniusShared {
 					FeedModel feedModel = JsonConvert.DeserializeObject<FeedModel>(rawJson, new JsonSerializerSettings() {
 						NullValueHandling = NullValueHandling.Ignore
 					});
-					// Replaced only on success; a failed refresh keeps the previous cards, and a
-					// missing "feed" key sets null.
+					// Replaced only on success; a failed refresh, including one with a missing
+					// "feed" key, keeps the previous cards.
+					if (feedModel == null || feedModel.feed == null) {
+						_Logger.Error("Download feed failed: feed is missing");
+						tcs.SetException(new Exception("Download feed failed."));
+						return;
+					}
 					Cards = feedModel.feed;
 					tcs.SetResult(true);
 				} catch (Exception ex) {

@@ -53,7 +53,7 @@ namespace SelreBex.MakeupGeniusShared
         {
             // One "category - name" entry per variant joined by "::"; a look with no variants
             // sends an empty label.
-            var eventLabel = string.Join("::", look.productVariants.Select(variant => $"{variant.parentProduct.category.name} - {variant.parentProduct.name}"));
+            var eventLabel = string.Join("::", look.productVariants.Where(variant => variant.parentProduct != null).Select(variant => $"{variant.parentProduct.category.name} - {variant.parentProduct.name}"));
           
             var parameters = new Dictionary<string, string>
             {

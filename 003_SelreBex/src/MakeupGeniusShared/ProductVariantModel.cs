@@ -31,8 +31,8 @@ namespace SelreBex.MakeupGeniusShared {
         [JsonIgnore]
         public ProductModel parentProduct {
             get {
-                ProductModel temp;
-                _parentProduct.TryGetTarget(out temp);
+                ProductModel temp = null;
+                _parentProduct?.TryGetTarget(out temp);
                 return temp;
             }
             set {

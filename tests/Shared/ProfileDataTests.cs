@@ -117,6 +117,20 @@ namespace Tests.Shared
             var viewModel = new ProfileSettingsViewModel(view);
             try
             {
+                // A change whose feed fails keeps the country and its catalogue.
+                var feedUrl = PreferencesUtils.GetStringPreference("MakeupGeniusFeedBaseUrl");
+                using (var down = new LoopbackServer(c => LoopbackServer.Reply(c, "", status: 500)))
+                {
+                    PreferencesUtils.SetStringPreference("MakeupGeniusFeedBaseUrl", down.BaseUrl);
+                    var (failedView, failed) = RecordingView.Create<ProfileSettingsViewModel.IProfileSettingsView>();
+                    Device.OnMainThread(() => new ProfileSettingsViewModel(failedView).OnUserSelectedCountry(TestApp.Country("US")));
+                    Device.OnMainThread((Action)failed.WaitFor("ShowCountrySwitchMessage")[2]);
+                    failed.WaitFor("ShowMustBeConnectedMessage");
+                    PreferencesUtils.SetStringPreference("MakeupGeniusFeedBaseUrl", feedUrl);
+                }
+                Assert.Equal("FR", app.CountryCode);
+                Assert.Equal("FR", app.ContentManager.GetCountry().code);
+
                 Device.OnMainThread(() => viewModel.OnUserSelectedCountry(TestApp.Country("US")));
                 WaitForCatalogue(app, () => Device.OnMainThread((Action)settings.WaitFor("ShowCountrySwitchMessage")[2]));
                 settings.WaitFor("HideActivityIndicator");

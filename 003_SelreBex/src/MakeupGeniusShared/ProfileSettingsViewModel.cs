@@ -170,12 +170,13 @@ namespace SelreBex.MakeupGeniusShared
             // Keep current country code around in case we need to revert
             string prevCountryCode = App.CountryCode;
             bool resetCountryCode = true;
+            bool countryRefreshComplete = false;
 
             try
             {
                 App.CountryCode = country.code;
 
-                bool countryRefreshComplete = await ContentManager.RefreshMonolithicWithCountryCode(App.CountryCode);
+                countryRefreshComplete = await ContentManager.RefreshMonolithicWithCountryCode(App.CountryCode);
                 if (countryRefreshComplete)
                 {
                     bool feedRefreshComplete = await App.FeedManager.RefreshFeed(country.id);
@@ -204,6 +205,19 @@ namespace SelreBex.MakeupGeniusShared
             {
                 // Any false refresh result or exception restores the code captured above.
                 App.CountryCode = resetCountryCode ? prevCountryCode : App.CountryCode;
+            }
+
+            // Content was already loaded for the new country, so load it again for the restored code.
+            if (countryRefreshComplete)
+            {
+                try
+                {
+                    await ContentManager.RefreshMonolithicWithCountryCode(prevCountryCode);
+                }
+                catch (Exception e)
+                {
+                    Logger.Error(e, "Failed to restore country data");
+                }
             }
 
             MiscUtils.RunOnUIThread(() =>

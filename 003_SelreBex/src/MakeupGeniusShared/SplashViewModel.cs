@@ -243,9 +243,9 @@ namespace SelreBex.MakeupGeniusShared {
         }
 
         /// <summary>
-        /// A false result without an exception shows nothing and leaves the spinner up. An
-        /// AggregateException shows the picker with whatever country list is already loaded, which
-        /// may be null if countries were never fetched.
+        /// A false result without an exception offers a retry of this refresh. An
+        /// AggregateException shows the picker with the country list already loaded, or fetches
+        /// the list first if countries were never fetched.
         /// </summary>
         private async void QueryMonolithic (string countryCode) {
             try {
@@ -253,6 +253,13 @@ namespace SelreBex.MakeupGeniusShared {
                 if (success) {
                     var countryId = ContentManager.GetCountry ().id;
                     QueryHomeFeed (countryId);
+                } else {
+                    MiscUtils.RunOnUIThread (() => {
+                        View.ShowMustBeConnectedMessage (
+                            MiscUtils.Localized ("Error", "alert_error_title"),
+                            _NotConnectedMessage,
+                            () => QueryMonolithic (countryCode));
+                    });
                 }
             } catch (AggregateException e) {
                 Logger.Error (e, "Failed to query monolothic");
@@ -261,8 +268,12 @@ namespace SelreBex.MakeupGeniusShared {
                         MiscUtils.Localized ("Error", "alert_error_title"),
                         _NotConnectedMessage,
                         okAction: null);
-                    View.ShowCountrySelector (_Countries);
-                    SetBusy (false);
+                    if (_Countries != null) {
+                        View.ShowCountrySelector (_Countries);
+                        SetBusy (false);
+                    } else {
+                        QueryCountries ();
+                    }
                 });
             } catch (MonolithicUnavailableException e) {
                 Logger.Error (e, "Monolothic unavailable");

@@ -1063,10 +1063,21 @@ namespace SelreBex.MakeupGeniusShared
     void OnRecordingFailed()
     {
       Logger.Information( "OnRecordingFinished" );
+
+      lock ( _RecordTimerLock )
+      {
+        if ( _RecordingTimer != null )
+        {
+          _RecordingTimer.Dispose();
+          _RecordingTimer = null;
+        }
+      }
+
       MiscUtils.RunOnUIThread( () =>
       {
         if ( View != null )
         {
+          CurrentViewState = ViewState.Normal;
           View.UpdateRecordingTimer( 0.0f );
 
           string title = "Error".Localized( "alert_error_title" );

@@ -42,11 +42,18 @@ namespace SelreBex.MiscUtilsXamarin
         /// under the lock because another thread may have inserted the key in between.
         /// </summary>
         public void Put(TKey key, TValue value, int size) {
-            if (Get (key) != null)
+            if (!EqualityComparer<TValue>.Default.Equals (Get (key), default(TValue)))
                 return;
             lock (this) {
-                if (Get (key) != null)
+                if (!EqualityComparer<TValue>.Default.Equals (Get (key), default(TValue)))
                     return;
+
+                LinkedListNode<ListValueEntry<TKey, TValue>> oldNode;
+                if (_Lookup.TryGetValue (key, out oldNode)) {
+                    _List.Remove (oldNode);
+                    _Lookup.Remove (key);
+                    _Consumed -= oldNode.Value._Size;
+                }
 
                 _OpenNode.Value._ItemKey = key;
                 _OpenNode.Value._ItemValue = value;
@@ -97,7 +104,7 @@ namespace SelreBex.MiscUtilsXamarin
 
         public bool TryGetValue(TKey key, out TValue value) {
             value = Get (key);
-            return value != null;
+            return !EqualityComparer<TValue>.Default.Equals (value, default(TValue));
         }
 
         public TValue Get(TKey key) {

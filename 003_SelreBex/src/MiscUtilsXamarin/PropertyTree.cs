@@ -109,6 +109,7 @@ namespace SelreBex.MiscUtilsXamarin
 				{
 					UnSubscribe(paths.First.Value, s);
 				}
+				_SubscriptionTree.Remove(s);
 			}
 		}
 

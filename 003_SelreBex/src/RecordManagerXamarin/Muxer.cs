@@ -65,6 +65,7 @@ namespace SelreBex.RecordManagerXamarin
 					catch (Exception e)
 					{
 						Serilog.Log.ForContext("TAG", TAG, false).Error(e, string.Empty);
+						_FinishCallback?.Invoke(false);
 					}
 				});
 
@@ -112,7 +113,7 @@ namespace SelreBex.RecordManagerXamarin
 
 						// Only the thread that ends the last track stops the muxer and reports
 						// success.
-						if (--_NumTracksStarted == 0)
+						if (Interlocked.Decrement(ref _NumTracksStarted) == 0)
 						{
 							Serilog.Log.ForContext("TAG", TAG, false).Information("Stopping muxer");
 							_MediaMuxer.Stop();
@@ -122,6 +123,10 @@ namespace SelreBex.RecordManagerXamarin
 						}
 						break;      // out of while
 					}
+				}
+				else if (outputBufferIndex >= 0)
+				{
+					codec.ReleaseOutputBuffer(outputBufferIndex, false);
 				}
 				else if (outputBufferIndex == MediaCodec.InfoTryAgainLater)
 				{
@@ -141,7 +146,7 @@ namespace SelreBex.RecordManagerXamarin
 					// AddTrack is only allowed before Start, so the last track to report its
 					// format is the one that starts the muxer.
 					trackIndex = _MediaMuxer.AddTrack(newFormat);
-					if (++_NumTracksStarted == _TotalNumTracks)
+					if (Interlocked.Increment(ref _NumTracksStarted) == _TotalNumTracks)
 					{
 						_MediaMuxer.Start();
 					}

@@ -351,17 +351,20 @@ namespace SelreBex.RecordManagerXamarin
 			{
 				lock(_DiagnosticsWriteMutex)
 				{
-					// Wall-clock microseconds since 1970, since this callback receives no frame
-					// timestamp.
-					long timeStampMicroseconds = (long)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds * 1000);
-
-					if(_DiagnosticsVideoFirstFrame)
+					if(_IsRecording)
 					{
-						_DiagnosticsVideoFirstFrame = false;
-						_DiagnosticsVideoRecorder.StartRecording(timeStampMicroseconds);
-					}
+						// Wall-clock microseconds since 1970, since this callback receives no frame
+						// timestamp.
+						long timeStampMicroseconds = (long)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds * 1000);
 
-					_DiagnosticsVideoRecorder.WriteVideoSampleBuffer(data, timeStampMicroseconds);
+						if(_DiagnosticsVideoFirstFrame)
+						{
+							_DiagnosticsVideoFirstFrame = false;
+							_DiagnosticsVideoRecorder.StartRecording(timeStampMicroseconds);
+						}
+
+						_DiagnosticsVideoRecorder.WriteVideoSampleBuffer(data, timeStampMicroseconds);
+					}
 				}
 			}
 		}
@@ -375,51 +378,54 @@ namespace SelreBex.RecordManagerXamarin
 			{
 				lock(_WriteMutex)
 				{
-					// The first frame's timestamp becomes the recording's start time.
-					if(_FirstFrame)
+					if(_IsRecording)
 					{
-						_FirstFrame = false;
-						_VideoRecorder.StartRecording(frame.TimeStamp);
-
-						RecordingStarted?.Invoke();
-					}
-
-					if(_WatermarkObject != null)
-					{
-						if(_WatermarkedFrame == null)
+						// The first frame's timestamp becomes the recording's start time.
+						if(_FirstFrame)
 						{
-							// Allocated once and reused for every frame; sized for the full frame
-							// at four bytes per pixel.
-							_WatermarkedFrame = new byte[_Width * _Height * 4];
+							_FirstFrame = false;
+							_VideoRecorder.StartRecording(frame.TimeStamp);
+
+							RecordingStarted?.Invoke();
 						}
 
-						// Pinned so the native watermark code and the encoder can work on the copy
-						// without touching the shared frame.
-						fixed (byte* watermarkedFrame = _WatermarkedFrame)
+						if(_WatermarkObject != null)
 						{
-							IntPtr watermarkedFrameNative = (IntPtr)watermarkedFrame;
-
-							try
+							if(_WatermarkedFrame == null)
 							{
-								frame.Image.GetBufferCopy(watermarkedFrameNative);
+								// Allocated once and reused for every frame; sized for the full frame
+								// at four bytes per pixel.
+								_WatermarkedFrame = new byte[_Width * _Height * 4];
+							}
 
-								fixed (byte* watermarkPtr = _Watermark)
+							// Pinned so the native watermark code and the encoder can work on the copy
+							// without touching the shared frame.
+							fixed (byte* watermarkedFrame = _WatermarkedFrame)
+							{
+								IntPtr watermarkedFrameNative = (IntPtr)watermarkedFrame;
+
+								try
 								{
-									IntPtr watermarkNative = (IntPtr)watermarkPtr;
-									AddWatermark(watermarkedFrameNative, watermarkNative);
+									frame.Image.GetBufferCopy(watermarkedFrameNative);
 
-									_VideoRecorder.WriteVideoSampleBuffer(watermarkedFrameNative, frame.TimeStamp);
+									fixed (byte* watermarkPtr = _Watermark)
+									{
+										IntPtr watermarkNative = (IntPtr)watermarkPtr;
+										AddWatermark(watermarkedFrameNative, watermarkNative);
+
+										_VideoRecorder.WriteVideoSampleBuffer(watermarkedFrameNative, frame.TimeStamp);
+									}
+								}
+								catch (Exception e)
+								{
+									Serilog.Log.ForContext("TAG", TAG, false).Error(e, "Error creating watermarked image");
 								}
 							}
-							catch (Exception e)
-							{
-								Serilog.Log.ForContext("TAG", TAG, false).Error(e, "Error creating watermarked image");
-							}
 						}
-					}
-					else
-					{
-						_VideoRecorder.WriteVideoSampleBuffer(frame.ImageBuffer, frame.TimeStamp);
+						else
+						{
+							_VideoRecorder.WriteVideoSampleBuffer(frame.ImageBuffer, frame.TimeStamp);
+						}
 					}
 				}
 			}

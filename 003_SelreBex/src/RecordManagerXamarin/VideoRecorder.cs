@@ -56,6 +56,7 @@ namespace SelreBex.RecordManagerXamarin
 		private bool _FirstFrameWritten;
 		private byte[] _AudioBuffer;
 		private AudioRecord _AudioRecord;
+		private Thread _AudioThread;
 
 		#endregion
 
@@ -138,6 +139,7 @@ namespace SelreBex.RecordManagerXamarin
 					    }
 					});
 
+				_AudioThread = thread;
 				thread.Start();
 			}
 		}
@@ -190,6 +192,12 @@ namespace SelreBex.RecordManagerXamarin
 			if (_AudioRecord != null)
 			{
 				_AudioRecord.Stop();
+				if (_AudioThread != null)
+				{
+					_AudioThread.Join();
+					_AudioThread = null;
+				}
+				_AudioRecord.Release();
 
 				_AudioRecord = null;
 			}
@@ -204,6 +212,12 @@ namespace SelreBex.RecordManagerXamarin
 			if(_AudioRecord != null)
 			{
 				_AudioRecord.Stop();
+				if (_AudioThread != null)
+				{
+					_AudioThread.Join();
+					_AudioThread = null;
+				}
+				_AudioRecord.Release();
 
 				_AudioRecord = null;
 			}

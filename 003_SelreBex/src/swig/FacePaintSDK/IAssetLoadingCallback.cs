@@ -8,8 +8,8 @@ namespace SelreBex.swig.FacePaintSDK {
     /// </summary>
     public class IAssetLoadingCallback : global::System.IDisposable {
     /// <summary>
-    /// Only the most recently constructed instance is kept here, and every native callback goes to
-    /// it. Creating a second callback object redirects the first one's events to the second.
+    /// Only the most recently constructed instance is kept here. Native callbacks are delivered to
+    /// the object whose delegates were connected, not through this field.
     /// </summary>
     private static IAssetLoadingCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] {  };
@@ -96,12 +96,12 @@ namespace SelreBex.swig.FacePaintSDK {
       return hasDerivedMethod;
     }
     
-    private static void SwigDirectorOnAssetLoadingStarted() {
-      instance.OnAssetLoadingStarted();
+    private void SwigDirectorOnAssetLoadingStarted() {
+      OnAssetLoadingStarted();
     }
     
-    private static void SwigDirectorOnAssetLoadingFinished() {
-      instance.OnAssetLoadingFinished();
+    private void SwigDirectorOnAssetLoadingFinished() {
+      OnAssetLoadingFinished();
     }
     
 }

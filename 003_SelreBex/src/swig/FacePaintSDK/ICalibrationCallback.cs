@@ -8,8 +8,8 @@ namespace SelreBex.swig.FacePaintSDK {
     /// </summary>
     public class ICalibrationCallback : global::System.IDisposable {
     /// <summary>
-    /// Shared by all instances. Each new constructor call replaces it, so only the latest
-    /// ICalibrationCallback receives native events.
+    /// Shared by all instances. Each new constructor call replaces it with the latest
+    /// ICalibrationCallback.
     /// </summary>
     private static ICalibrationCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] {  };
@@ -72,7 +72,7 @@ namespace SelreBex.swig.FacePaintSDK {
     
     /// <summary>
     /// The instance is registered before the director connects, because native code may call back
-    /// through the static handlers once connected.
+    /// through the delegates once connected.
     /// </summary>
     public ICalibrationCallback() : this(FacePaintSDKPINVOKE.new_ICalibrationCallback(), true) {
       instance = this;
@@ -106,19 +106,18 @@ namespace SelreBex.swig.FacePaintSDK {
     }
     
     /// <summary>
-    /// Static handlers forward to the shared instance. They fail if no instance has been
-    /// constructed yet.
+    /// The handlers forward to this object's overrides.
     /// </summary>
-    private static void SwigDirectorOnCalibrationReset() {
-      instance.OnCalibrationReset();
+    private void SwigDirectorOnCalibrationReset() {
+      OnCalibrationReset();
     }
     
-    private static void SwigDirectorOnCalibrationStarted() {
-      instance.OnCalibrationStarted();
+    private void SwigDirectorOnCalibrationStarted() {
+      OnCalibrationStarted();
     }
     
-    private static void SwigDirectorOnCalibrationFinished() {
-      instance.OnCalibrationFinished();
+    private void SwigDirectorOnCalibrationFinished() {
+      OnCalibrationFinished();
     }
     
 }

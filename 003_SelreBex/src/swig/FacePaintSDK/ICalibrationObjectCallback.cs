@@ -8,7 +8,8 @@ namespace SelreBex.swig.FacePaintSDK {
     /// </summary>
     public class ICalibrationObjectCallback : global::System.IDisposable {
     /// <summary>
-    /// Static and overwritten by each new instance, so native calls reach only the latest one.
+    /// Static and overwritten by each new instance; native calls reach the object whose delegate
+    /// was connected, not this field.
     /// </summary>
     private static ICalibrationObjectCallback instance;
     /// <summary>
@@ -79,8 +80,8 @@ namespace SelreBex.swig.FacePaintSDK {
       return hasDerivedMethod;
     }
     
-    private static void SwigDirectorOnCalibrationObjectFinished(int state) {
-      instance.OnCalibrationObjectFinished(state);
+    private void SwigDirectorOnCalibrationObjectFinished(int state) {
+      OnCalibrationObjectFinished(state);
     }
     
 }

@@ -141,8 +141,6 @@ namespace SelreBex.MakeupGeniusAndroid
                     {
                         if (_OnUserTappedTryLook != null)
                         {
-                            // The position comes from AdapterPosition and can be -1 if the tap
-                            // arrives during a layout change.
                             _OnUserTappedTryLook(_Looks[position]);
                         }
                     };

@@ -101,16 +101,17 @@ namespace SelreBex.MakeupGeniusAndroid
             _TryButton = v.FindViewById<ImageButton>(Resource.Id.LooksCollectionItemView_TryButton);
 
             // Handlers are attached once when the holder is created, and AdapterPosition is read
-            // at tap time, so a recycled holder reports its current position.
+            // at tap time, so a recycled holder reports its current position. A tap while it has
+            // none (NO_POSITION, -1, during a layout change) is not passed on.
             v.Click += delegate(object s, EventArgs e) 
                 {
-                    if (OnItemTapped != null)
+                    if (OnItemTapped != null && AdapterPosition != RecyclerView.NoPosition)
                         OnItemTapped(AdapterPosition);
                 };
 
             _TryButton.Click += delegate(object s, EventArgs e) 
                 {
-                    if(OnTryItemTapped != null)
+                    if(OnTryItemTapped != null && AdapterPosition != RecyclerView.NoPosition)
                         OnTryItemTapped(AdapterPosition);
                 };
         }

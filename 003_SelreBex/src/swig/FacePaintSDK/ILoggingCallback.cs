@@ -8,7 +8,8 @@ namespace SelreBex.swig.FacePaintSDK {
     /// </summary>
     public class ILoggingCallback : global::System.IDisposable {
     /// <summary>
-    /// Only the most recently constructed instance receives native log messages.
+    /// Only the most recently constructed instance is kept here. Native log messages go to the
+    /// object whose delegates were connected, not through this field.
     /// </summary>
     private static ILoggingCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] { typeof(string) };
@@ -84,16 +85,16 @@ namespace SelreBex.swig.FacePaintSDK {
       return hasDerivedMethod;
     }
     
-    private static void SwigDirectorOnLogInfo(string message) {
-      instance.OnLogInfo(message);
+    private void SwigDirectorOnLogInfo(string message) {
+      OnLogInfo(message);
     }
     
-    private static void SwigDirectorOnLogWarning(string message) {
-      instance.OnLogWarning(message);
+    private void SwigDirectorOnLogWarning(string message) {
+      OnLogWarning(message);
     }
     
-    private static void SwigDirectorOnLogError(string message) {
-      instance.OnLogError(message);
+    private void SwigDirectorOnLogError(string message) {
+      OnLogError(message);
     }
     
 }

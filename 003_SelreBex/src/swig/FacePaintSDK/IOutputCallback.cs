@@ -8,7 +8,8 @@ namespace SelreBex.swig.FacePaintSDK {
     /// </summary>
     public class IOutputCallback : global::System.IDisposable {
     /// <summary>
-    /// Only the most recently constructed instance receives native output notices.
+    /// Only the most recently constructed instance is kept here. Native output notices go to the
+    /// object whose delegates were connected, not through this field.
     /// </summary>
     private static IOutputCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] {  };
@@ -66,8 +67,8 @@ namespace SelreBex.swig.FacePaintSDK {
       return hasDerivedMethod;
     }
     
-    private static void SwigDirectorOnOutputAvailable() {
-      instance.OnOutputAvailable();
+    private void SwigDirectorOnOutputAvailable() {
+      OnOutputAvailable();
     }
     
 }

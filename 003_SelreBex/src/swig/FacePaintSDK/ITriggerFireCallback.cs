@@ -8,7 +8,8 @@ namespace SelreBex.swig.FacePaintSDK {
     /// </summary>
     public class ITriggerFireCallback : global::System.IDisposable {
     /// <summary>
-    /// Only the most recently constructed instance receives native trigger events.
+    /// Only the most recently constructed instance is kept here. Native trigger events go to the
+    /// object whose delegates were connected, not through this field.
     /// </summary>
     private static ITriggerFireCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] { typeof(string) };
@@ -66,8 +67,8 @@ namespace SelreBex.swig.FacePaintSDK {
       return hasDerivedMethod;
     }
     
-    private static void SwigDirectorOnTriggerFire(string triggerName) {
-      instance.OnTriggerFire(triggerName);
+    private void SwigDirectorOnTriggerFire(string triggerName) {
+      OnTriggerFire(triggerName);
     }
     
 }

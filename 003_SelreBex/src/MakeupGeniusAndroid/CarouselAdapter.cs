@@ -56,13 +56,11 @@ namespace SelreBex.MakeupGeniusAndroid
 
 			// The callbacks are passed to each holder once at creation. The holder supplies the
 			// current position when an event fires.
-			var vh = new CarouselViewHolder (cell) {
+			return new CarouselViewHolder (cell) {
 				OnClick = _OnClick,
 				OnLongPress = _OnLongPress,
 				OnTouch = _OnTouch
 			};
-
-			return vh;
 		}
 
 		public abstract override void OnBindViewHolder (RecyclerView.ViewHolder holder, int position);

@@ -56,7 +56,7 @@ namespace SelreBex.MakeupGeniusAndroid
 			// The first visible item always sets minDistance, so the starting 0 never wins.
 			var minDistance = 0;
 			Android.Views.View view = null;
-			Android.Views.View closetView = null;
+			Android.Views.View closestView = null;
 			var stillFinding = true;
 			for (var i = layoutManager.FindFirstVisibleItemPosition(); i <= layoutManager.FindLastVisibleItemPosition() && stillFinding; ++i)
 			{
@@ -69,14 +69,14 @@ namespace SelreBex.MakeupGeniusAndroid
 				if (distance < minDistance || i == layoutManager.FindFirstVisibleItemPosition())
 				{
 					minDistance = distance;
-					closetView = view;
+					closestView = view;
 				}
 				else
 				{
 					stillFinding = false;
 				}
 			}
-			return closetView;
+			return closestView;
 		}
 
 		public int GetViewCenter(LinearLayoutManager layoutManager, Android.Views.View view)

@@ -240,9 +240,8 @@ namespace SelreBex.MakeupGeniusAndroid
         {
             Java.Lang.String illegalCharacters = new Java.Lang.String("/\\?%*|\"<>");
 
-            // Despite its name, the flag stays true only when nothing was removed. Returning null
-            // then tells Android to accept the source unchanged.
-            bool modified = true;
+            // Returning null tells Android to accept the source unchanged.
+            bool unchanged = true;
             Java.Lang.StringBuilder stringBuilder = new Java.Lang.StringBuilder(end - start);
             for (int i = start; i < end; i++)
             {
@@ -253,11 +252,11 @@ namespace SelreBex.MakeupGeniusAndroid
                 }
                 else
                 {
-                    modified = false;
+                    unchanged = false;
                 }
             }
 
-            if (modified) return null;
+            if (unchanged) return null;
 
             // if the original source is a Spanned, copy its spans so they are not lost
             if (source is Android.Text.ISpanned)

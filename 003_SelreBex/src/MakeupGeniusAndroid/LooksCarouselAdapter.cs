@@ -43,9 +43,9 @@ namespace SelreBex.MakeupGeniusAndroid
 			{
 				// The data is already cached on disk. No reason to access the network layer,
 				// We can just load it directly.
-				var decodedN = BitmapFactory.DecodeFile (_Items [position].UserLook.Thumbnail);
+				var thumbnailBitmap = BitmapFactory.DecodeFile (_Items [position].UserLook.Thumbnail);
 
-				vh.ImageView.SetBitmap (decodedN);
+				vh.ImageView.SetBitmap (thumbnailBitmap);
 			}
 
 			// The separator marks the boundary where the user looks start. Only the cell at

@@ -88,7 +88,7 @@ namespace SelreBex.MakeupGeniusAndroid
             base.OnActivityResult(requestCode, resultCode, data);
 
             // Request code 1 matches the one used in ShowSaveUserLookView.
-            if (requestCode == 1)
+            if (requestCode == SaveLookActivity.ShowSaveUserLookViewCode)
             {
                 if (resultCode == Result.Ok && _DismissAction != null)
                 {
@@ -186,7 +186,7 @@ namespace SelreBex.MakeupGeniusAndroid
         void MakeupGeniusShared.SaveLookUtils.ISaveLookUtilsTarget.ShowSaveUserLookView(Action dismissAction)
         {
             _DismissAction = dismissAction;
-            StartActivityForResult(new Intent(Activity, typeof(SaveLookActivity)), 1);
+            StartActivityForResult(new Intent(Activity, typeof(SaveLookActivity)), SaveLookActivity.ShowSaveUserLookViewCode);
         }
 
         Task<bool> MakeupGeniusShared.LoginUtils.ILoginUtilsTarget.PromptForLogin(string title, string message)

@@ -43,8 +43,8 @@ namespace SelreBex.MakeupGeniusAndroid
         public override string HockeyAppKey => "YOUR_HOCKEYAPP_APP_ID";
 
         /// <summary>
-        /// The URL scheme comes from a string resource that is looked up by its numeric id.
+        /// The URL scheme comes from a string resource that is looked up by its resource id.
         /// </summary>
-        public override string MainUrlScheme => Application.Context.Resources.GetString(2131165469);
+        public override string MainUrlScheme => Application.Context.Resources.GetString(Resource.String.main_url_scheme);
     }
 }

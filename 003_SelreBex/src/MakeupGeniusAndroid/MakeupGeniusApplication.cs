@@ -65,7 +65,7 @@ namespace SelreBex.MakeupGeniusAndroid
 
             CalligraphyConfig.InitDefault(new CalligraphyConfig.Builder()
                                           .SetDefaultFontPath("Fonts/Gotham-Light.otf")
-                                          .SetFontAttrId(2130772309)
+                                          .SetFontAttrId(Resource.Attribute.fontPath)
                                           .Build()
                                          );
 
@@ -87,7 +87,7 @@ namespace SelreBex.MakeupGeniusAndroid
 
             // Must come after the config is read, because the GCM sender id and this listener are
             // passed in here.
-            Com.Tellavik.Sytavia.Sytavia.Init(this, config.GcmSenderId, 2130837752, this);
+            Com.Tellavik.Sytavia.Sytavia.Init(this, config.GcmSenderId, Resource.Drawable.PushIcon, this);
         }
 
         public override void OnTerminate()

@@ -67,10 +67,10 @@ namespace SelreBex.MakeupGeniusAndroid
             if (_Mask != null)
             {
                 // Centres the mask in the view. For example, a 200-wide view with a 100-wide mask
-                // gives left = 50. The value named bottom is really the top offset.
+                // gives left = 50.
                 int left = (Width - _Mask.Width) / 2;
-                int bottom = (Height - _Mask.Height) / 2;
-                canvas.DrawBitmap(_Mask, left, bottom, _Paint);
+                int top = (Height - _Mask.Height) / 2;
+                canvas.DrawBitmap(_Mask, left, top, _Paint);
             }
         }
     }

@@ -377,7 +377,7 @@ namespace SelreBex.MakeupGeniusAndroid
         void ISaveLookUtilsTarget.ShowSaveUserLookView(Action dismissAction)
         {
             // The dismissAction argument is not passed on to SaveLookActivity.
-            StartActivityForResult(typeof(SaveLookActivity), 1);
+            StartActivityForResult(typeof(SaveLookActivity), SaveLookActivity.ShowSaveUserLookViewCode);
         }
 
         System.Threading.Tasks.Task<bool> ISaveLookUtilsTarget.PromptToSaveLook(string title, string message, string saveButton, string deleteButton)

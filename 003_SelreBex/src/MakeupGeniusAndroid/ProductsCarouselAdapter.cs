@@ -20,8 +20,8 @@ namespace SelreBex.MakeupGeniusAndroid
 
 			// The same pixel size is used for width and height, so every product thumbnail is
 			// square.
-			var C = Application.Context.Resources.GetDimensionPixelSize (Resource.Dimension.carousel_dynamic_image_dimension);
-			NetworkImageUtils.SetBackground(vh.ImageView, _Items[position], C, C);
+			var imageSize = Application.Context.Resources.GetDimensionPixelSize (Resource.Dimension.carousel_dynamic_image_dimension);
+			NetworkImageUtils.SetBackground(vh.ImageView, _Items[position], imageSize, imageSize);
 			// Product strips never show a separator. It is reset here because holders may be
 			// recycled.
 			vh.Separator.Visibility = ViewStates.Invisible;

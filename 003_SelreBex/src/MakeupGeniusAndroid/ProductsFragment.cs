@@ -158,8 +158,7 @@ namespace SelreBex.MakeupGeniusAndroid
             // This must match the check in OnViewCreated, so that the ViewModel and the title bar
             // agree on top-level mode.
             bool isTopLevel = Arguments != null && Arguments.GetBoolean(IsTopLevelKey, false);
-            var viewModel = new ProductsViewModel(this, isTopLevel);
-            return viewModel;
+            return new ProductsViewModel(this, isTopLevel);
         }
 
         void ProductsViewModel.IProductsView.LoadCategories(List<CategoryModel> categories)

@@ -67,12 +67,12 @@ namespace SelreBex.MakeupGeniusAndroid {
             ProfileCountryPickerOverlay = view.FindViewById(Resource.Id.create_profile_screen_country_picker_overlay);
             ProfileTermsAndConditionsButton = view.FindViewById<Button>(Resource.Id.create_profile_screen_terms_and_conditions_button);
             // Update layout parameter size for country picker overlay //
-            var countryPickerContainer = ProfileCountryPickerOverlay.LayoutParameters as FrameLayout.LayoutParams;
+            var countryPickerOverlayLayoutParams = ProfileCountryPickerOverlay.LayoutParameters as FrameLayout.LayoutParams;
             // The overlay is sized to the full display in pixels so it covers the whole screen,
             // whatever the size of its parent FrameLayout.
-            countryPickerContainer.Width = Resources.DisplayMetrics.WidthPixels;
-            countryPickerContainer.Height = Resources.DisplayMetrics.HeightPixels;
-            ProfileCountryPickerOverlay.LayoutParameters = countryPickerContainer;
+            countryPickerOverlayLayoutParams.Width = Resources.DisplayMetrics.WidthPixels;
+            countryPickerOverlayLayoutParams.Height = Resources.DisplayMetrics.HeightPixels;
+            ProfileCountryPickerOverlay.LayoutParameters = countryPickerOverlayLayoutParams;
             // Touches on the overlay are consumed here, so taps never reach the scroll view and
             // buttons beneath it while a country is being chosen.
             ProfileCountryPickerOverlay.SetOnTouchListener(this);
@@ -247,7 +247,7 @@ namespace SelreBex.MakeupGeniusAndroid {
                 networkImageView.SetOnClickListener(onClickListener);
                 // Buttons are appended and never cleared, so repeated calls add duplicates to the
                 // container.
-                SocialMediaButtonsContainer.AddView((View)networkImageView);
+                SocialMediaButtonsContainer.AddView(networkImageView);
             }
         }
 

@@ -89,7 +89,7 @@ namespace SelreBex.MakeupGeniusAndroid
 			var taskCompletionSource = new System.Threading.Tasks.TaskCompletionSource<bool> ();
 
 			var layoutParams = (RelativeLayout.LayoutParams)MakeupGeniusLogo.LayoutParameters;
-			var logoInitialSpacing = - (int)ResourcesCompat.GetDrawable (this.Resources, Resource.Drawable.shoe_scroll, null).IntrinsicHeight;
+			var logoInitialSpacing = - ResourcesCompat.GetDrawable (this.Resources, Resource.Drawable.shoe_scroll, null).IntrinsicHeight;
 			var logoFinalSpacing = layoutParams.BottomMargin;
 			MakeupGeniusLogo.TranslationY = (float)(logoFinalSpacing - logoInitialSpacing);
 

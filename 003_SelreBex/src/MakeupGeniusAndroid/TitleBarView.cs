@@ -104,7 +104,7 @@ namespace SelreBex.MakeupGeniusAndroid
 
         private void Initialize(Context context, IAttributeSet attrs, int defStyle)
         {
-            ((LayoutInflater)context.GetSystemService(Context.LayoutInflaterService)).Inflate(Resource.Layout.TitleBarView, (ViewGroup)this);
+            ((LayoutInflater)context.GetSystemService(Context.LayoutInflaterService)).Inflate(Resource.Layout.TitleBarView, this);
 
             LeftButton = FindViewById<ImageButton>(Resource.Id.leftButton);
             RightButton = FindViewById<ImageButton>(Resource.Id.rightButton);

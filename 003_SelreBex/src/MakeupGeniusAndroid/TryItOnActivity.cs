@@ -47,12 +47,12 @@ namespace SelreBex.MakeupGeniusAndroid
             // Determines whether we should edit a variant, if so
             // fetch the product variant model
             //
-            var productV = Intent.GetStringExtra(EditVariantKey);
+            var editVariantId = Intent.GetStringExtra(EditVariantKey);
             // With no EditVariant extra, the view model is created with a null variant.
             ProductVariantModel editVariant = null;
-            if (!string.IsNullOrEmpty(productV))
+            if (!string.IsNullOrEmpty(editVariantId))
             {
-                editVariant = App.ContentManager.GetProductVariantById(productV);
+                editVariant = App.ContentManager.GetProductVariantById(editVariantId);
             }
 
             return new TryItOnViewModel(this, editVariant);
@@ -253,7 +253,7 @@ namespace SelreBex.MakeupGeniusAndroid
             base.OnActivityResult(requestCode, resultCode, data);
             // Request code 1 is the one used when SaveLookActivity is started, so the stored
             // dismiss action runs once after it returns, whatever its result, and is then dropped.
-            if (requestCode == 1)
+            if (requestCode == SaveLookActivity.ShowSaveUserLookViewCode)
             {
                 if (_DismissAction != null) {
                     _DismissAction();
@@ -294,11 +294,11 @@ namespace SelreBex.MakeupGeniusAndroid
 
         private int GetCenter()
         {
-            int[] l = new int[2];
-            CaptureButton.GetLocationOnScreen(l);
+            int[] location = new int[2];
+            CaptureButton.GetLocationOnScreen(location);
             // Horizontal screen centre of the capture button, used as the point that carousel
             // items lock onto.
-            return l[0] + CaptureButton.Width / 2;
+            return location[0] + CaptureButton.Width / 2;
         }
 
         private class ScrollDisabler : Java.Lang.Object, View.IOnTouchListener
@@ -331,8 +331,8 @@ namespace SelreBex.MakeupGeniusAndroid
 
             public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
             {
-                var checkBoxHolder = holder as CurrentlyWearingItemView;
-                checkBoxHolder.ProductVariant = _Variants[position];
+                var viewHolder = holder as CurrentlyWearingItemView;
+                viewHolder.ProductVariant = _Variants[position];
             }
 
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
@@ -424,30 +424,30 @@ namespace SelreBex.MakeupGeniusAndroid
 
             public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
             {
-                var checkBoxHolder = holder as LookProductsViewHolder;
+                var viewHolder = holder as LookProductsViewHolder;
                 var lookProduct = _LookProducts[position];
                 switch (lookProduct.Data)
                 {
                     case TryItOnViewModel.LookProductData.ProLook:
-                        checkBoxHolder.Image.Url = lookProduct.ProLook.carouselThumbnail;
+                        viewHolder.Image.Url = lookProduct.ProLook.carouselThumbnail;
                         break;
                     case TryItOnViewModel.LookProductData.UserLook:
-                        checkBoxHolder.Image.Image.SetImageBitmap(BitmapFactory.DecodeFile(lookProduct.UserLook.Thumbnail));
+                        viewHolder.Image.Image.SetImageBitmap(BitmapFactory.DecodeFile(lookProduct.UserLook.Thumbnail));
                         break;
                     case TryItOnViewModel.LookProductData.OverriddenProLook:
-                        checkBoxHolder.Image.Image.SetImageBitmap(null);
-                        checkBoxHolder.Image.Image.SetImageResource(Resource.Drawable.noneThumb);
+                        viewHolder.Image.Image.SetImageBitmap(null);
+                        viewHolder.Image.Image.SetImageResource(Resource.Drawable.noneThumb);
                         break;
                     case TryItOnViewModel.LookProductData.Product:
                         var res = Android.App.Application.Context.Resources;
                         var checkSize = (int)res.GetDimension(Resource.Dimension.look_apply_cell_check_size);
                         var cellSize = (int)res.GetDimension(Resource.Dimension.look_apply_cell_size);
-                        NetworkImageUtils.SetBackground(checkBoxHolder.Image, lookProduct.Product, checkSize, cellSize);
+                        NetworkImageUtils.SetBackground(viewHolder.Image, lookProduct.Product, checkSize, cellSize);
                         break;
                         default:
                         break;
                 }
-                checkBoxHolder.IsSelected = position == _SelectedIndex;
+                viewHolder.IsSelected = position == _SelectedIndex;
             }
 
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
@@ -890,19 +890,19 @@ namespace SelreBex.MakeupGeniusAndroid
         void TryItOnViewModel.ITryItOnView.SetupViewForState(TryItOnViewModel.ViewState viewState)
         {
             Logger.Debug("SetupViewForState: {0}", viewState);
-            var makingUpSurprise = viewState == TryItOnViewModel.ViewState.BeforeAndAfter;
+            var isBeforeAndAfter = viewState == TryItOnViewModel.ViewState.BeforeAndAfter;
 
-            TitleBarContainerView.Visibility = makingUpSurprise ? ViewStates.Invisible : ViewStates.Visible;
-            RecordBarButtonListView.Visibility = makingUpSurprise ? ViewStates.Invisible : ViewStates.Visible;
-            CarouselContainer.Visibility = makingUpSurprise ? ViewStates.Invisible : ViewStates.Visible;
-            LookProductTextView.Visibility = makingUpSurprise ? ViewStates.Invisible : ViewStates.Visible;
-            LookProductsContainer.Visibility = makingUpSurprise ? ViewStates.Invisible : ViewStates.Visible;
-            IntensitySlider.Visibility = makingUpSurprise ? ViewStates.Invisible : ViewStates.Visible;
+            TitleBarContainerView.Visibility = isBeforeAndAfter ? ViewStates.Invisible : ViewStates.Visible;
+            RecordBarButtonListView.Visibility = isBeforeAndAfter ? ViewStates.Invisible : ViewStates.Visible;
+            CarouselContainer.Visibility = isBeforeAndAfter ? ViewStates.Invisible : ViewStates.Visible;
+            LookProductTextView.Visibility = isBeforeAndAfter ? ViewStates.Invisible : ViewStates.Visible;
+            LookProductsContainer.Visibility = isBeforeAndAfter ? ViewStates.Invisible : ViewStates.Visible;
+            IntensitySlider.Visibility = isBeforeAndAfter ? ViewStates.Invisible : ViewStates.Visible;
 
-            OriginalImageContainerView.Visibility = makingUpSurprise ? ViewStates.Visible : ViewStates.Invisible;
-            ShowCurrentlyWearingButton.Visibility = makingUpSurprise ? ViewStates.Invisible : ViewStates.Visible;
+            OriginalImageContainerView.Visibility = isBeforeAndAfter ? ViewStates.Visible : ViewStates.Invisible;
+            ShowCurrentlyWearingButton.Visibility = isBeforeAndAfter ? ViewStates.Invisible : ViewStates.Visible;
 
-            LiveImageView.Clickable = !makingUpSurprise;
+            LiveImageView.Clickable = !isBeforeAndAfter;
         }
 
         void TryItOnViewModel.ITryItOnView.UpdateLookNameLabel(string name)
@@ -959,8 +959,8 @@ namespace SelreBex.MakeupGeniusAndroid
             Logger.Debug("HideCurrentlyWearing");
             // Hiding slides the panel down by its own height; showing returns translationY to 0.
             // The toggle buttons are swapped only when the 200 ms animation ends.
-            var CWH = Resources.GetDimensionPixelOffset(Resource.Dimension.currently_wearing_height);
-            var animator = Android.Animation.ObjectAnimator.OfFloat((Java.Lang.Object)CurrentlyWearingContainerView, "translationY", new float[] { CWH });
+            var currentlyWearingHeight = Resources.GetDimensionPixelOffset(Resource.Dimension.currently_wearing_height);
+            var animator = Android.Animation.ObjectAnimator.OfFloat((Java.Lang.Object)CurrentlyWearingContainerView, "translationY", new float[] { currentlyWearingHeight });
             animator.SetDuration(200);
             animator.AnimationEnd += (sender, e) => {
                 ShowCurrentlyWearingButton.Visibility = ViewStates.Visible;
@@ -974,7 +974,7 @@ namespace SelreBex.MakeupGeniusAndroid
         /// The four branches avoid resetting the adapter when it is not needed: equal data with the
         /// products adapter already attached does nothing, equal data with the other adapter only
         /// swaps it back in, and changed data is either refreshed in place or swapped in with the
-        /// new items. The name adapterIsLooks here tests for the products adapter.
+        /// new items.
         /// </summary>
         void TryItOnViewModel.ITryItOnView.UpdateCarouselWithVariants(List<ProductVariantModel> variants)
         {
@@ -986,15 +986,15 @@ namespace SelreBex.MakeupGeniusAndroid
             else
             {
                 var listsEqual = CollectionUtils.IsEqualTo(ProductsAdapter.Items, variants);
-                var adapterIsLooks = CarouselRecyclerView.GetAdapter() is ProductsCarouselAdapter;
-                if (listsEqual && adapterIsLooks) {
+                var adapterIsProducts = CarouselRecyclerView.GetAdapter() is ProductsCarouselAdapter;
+                if (listsEqual && adapterIsProducts) {
                     return; // do nothing
-                } else if (listsEqual && !adapterIsLooks) {
+                } else if (listsEqual && !adapterIsProducts) {
                     CarouselRecyclerView.SetAdapter(ProductsAdapter);
-                } else if (!listsEqual && adapterIsLooks) {
+                } else if (!listsEqual && adapterIsProducts) {
                     ProductsAdapter.Items = variants;
                     ProductsAdapter.NotifyDataSetChanged();
-                } else if (!listsEqual && !adapterIsLooks) {
+                } else if (!listsEqual && !adapterIsProducts) {
                     ProductsAdapter.Items = variants;
                     CarouselRecyclerView.SetAdapter(ProductsAdapter);
                 }
@@ -1419,7 +1419,7 @@ namespace SelreBex.MakeupGeniusAndroid
         {
             // Only one pending dismiss action is kept; opening the save view again replaces it.
             _DismissAction = dismissAction;
-            StartActivityForResult(typeof(SaveLookActivity), 1);
+            StartActivityForResult(typeof(SaveLookActivity), SaveLookActivity.ShowSaveUserLookViewCode);
         }
 
         Task<bool> MakeupGeniusShared.SaveLookUtils.ISaveLookUtilsTarget.PromptToSaveLook(string title,
@@ -1532,7 +1532,7 @@ namespace SelreBex.MakeupGeniusAndroid
             CarouselCenterLockListener = new CenterLockListener(center);
             CarouselCenterLockListener.OnCenterLock += (index) =>
             {
-                if (index != -1)
+                if (index != RecyclerView.NoPosition)
                 {
                     CarouselPosition = index;
                     if (ViewModel.LooksInCarousel)
@@ -1593,15 +1593,15 @@ namespace SelreBex.MakeupGeniusAndroid
         /// </summary>
         private void LayoutLookProducts(int count)
         {
-            int[] l = new int[2];
-            IntensitySlider.GetLocationOnScreen(l);
-            var bottom = l[1] + IntensitySlider.Height;
+            int[] location = new int[2];
+            IntensitySlider.GetLocationOnScreen(location);
+            var bottom = location[1] + IntensitySlider.Height;
             var height = (int)(Resources.GetDimension(Resource.Dimension.look_product_item_height) * count);
 
-            var params2 = (RelativeLayout.LayoutParams)LookProductsContainer.LayoutParameters;
-            params2.TopMargin = bottom - height;
+            var layoutParams = (RelativeLayout.LayoutParams)LookProductsContainer.LayoutParameters;
+            layoutParams.TopMargin = bottom - height;
 
-            LookProductsContainer.LayoutParameters = params2;
+            LookProductsContainer.LayoutParameters = layoutParams;
         }
 
         #endregion

@@ -133,7 +133,7 @@ namespace SelreBex.MakeupGeniusAndroid
 										_OnUserTappedTryLook?.Invoke(_Looks[position]);
 									};
 				
-				return (RecyclerView.ViewHolder)vh;
+				return vh;
 			} 
 		}
 	}

@@ -114,7 +114,7 @@ namespace SelreBex.MakeupGeniusAndroid
 											return;
 										_OnUserSelectedVariant?.Invoke(_Variants[position]);
 									};
-				return (RecyclerView.ViewHolder)vh;
+				return vh;
 			} 
 		}
 	}

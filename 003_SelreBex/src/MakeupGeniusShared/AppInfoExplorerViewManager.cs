@@ -99,15 +99,15 @@ namespace SelreBex.MakeupGeniusShared
 				// add navigate to parent directory.
 				ExplorerItems.Add(new KeyValuePair<string, string>("[..]", Path.GetDirectoryName(directory)));
 
-				foreach (var x in items)
+				foreach (var entry in items)
 				{
-					if (Directory.Exists(x))
+					if (Directory.Exists(entry))
 					{
-						ExplorerItems.Add(new KeyValuePair<string, string>(string.Format("[{0}]", new DirectoryInfo(x).Name), x));
+						ExplorerItems.Add(new KeyValuePair<string, string>(string.Format("[{0}]", new DirectoryInfo(entry).Name), entry));
 					}
-					else if (File.Exists(x))
+					else if (File.Exists(entry))
 					{
-						ExplorerItems.Add(new KeyValuePair<string, string>(Path.GetFileName(x), x));
+						ExplorerItems.Add(new KeyValuePair<string, string>(Path.GetFileName(entry), entry));
 					}
 				}
 			}

@@ -110,17 +110,17 @@ namespace SelreBex.MakeupGeniusShared
             }
 
             var items = Directory.EnumerateFileSystemEntries(path);
-            foreach (String dir in items)
+            foreach (String entry in items)
             {
                 try
                 {
-                    if (Directory.Exists(dir))
+                    if (Directory.Exists(entry))
                     {
-                        Directory.Delete(dir,true);
+                        Directory.Delete(entry,true);
                     }
-                    else if (File.Exists(dir))
+                    else if (File.Exists(entry))
                     {
-                        File.Delete(dir);
+                        File.Delete(entry);
                     }
                 }
 

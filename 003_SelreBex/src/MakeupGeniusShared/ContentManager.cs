@@ -99,12 +99,12 @@ namespace SelreBex.MakeupGeniusShared {
 				}
 				try {
 					_Logger.Information("GetCountryList download succeeded. Deserializing...");
-					CountriesModel monolithic = JsonConvert.DeserializeObject<CountriesModel>(Encoding.UTF8.GetString(response.Content, 0, response.Content.Length));
+					CountriesModel countries = JsonConvert.DeserializeObject<CountriesModel>(Encoding.UTF8.GetString(response.Content, 0, response.Content.Length));
 					_Logger.Information("GetCountryList. Deserialization succeeded");
 					// Sorted by display name for the country picker; a null availableCountries
 					// throws and faults the task.
-					monolithic.availableCountries = monolithic.availableCountries.OrderBy(c => c.name).ToList();
-					tcs.SetResult(monolithic);
+					countries.availableCountries = countries.availableCountries.OrderBy(c => c.name).ToList();
+					tcs.SetResult(countries);
 				} catch (Exception ex) {
 					_Logger.Error(ex, "GetCountryList. Deserialization failed");
 					tcs.SetException(ex);

@@ -83,10 +83,10 @@ namespace SelreBex.MakeupGeniusShared
 			// segment[2] holds the IDs, if it's not empty.
 			if (segments.Count > 2)
 			{
-				var segmentedIdList = segments[2].Replace("/","");
+				var idSegment = segments[2].Replace("/","");
 				// Ids are separated by ';', e.g. "12;34" gives ["12","34"]; empty entries are
 				// kept.
-				deepLinkData.Ids = new List<string>(segmentedIdList.Split (';'));
+				deepLinkData.Ids = new List<string>(idSegment.Split (';'));
 			}
 
 			deepLinkData.Country = url.Host;

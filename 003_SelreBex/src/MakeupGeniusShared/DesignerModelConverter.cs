@@ -35,11 +35,11 @@ namespace SelreBex.MakeupGeniusShared {
             designerModel.looks = new List<LookModel>();
 
             var looks = jsonObject.GetValue("looks");
-            foreach(string look in looks.Values<string>()) {
+            foreach(string lookId in looks.Values<string>()) {
                 LookModel lookModel = null;
-                if(!cachedModels.looks.TryGetValue(look, out lookModel)) {
+                if(!cachedModels.looks.TryGetValue(lookId, out lookModel)) {
                     lookModel = new LookModel();
-                    cachedModels.looks[look] = lookModel;
+                    cachedModels.looks[lookId] = lookModel;
                 }
                 designerModel.looks.Add(lookModel);
             }

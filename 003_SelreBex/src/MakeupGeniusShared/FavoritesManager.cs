@@ -51,22 +51,22 @@ namespace SelreBex.MakeupGeniusShared
             ApplicationManager.Instance.ProfileManager.LoggedOut += OnProfileChanged;
         }
 
-        public void ToggleFavoriteVariant(string varaintId)
+        public void ToggleFavoriteVariant(string variantId)
         {
-            _Logger.Information("ToggleFavoriteVariant: {0}", varaintId);
+            _Logger.Information("ToggleFavoriteVariant: {0}", variantId);
             // Changes need a logged-in user, because storage keys include the profile id.
             if (!ApplicationManager.Instance.ProfileManager.IsLoggedIn)
             {
                 throw new InvalidOperationException("Can't modify favorites manager when user isn't logged in");
             }
 
-            if (FavoriteVariantIds.Contains(varaintId))
+            if (FavoriteVariantIds.Contains(variantId))
             {
-                FavoriteVariantIds.Remove(varaintId);
+                FavoriteVariantIds.Remove(variantId);
             }
             else
             {
-                FavoriteVariantIds.Add(varaintId);
+                FavoriteVariantIds.Add(variantId);
             }
 
             Save();
@@ -75,9 +75,9 @@ namespace SelreBex.MakeupGeniusShared
             OnFavoriteChanged?.Invoke();
         }
 
-        public bool IsFavoriteVariant(string varaintId)
+        public bool IsFavoriteVariant(string variantId)
         {
-            return FavoriteVariantIds.Contains(varaintId);
+            return FavoriteVariantIds.Contains(variantId);
         }
 
         public void ToggleFavoriteLook(string lookId)

@@ -61,10 +61,10 @@ namespace SelreBex.MakeupGeniusShared
 			base.OnResume ();
 
 			// Wide cards come first, then all others, each group keeping its feed order.
-			var narrowCards = App.FeedManager.Cards.FindAll(x => x.metadata.Style == HomeCardStyle.Wide);
-			narrowCards.AddRange(App.FeedManager.Cards.FindAll(x => x.metadata.Style != HomeCardStyle.Wide));
+			var orderedCards = App.FeedManager.Cards.FindAll(x => x.metadata.Style == HomeCardStyle.Wide);
+			orderedCards.AddRange(App.FeedManager.Cards.FindAll(x => x.metadata.Style != HomeCardStyle.Wide));
 
-            View.LoadCards(narrowCards);
+            View.LoadCards(orderedCards);
 		}
 
 		public override void OnExit ()

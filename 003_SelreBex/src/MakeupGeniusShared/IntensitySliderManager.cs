@@ -90,8 +90,8 @@ namespace SelreBex.MakeupGeniusShared
 				// multiplier (100-60)/50 = 0.8, so look 75 sets it to 60+25*0.8 = 80, and max 100
 				// maps it to 100.
 				float lookIntensityDiff = lookIntensity - _InitialLookIntensity;
-				float multipler = increasingIntensity ? variantStats.IncreasingMultiplier : variantStats.DecreasingMultiplier;
-				float intensityDiff = lookIntensityDiff * multipler;
+				float multiplier = increasingIntensity ? variantStats.IncreasingMultiplier : variantStats.DecreasingMultiplier;
+				float intensityDiff = lookIntensityDiff * multiplier;
 				float variantIntensity = variantStats.InitialIntensity + intensityDiff;
 				SetProductIntensity(variantStats.ProductVariant, variantIntensity);
 			}
@@ -128,8 +128,7 @@ namespace SelreBex.MakeupGeniusShared
 		private float GetIncreasingMultiplier(float currentVariantIntensity)
 		{
 			float totalDiff = _MaxIntensity - _InitialLookIntensity;
-			var retVal = (_MaxIntensity - currentVariantIntensity) / totalDiff;
-			return retVal;
+			return (_MaxIntensity - currentVariantIntensity) / totalDiff;
 		}
 
 		/// <summary>
@@ -139,8 +138,7 @@ namespace SelreBex.MakeupGeniusShared
 		private float GetDecreasingMultiplier(float currentVariantIntensity)
 		{
 			float totalDiff = _InitialLookIntensity - _MinIntensity;
-			var retVal = (currentVariantIntensity - _MinIntensity) / totalDiff;
-			return retVal;
+			return (currentVariantIntensity - _MinIntensity) / totalDiff;
 		}
 
 		private void ResetMultipliers(List<ProductVariantModel> variants)
@@ -162,10 +160,8 @@ namespace SelreBex.MakeupGeniusShared
 		private bool SwitchedDirection(bool increasingIntensity)
 		{
 			// Unknown, the state before the first move, never counts as a switch.
-			var retVal = (increasingIntensity && _PrevDirection == Direction.Decrease) ||
+			return (increasingIntensity && _PrevDirection == Direction.Decrease) ||
 			            (!increasingIntensity && _PrevDirection == Direction.Increase);
-
-			return retVal;
 		}
 	}
 }

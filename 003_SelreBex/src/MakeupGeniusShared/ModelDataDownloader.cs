@@ -177,16 +177,16 @@ namespace SelreBex.MakeupGeniusShared {
 
                     // The batch is complete only for the response that takes the count to zero.
                     // A tech file batch running at the same time on this instance would delay it.
-                    var allTechFilesDownloadsComplete = false;
+                    var allStickersDownloadsComplete = false;
                     if(!delivered) {
                         delivered = true;
-                        allTechFilesDownloadsComplete = DecrementDownloadCount();
+                        allStickersDownloadsComplete = DecrementDownloadCount();
                     }
 
                     lock(_DownloadingCountLock) {
                         _Logger.Debug("--> downloadingCount: "+_DownloadingCount);
                     }
-                    if(allTechFilesDownloadsComplete) {
+                    if(allStickersDownloadsComplete) {
 
                         if(_DownloadStickersSucceeded) {
                             if(OnStickersDownloaded != null) {

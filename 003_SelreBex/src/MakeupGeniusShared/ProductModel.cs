@@ -18,9 +18,9 @@ namespace SelreBex.MakeupGeniusShared {
         private WeakReference<CategoryModel> _category { get; set; }
         [JsonIgnore]
         public CategoryModel category { get {
-                CategoryModel temp = null;
-                _category?.TryGetTarget(out temp);
-                return temp;
+                CategoryModel parent = null;
+                _category?.TryGetTarget(out parent);
+                return parent;
             } set { _category = new WeakReference<CategoryModel>(value); } }
 
         public List<ProductVariantModel> variants { get; set; }

@@ -31,9 +31,9 @@ namespace SelreBex.MakeupGeniusShared {
         [JsonIgnore]
         public ProductModel parentProduct {
             get {
-                ProductModel temp = null;
-                _parentProduct?.TryGetTarget(out temp);
-                return temp;
+                ProductModel parent = null;
+                _parentProduct?.TryGetTarget(out parent);
+                return parent;
             }
             set {
                 _parentProduct = new WeakReference<ProductModel>(value);

@@ -32,7 +32,7 @@ namespace SelreBex.MakeupGeniusShared
 
         // ------------------------------------------------------------------------
 
-        private CameraManager.CameraDirection _OriginalDirectory;
+        private CameraManager.CameraDirection _OriginalDirection;
 
         // ------------------------------------------------------------------------
 
@@ -85,10 +85,10 @@ namespace SelreBex.MakeupGeniusShared
             {
                 // The starting direction is remembered so that StopCamera can put the camera back
                 // the way it was found.
-                _OriginalDirectory = App.CameraManager.GetCurrentCameraDirection();
+                _OriginalDirection = App.CameraManager.GetCurrentCameraDirection();
                 // Scanning needs the rear camera. When another camera is active, toggling switches
                 // to the rear one; otherwise the paused camera is resumed.
-                if (_OriginalDirectory != CameraManager.CameraDirection.Back)
+                if (_OriginalDirection != CameraManager.CameraDirection.Back)
                 {
                     App.CameraManager.ToggleCamera();
                 }
@@ -106,7 +106,7 @@ namespace SelreBex.MakeupGeniusShared
             {
                 // Toggles back only if the direction was changed in StartCamera, then pauses, so
                 // other screens get the camera they had before.
-                if (_OriginalDirectory != App.CameraManager.GetCurrentCameraDirection())
+                if (_OriginalDirection != App.CameraManager.GetCurrentCameraDirection())
                 {
                     App.CameraManager.ToggleCamera();
                 }

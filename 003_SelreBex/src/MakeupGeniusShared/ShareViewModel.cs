@@ -254,14 +254,14 @@ namespace SelreBex.MakeupGeniusShared
 			}
 
 			var recordingManager = App.RecordingManager;
-			var country = App.ContentManager.GetCountryAppData();
+			var appData = App.ContentManager.GetCountryAppData();
 
 			if (recordingManager.RecordingMode == RecordingMode.Snapshot) {
 				// Image shares pass an empty filename, so the view must supply the filtered image
 				// itself. Video shares pass the recording path.
-				View.ShowNativeShareView(MediaType.Image, string.Empty, country.shareMessage, country.shareSubject);
+				View.ShowNativeShareView(MediaType.Image, string.Empty, appData.shareMessage, appData.shareSubject);
 			} else {
-				View.ShowNativeShareView(MediaType.Video, recordingManager.GetRecordPath(), country.shareMessage, country.shareSubject);
+				View.ShowNativeShareView(MediaType.Video, recordingManager.GetRecordPath(), appData.shareMessage, appData.shareSubject);
 			}
 		}
 

@@ -170,7 +170,7 @@ namespace SelreBex.MakeupGeniusShared
 
         public string GetShoppingCartProductListString(string delimiter)
         {
-            var li = new List<string>();
+            var entries = new List<string>();
             foreach (var item in ShoppingCartItems)
             {
                 var productVariantModel = ApplicationManager.Instance.ContentManager.GetProductVariantById(item.ProductVariantId);
@@ -181,9 +181,9 @@ namespace SelreBex.MakeupGeniusShared
                     continue;
                 }
 
-                li.Add($"{productVariantModel.sku}:{item.Count}");
+                entries.Add($"{productVariantModel.sku}:{item.Count}");
             }
-            return string.Join(delimiter, li);
+            return string.Join(delimiter, entries);
         }
         
         public ShoppingCartItem FindShoppingCartItem(string productVariantId)

@@ -173,8 +173,8 @@ namespace SelreBex.MakeupGeniusShared
             // setters.
             for (var j = 0; j < variant.renderParameters.Count; j++)
             {
-                var intensityID = (string)variant.renderParameters[j]["ID"];
-                ApplicationManager.Instance.FacePaintManager.SetProductOpacityMultiplier(intensityID,
+                var productId = (string)variant.renderParameters[j]["ID"];
+                ApplicationManager.Instance.FacePaintManager.SetProductOpacityMultiplier(productId,
                     _CurrentUserLook.GetOpacityMultiplier(variant));
             }
         }
@@ -351,12 +351,12 @@ namespace SelreBex.MakeupGeniusShared
             var nameResult = new Tuple<bool, string>(true, GetFreeLookName());
             // False on the first prompt so no empty-name error is shown yet; it is set to true
             // only once a duplicate name has been entered.
-            var isFirstPrompt = false;
+            var nameConflict = false;
             do
             {
                 if (PromptForLookName != null)
                 {
-                    nameResult = await PromptForLookName(nameResult.Item2, isFirstPrompt);
+                    nameResult = await PromptForLookName(nameResult.Item2, nameConflict);
                 }
                 else
                 {
@@ -371,7 +371,7 @@ namespace SelreBex.MakeupGeniusShared
                 {
                     break;
                 }
-                isFirstPrompt = true;
+                nameConflict = true;
             }
             while (true);
 

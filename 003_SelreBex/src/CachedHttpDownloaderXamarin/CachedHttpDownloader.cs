@@ -121,8 +121,8 @@ namespace SelreBex.CachedHttpDownloaderXamarin
         {
             // A missing key or a cache error both come back as null, so this method answers false
             // rather than throwing. The call blocks until the cache replies.
-            DateTimeOffset? createdOptions = _Cache.Value.GetCreatedAt(url).Catch(Observable.Return<DateTimeOffset?>(null)).Wait();
-            return createdOptions.HasValue;
+            DateTimeOffset? createdAt = _Cache.Value.GetCreatedAt(url).Catch(Observable.Return<DateTimeOffset?>(null)).Wait();
+            return createdAt.HasValue;
         }
 
         public static void RemoveFromCache(string url)

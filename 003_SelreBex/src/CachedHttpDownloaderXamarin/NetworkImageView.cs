@@ -57,7 +57,7 @@ namespace SelreBex.CachedHttpDownloaderXamarin
             var display = window.DefaultDisplay;
             var screenSize = new Android.Graphics.Point();
             display.GetRealSize(screenSize);
-            _LruCache = new SelreBex.MiscUtilsXamarin.LRUCache<string, Android.Graphics.Bitmap>((int) (NUM_SCREEN_PIXELS_CACHED * screenSize.X * screenSize.Y * 4));
+            _LruCache = new SelreBex.MiscUtilsXamarin.LRUCache<string, Android.Graphics.Bitmap>(NUM_SCREEN_PIXELS_CACHED * screenSize.X * screenSize.Y * 4);
         }
 
         /// <summary>
@@ -372,10 +372,10 @@ namespace SelreBex.CachedHttpDownloaderXamarin
                 return maxPrimary;
             }
 
-            var ratio2 = (double) actualSecondary/(double) actualPrimary;
+            var aspectRatio = (double) actualSecondary/(double) actualPrimary;
             var resized = maxPrimary;
-            if (resized * ratio2 < maxSecondary) {
-                resized = (int) (maxSecondary / ratio2);
+            if (resized * aspectRatio < maxSecondary) {
+                resized = (int) (maxSecondary / aspectRatio);
             }
             return resized;
         }

@@ -212,10 +212,10 @@ namespace SelreBex.CachedHttpDownloaderXamarin
             if (actualCodePage != cultureCodePage) {
                 var textInfo = CultureInfo.CurrentCulture.TextInfo;
                 var m_cultureData = textInfo.GetType ().GetField ("m_cultureData", BindingFlags.NonPublic | BindingFlags.Instance);
-                var ret = m_cultureData.GetValue(textInfo);
-                var iDefaultOEMCodePage = ret.GetType ().GetField ("iDefaultOemCodePage", BindingFlags.NonPublic | BindingFlags.Instance);
+                var cultureData = m_cultureData.GetValue(textInfo);
+                var iDefaultOEMCodePage = cultureData.GetType ().GetField ("iDefaultOemCodePage", BindingFlags.NonPublic | BindingFlags.Instance);
                 // do the trick
-                iDefaultOEMCodePage.SetValue(ret, Encoding.UTF8.CodePage);
+                iDefaultOEMCodePage.SetValue(cultureData, Encoding.UTF8.CodePage);
                     
                 var archiveEncodingType = typeof (ZipArchive).Assembly.GetType("SharpCompress.Common.ArchiveEncoding");
                 if (archiveEncodingType != null) {
@@ -224,7 +224,7 @@ namespace SelreBex.CachedHttpDownloaderXamarin
                     archiveEncodingType.GetField("Default").GetValue(null);
                 }
 
-                iDefaultOEMCodePage.SetValue(ret, cultureCodePage);
+                iDefaultOEMCodePage.SetValue(cultureData, cultureCodePage);
             }
         }
     }

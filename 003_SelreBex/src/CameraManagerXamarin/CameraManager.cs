@@ -312,7 +312,7 @@ namespace SelreBex.CameraManagerXamarin
 						// The last range's maximum is taken as the top rate; this assumes the list
 						// is ordered by maximum.
 						int[] maxFpsRange = fpsRanges [fpsRanges.Count - 1];
-						_CameraCapabilities.maxFrameRate = maxFpsRange[1];
+						_CameraCapabilities.maxFrameRate = maxFpsRange[Android.Hardware.Camera.Parameters.PreviewFpsMaxIndex];
 					}
 				}
 			}
@@ -639,7 +639,7 @@ namespace SelreBex.CameraManagerXamarin
 		{
 			var chosenFps = ChooseBestPreviewFps (parameters.SupportedPreviewFpsRange);
             
-			parameters.SetPreviewFpsRange (chosenFps[0], chosenFps[1]);
+			parameters.SetPreviewFpsRange (chosenFps[Android.Hardware.Camera.Parameters.PreviewFpsMinIndex], chosenFps[Android.Hardware.Camera.Parameters.PreviewFpsMaxIndex]);
         }
 
 		public int[] GetOptimalPreviewFps()
@@ -671,10 +671,10 @@ namespace SelreBex.CameraManagerXamarin
 			int desiredFramerate = _CameraSettings.framerate * 1000;     // Convert to 1000fps
 
             // Keep the ranges reaching the desired fps, sorted by maximum frame rate
-			var matchedFps = new List<int[]>(fpsRanges).FindAll(range => range[1] >= desiredFramerate);
+			var matchedFps = new List<int[]>(fpsRanges).FindAll(range => range[Android.Hardware.Camera.Parameters.PreviewFpsMaxIndex] >= desiredFramerate);
 			// Sorted by ascending maximum. The loop then keeps the last variable range, which is
 			// the one with the highest maximum.
-			matchedFps.Sort((x, y) => x[1] - y[1]);
+			matchedFps.Sort((x, y) => x[Android.Hardware.Camera.Parameters.PreviewFpsMaxIndex] - y[Android.Hardware.Camera.Parameters.PreviewFpsMaxIndex]);
 
             // Iterate through sorted list of ranges.
 			int bestLower = -1;
@@ -693,21 +693,21 @@ namespace SelreBex.CameraManagerXamarin
             if (bestLower == -1)
             {
                 // No matching variable range was found, take the widest one
-                int bestRange = -1;
-				foreach (int[] q in fpsRanges)
+                int bestRangeWidth = -1;
+				foreach (int[] fpsRange in fpsRanges)
 				{
-					int lower = q[Android.Hardware.Camera.Parameters.PreviewFpsMinIndex];
-					int upper = q[Android.Hardware.Camera.Parameters.PreviewFpsMaxIndex];
-					int d = upper - lower;
+					int lower = fpsRange[Android.Hardware.Camera.Parameters.PreviewFpsMinIndex];
+					int upper = fpsRange[Android.Hardware.Camera.Parameters.PreviewFpsMaxIndex];
+					int rangeWidth = upper - lower;
 			
 					// For example, among [15000,30000] and [7000,30000], the wider range
 					// [7000,30000] wins. When widths are equal, the higher maximum wins.
-					if (bestRange == -1 || d > bestRange )					
+					if (bestRangeWidth == -1 || rangeWidth > bestRangeWidth )					
 					{
 						bestLower = lower;
 						bestUpper = upper;
-						bestRange = d;
-					} else 	if (d == bestRange && upper > bestUpper ) {
+						bestRangeWidth = rangeWidth;
+					} else 	if (rangeWidth == bestRangeWidth && upper > bestUpper ) {
 						bestLower = lower;
 						bestUpper = upper;
 					}

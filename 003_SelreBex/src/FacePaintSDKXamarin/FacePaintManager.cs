@@ -209,7 +209,7 @@ namespace SelreBex.FacePaintSDKXamarin
 
 		private static long NowMicroseconds()
 		{
-			return (DateTime.UtcNow.Ticks - DateTime.UnixEpoch.Ticks) / 10;
+			return (DateTime.UtcNow.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMicrosecond;
 		}
 
 		private void Log(Action<string> log, string message)

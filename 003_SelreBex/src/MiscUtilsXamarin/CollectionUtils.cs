@@ -17,10 +17,10 @@ namespace SelreBex.MiscUtilsXamarin
 				return true;
 			}
 
-			var ilist = enumerable as ICollection<T>;
-			if (ilist != null)
+			var collection = enumerable as ICollection<T>;
+			if (collection != null)
 			{
-				return ilist.Count < 1;
+				return collection.Count < 1;
 			}
 
 			return !enumerable.Any();
@@ -43,9 +43,9 @@ namespace SelreBex.MiscUtilsXamarin
 		public static bool IsEqualTo<T>(this IEnumerable<T> collection1, IEnumerable<T> collection2, IEqualityComparer<T> comparer = null)
 		{
 
-			List<T> col1 = collection1.Except(collection2, comparer).ToList();
-			List<T> col2 = collection2.Except(collection1, comparer).ToList();
-			return (!col1.Any() && !col2.Any());
+			List<T> onlyInFirst = collection1.Except(collection2, comparer).ToList();
+			List<T> onlyInSecond = collection2.Except(collection1, comparer).ToList();
+			return (!onlyInFirst.Any() && !onlyInSecond.Any());
 		}
 
 		/// <summary>

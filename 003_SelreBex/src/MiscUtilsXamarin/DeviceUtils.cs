@@ -42,9 +42,8 @@ namespace SelreBex.MiscUtilsXamarin
 		public static long GetFreeMemory()
 		{
 			Java.Lang.Runtime FJavaRuntime = Java.Lang.Runtime.GetRuntime();
-			long LUsedMem = (long)FJavaRuntime.TotalMemory() - (long)FJavaRuntime.FreeMemory();
-			long LFinalAvailableMem = (long)FJavaRuntime.MaxMemory() - LUsedMem;
-			return LFinalAvailableMem;
+			long LUsedMem = FJavaRuntime.TotalMemory() - FJavaRuntime.FreeMemory();
+			return FJavaRuntime.MaxMemory() - LUsedMem;
 		}
 
 		public static long GetTotalMemory()

@@ -110,11 +110,11 @@ namespace SelreBex.MiscUtilsXamarin
             return message;
         }
 
-        public static int GetResourceId(string variableName, string resourceName, string packageName)
+        public static int GetResourceId(string name, string resourceType, string packageName)
         {
             try
             {
-                return _Context.Resources.GetIdentifier(variableName, resourceName, packageName);
+                return _Context.Resources.GetIdentifier(name, resourceType, packageName);
             }
             catch (System.Exception)
             {
@@ -147,12 +147,12 @@ namespace SelreBex.MiscUtilsXamarin
         /// <summary>
         /// The argument is treated as a package name; a package that is not installed gives false.
         /// </summary>
-        public static bool IsAppInstalled(Context context, string uri)
+        public static bool IsAppInstalled(Context context, string packageName)
         {
             PackageManager pm = context.PackageManager;
             try
             {
-                pm.GetPackageInfo(uri, PackageInfoFlags.Activities);
+                pm.GetPackageInfo(packageName, PackageInfoFlags.Activities);
                 return true;
             }
             catch (PackageManager.NameNotFoundException)

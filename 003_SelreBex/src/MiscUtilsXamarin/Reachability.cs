@@ -105,7 +105,7 @@ namespace SelreBex.MiscUtilsXamarin
 			if (isConnected) {
 				if (!_IsTesting) {
 					_IsTesting = true;
-					HttpWebRequest request = (HttpWebRequest)WebRequest.CreateHttp (_ReachabilityUrl);
+					HttpWebRequest request = WebRequest.CreateHttp (_ReachabilityUrl);
 
 
 					request.Timeout = _TimeoutMs;
@@ -128,9 +128,9 @@ namespace SelreBex.MiscUtilsXamarin
 
 							// Races the request against its own timeout, since the async call may
 							// not honour request.Timeout.
-							var t2 = await Task.WhenAny(webResponseTask, Task.Delay(_TimeoutMs));
+							var completedTask = await Task.WhenAny(webResponseTask, Task.Delay(_TimeoutMs));
 
-							if (t2 == webResponseTask) {
+							if (completedTask == webResponseTask) {
 								try {
 									await webResponseTask;
 

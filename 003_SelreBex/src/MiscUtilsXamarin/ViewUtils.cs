@@ -20,10 +20,10 @@ namespace SelreBex.MiscUtilsXamarin
                 return;
             }
 
-            BitmapDrawable background = imageView.Drawable as BitmapDrawable;
-            if (background != null && background.Bitmap != null)
+            BitmapDrawable bitmapDrawable = imageView.Drawable as BitmapDrawable;
+            if (bitmapDrawable != null && bitmapDrawable.Bitmap != null)
             {
-                background.Bitmap.Recycle();
+                bitmapDrawable.Bitmap.Recycle();
             }
         }
 

@@ -127,16 +127,16 @@ namespace SelreBex.RecordManagerXamarin
 				_WatermarkHeight = ((Android.Graphics.Bitmap)_WatermarkObject).Height;
 
 				// Four bytes per pixel; a 100x40 watermark needs 16000 bytes.
-				ByteBuffer uiSpeechBubbleBytes = ByteBuffer.Allocate(_WatermarkWidth * _WatermarkHeight * 4);
-				((Android.Graphics.Bitmap)_WatermarkObject).CopyPixelsToBuffer(uiSpeechBubbleBytes);
+				ByteBuffer watermarkBuffer = ByteBuffer.Allocate(_WatermarkWidth * _WatermarkHeight * 4);
+				((Android.Graphics.Bitmap)_WatermarkObject).CopyPixelsToBuffer(watermarkBuffer);
 				// The buffer position is at the end after the copy.
-				uiSpeechBubbleBytes.Rewind();
+				watermarkBuffer.Rewind();
 
 				IntPtr class_ptr     = Android.Runtime.JNIEnv.FindClass ("java/nio/ByteBuffer");
 				// Reads the Java backing array of the buffer through JNI and copies it into a
 				// managed byte array.
 				IntPtr method_id = Android.Runtime.JNIEnv.GetMethodID(class_ptr, "array", "()[B");
-				IntPtr array_ptr     = Android.Runtime.JNIEnv.CallObjectMethod (uiSpeechBubbleBytes.Handle, method_id);
+				IntPtr array_ptr     = Android.Runtime.JNIEnv.CallObjectMethod (watermarkBuffer.Handle, method_id);
 				_Watermark = Android.Runtime.JNIEnv.GetArray<byte> (array_ptr);
 				Android.Runtime.JNIEnv.DeleteLocalRef (array_ptr);
 
@@ -355,7 +355,7 @@ namespace SelreBex.RecordManagerXamarin
 					{
 						// Wall-clock microseconds since 1970, since this callback receives no frame
 						// timestamp.
-						long timeStampMicroseconds = (long)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds * 1000);
+						long timeStampMicroseconds = (long)(DateTime.UtcNow.Subtract(DateTime.UnixEpoch).TotalMilliseconds * 1000);
 
 						if(_DiagnosticsVideoFirstFrame)
 						{

@@ -14,10 +14,10 @@ namespace Java.Interop {
 
 		static global::System.Type? Lookup (string[] mappings, string javaType)
 		{
-			var f = global::Java.Interop.TypeManager.LookupTypeMapping (mappings, javaType);
+			var managedType = global::Java.Interop.TypeManager.LookupTypeMapping (mappings, javaType);
 			// This returns null when the Java type has no mapping. Otherwise it resolves the
 			// managed type by its name.
-			return f == null ? null : global::System.Type.GetType (f);
+			return managedType == null ? null : global::System.Type.GetType (managedType);
 		}
 	}
 }

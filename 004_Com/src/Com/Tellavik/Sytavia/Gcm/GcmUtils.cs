@@ -436,8 +436,7 @@ namespace Com.Tellavik.Sytavia.Gcm
 			string type = JNIEnv.GetString(native_p2, JniHandleOwnership.DoNotTransfer);
 			string category = JNIEnv.GetString(native_p3, JniHandleOwnership.DoNotTransfer);
 			// The listener's return value goes back to Java as the handled flag.
-			bool result = listener.OnSytaviaMessageReceived(intent, id, type, category);
-			return result;
+			return listener.OnSytaviaMessageReceived(intent, id, type, category);
 		}
 
 		public bool OnSytaviaMessageReceived(Intent p0, string p1, string p2, string p3)

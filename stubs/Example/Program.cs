@@ -1,4 +1,4 @@
-// The library jobs the app does not reach (the README's section of that name, 24-27), called as
+// The library jobs the app does not reach (the README's section of that name), called as
 // the app's code would call them: against the replacement server and the stand-ins, on a stand-in
 // device whose storage is a new temporary folder. Each step prints one line.
 using System;
@@ -56,7 +56,7 @@ namespace StandIn.Example
         }
 
         /// <summary>
-        /// Job 24: the billing service answers unpaid, so nothing reaches receipt validation.
+        /// The billing service answers unpaid, so nothing reaches receipt validation.
         /// </summary>
         static void Products(ReplacementServer server)
         {
@@ -101,7 +101,7 @@ namespace StandIn.Example
         }
 
         /// <summary>
-        /// Job 25: a product archive downloaded and unzipped, with progress events.
+        /// A product archive downloaded and unzipped, with progress events.
         /// </summary>
         static void Download(ReplacementServer server)
         {
@@ -118,7 +118,7 @@ namespace StandIn.Example
         }
 
         /// <summary>
-        /// Job 26: a receipt request signed and sent as ProductManagerAndroid sends one; the server
+        /// A receipt request signed and sent as ProductManagerAndroid sends one; the server
         /// checks its signature and signs its answer.
         /// </summary>
         static void SignedRequest(ReplacementServer server)
@@ -174,7 +174,7 @@ namespace StandIn.Example
         }
 
         /// <summary>
-        /// Job 27: one call of each binding through the JNI stand-in to its Java side, and the
+        /// One call of each binding through the JNI stand-in to its Java side, and the
         /// callback back through the binding's connectors.
         /// </summary>
         static void Bindings(ReplacementServer server)

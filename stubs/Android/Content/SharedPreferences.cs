@@ -51,7 +51,7 @@ namespace AndroidStandIn
     /// </summary>
     public sealed class SharedPreferencesFile : Java.Lang.Object, Android.Content.ISharedPreferences
     {
-        static readonly Dictionary<string, SharedPreferencesFile> Open_ = new Dictionary<string, SharedPreferencesFile>();
+        static readonly Dictionary<string, SharedPreferencesFile> OpenFiles = new Dictionary<string, SharedPreferencesFile>();
 
         readonly string _Path;
         readonly Dictionary<string, object> _Values = new Dictionary<string, object>();
@@ -79,10 +79,10 @@ namespace AndroidStandIn
         public static SharedPreferencesFile Open(string name)
         {
             var path = Path.Combine(Device.AppDataDir, "shared_prefs", name + ".xml");
-            lock (Open_)
+            lock (OpenFiles)
             {
-                if (!Open_.TryGetValue(path, out var prefs))
-                    Open_[path] = prefs = new SharedPreferencesFile(path);
+                if (!OpenFiles.TryGetValue(path, out var prefs))
+                    OpenFiles[path] = prefs = new SharedPreferencesFile(path);
                 return prefs;
             }
         }

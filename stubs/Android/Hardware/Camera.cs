@@ -226,7 +226,7 @@ namespace Android.Hardware
                     Buffer.BlockCopy(picture, 0, buffer, 0, picture.Length);
                     _PreviewCallback.OnPreviewFrame(buffer, this);
                 }
-                System.Threading.Thread.Sleep(1000000 / fps[1]);
+                System.Threading.Thread.Sleep(1000000 / fps[Parameters.PreviewFpsMaxIndex]);
             }
         }
     }

@@ -94,9 +94,9 @@ namespace SelreBex.MiscUtilsXamarin
         }
 
         /// <summary>
-        /// Applies the offsets from OnMeasure. In a RelativeLayout it does so only when the
-        /// CenterInParent, CenterHorizontal and CenterVertical rules are set, each axis on its own;
-        /// outside a RelativeLayout it always does.
+        /// Applies the offsets from OnMeasure. In a RelativeLayout it does so only when neither the
+        /// CenterInParent rule nor that axis's CenterHorizontal or CenterVertical rule is set (the
+        /// layout centres the view itself under those rules); outside a RelativeLayout it always does.
         /// </summary>
         public override void Layout(int l, int t, int r, int b)
         {

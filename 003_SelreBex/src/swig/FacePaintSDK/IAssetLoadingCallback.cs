@@ -7,11 +7,6 @@ namespace SelreBex.swig.FacePaintSDK {
     /// only overridden methods are wired to native code.
     /// </summary>
     public class IAssetLoadingCallback : global::System.IDisposable {
-    /// <summary>
-    /// Only the most recently constructed instance is kept here. Native callbacks are delivered to
-    /// the object whose delegates were connected, not through this field.
-    /// </summary>
-    private static IAssetLoadingCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] {  };
     public delegate void SwigDelegateIAssetLoadingCallback_0();
     private static Type[] swigMethodTypes1 = new Type[] {  };
@@ -70,7 +65,6 @@ namespace SelreBex.swig.FacePaintSDK {
     /// construction so that overrides in the subclass are visible to reflection.
     /// </summary>
     public IAssetLoadingCallback() : this(FacePaintSDKPINVOKE.new_IAssetLoadingCallback(), true) {
-      instance = this;
       SwigDirectorConnect();
     }
     

@@ -7,11 +7,6 @@ namespace SelreBex.swig.FacePaintSDK {
     /// OnCalibrationStarted or OnCalibrationFinished in a subclass to receive them.
     /// </summary>
     public class ICalibrationCallback : global::System.IDisposable {
-    /// <summary>
-    /// Shared by all instances. Each new constructor call replaces it with the latest
-    /// ICalibrationCallback.
-    /// </summary>
-    private static ICalibrationCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] {  };
     public delegate void SwigDelegateICalibrationCallback_0();
     private static Type[] swigMethodTypes1 = new Type[] {  };
@@ -70,12 +65,7 @@ namespace SelreBex.swig.FacePaintSDK {
       FacePaintSDKPINVOKE.ICalibrationCallback_OnCalibrationFinished(swigCPtr);
     }
     
-    /// <summary>
-    /// The instance is registered before the director connects, because native code may call back
-    /// through the delegates once connected.
-    /// </summary>
     public ICalibrationCallback() : this(FacePaintSDKPINVOKE.new_ICalibrationCallback(), true) {
-      instance = this;
       SwigDirectorConnect();
     }
     

@@ -8,11 +8,6 @@ namespace SelreBex.swig.FacePaintSDK {
     /// </summary>
     public class ICalibrationObjectCallback : global::System.IDisposable {
     /// <summary>
-    /// Static and overwritten by each new instance; native calls reach the object whose delegate
-    /// was connected, not this field.
-    /// </summary>
-    private static ICalibrationObjectCallback instance;
-    /// <summary>
     /// The parameter types must match the override's signature exactly, or reflection will not find
     /// the method.
     /// </summary>
@@ -60,7 +55,6 @@ namespace SelreBex.swig.FacePaintSDK {
     }
     
     public ICalibrationObjectCallback() : this(FacePaintSDKPINVOKE.new_ICalibrationObjectCallback(), true) {
-      instance = this;
       SwigDirectorConnect();
     }
     

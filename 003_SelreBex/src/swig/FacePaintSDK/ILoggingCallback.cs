@@ -7,11 +7,6 @@ namespace SelreBex.swig.FacePaintSDK {
     /// in a subclass to receive them.
     /// </summary>
     public class ILoggingCallback : global::System.IDisposable {
-    /// <summary>
-    /// Only the most recently constructed instance is kept here. Native log messages go to the
-    /// object whose delegates were connected, not through this field.
-    /// </summary>
-    private static ILoggingCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] { typeof(string) };
     public delegate void SwigDelegateILoggingCallback_0(string message);
     private static Type[] swigMethodTypes1 = new Type[] { typeof(string) };
@@ -63,7 +58,6 @@ namespace SelreBex.swig.FacePaintSDK {
     }
     
     public ILoggingCallback() : this(FacePaintSDKPINVOKE.new_ILoggingCallback(), true) {
-      instance = this;
       SwigDirectorConnect();
     }
     

@@ -7,11 +7,6 @@ namespace SelreBex.swig.FacePaintSDK {
     /// processed frame can be read with GetLatestOutput.
     /// </summary>
     public class IOutputCallback : global::System.IDisposable {
-    /// <summary>
-    /// Only the most recently constructed instance is kept here. Native output notices go to the
-    /// object whose delegates were connected, not through this field.
-    /// </summary>
-    private static IOutputCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] {  };
     public delegate void SwigDelegateIOutputCallback_0();
     private HandleRef swigCPtr;
@@ -49,7 +44,6 @@ namespace SelreBex.swig.FacePaintSDK {
     }
     
     public IOutputCallback() : this(FacePaintSDKPINVOKE.new_IOutputCallback(), true) {
-      instance = this;
       SwigDirectorConnect();
     }
     

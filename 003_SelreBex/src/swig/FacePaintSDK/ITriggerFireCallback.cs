@@ -7,11 +7,6 @@ namespace SelreBex.swig.FacePaintSDK {
     /// each trigger that fires.
     /// </summary>
     public class ITriggerFireCallback : global::System.IDisposable {
-    /// <summary>
-    /// Only the most recently constructed instance is kept here. Native trigger events go to the
-    /// object whose delegates were connected, not through this field.
-    /// </summary>
-    private static ITriggerFireCallback instance;
     private static Type[] swigMethodTypes0 = new Type[] { typeof(string) };
     public delegate void SwigDelegateITriggerFireCallback_0(string triggerName);
     private HandleRef swigCPtr;
@@ -49,7 +44,6 @@ namespace SelreBex.swig.FacePaintSDK {
     }
     
     public ITriggerFireCallback() : this(FacePaintSDKPINVOKE.new_ITriggerFireCallback(), true) {
-      instance = this;
       SwigDirectorConnect();
     }
     

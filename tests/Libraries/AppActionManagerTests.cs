@@ -37,6 +37,8 @@ namespace Tests.Libraries
         public void AnUnreadableActionReportsNull()
         {
             Assert.Null(Fetch("{\"_id\":\"x\",\"verb\":\"dance\"}"));
+            Assert.Null(Fetch("null"));
+            Assert.Null(Fetch(""));
         }
 
         [Fact]

@@ -65,9 +65,8 @@ namespace SelreBex.IMWebServicesAppActionXamarin
                 try
                 {
                     AppActionModel model = JsonConvert.DeserializeObject<AppActionModel>(json);
-                    // A null model gives no callback, and this call does not check whether action
-                    // is null.
-                    if (model != null)
+                    // An empty body ("null") gives a null model, which is reported like a failure.
+                    if (action != null)
                     {
                         action.Invoke(model);
                     }

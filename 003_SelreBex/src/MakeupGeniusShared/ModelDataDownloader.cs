@@ -339,18 +339,23 @@ namespace SelreBex.MakeupGeniusShared {
 
             try {
                 Directory.Move(_TmpRegionDir, _Config.RegionsDir);
-                Directory.Delete(regionsBackup, true);
                 Directory.Move(_TmpTextureDir, _Config.TextureDir);
+                Directory.Delete(regionsBackup, true);
                 Directory.Delete(textureBackup, true);
             } catch(Exception ex) {
                 _Logger.Error(ex, string.Empty);
-                //rebrand backup to original version
+                //rebrand backup to original version; a folder whose new copy never moved in is
+                //absent
                 if(Directory.Exists(regionsBackup)) {
-                    Directory.Delete(_Config.RegionsDir, true);
+                    if(Directory.Exists(_Config.RegionsDir)) {
+                        Directory.Delete(_Config.RegionsDir, true);
+                    }
                     Directory.Move(regionsBackup, _Config.RegionsDir);
                 }
                 if(Directory.Exists(textureBackup)) {
-                    Directory.Delete(_Config.TextureDir, true);
+                    if(Directory.Exists(_Config.TextureDir)) {
+                        Directory.Delete(_Config.TextureDir, true);
+                    }
                     Directory.Move(textureBackup, _Config.TextureDir);
                 }
                 _Logger.Debug("ModelDataDownloader::SwapRegionAndTextureDirs failed");

@@ -1150,11 +1150,6 @@ namespace SelreBex.MakeupGeniusAndroid
                             LiveImageView.SetImageBitmap(frame.NativeImage);
                         }
 
-                        // The flag is reset and the frame released even when nothing was drawn;
-                        // otherwise one late frame would block every later frame for good.
-                        _ImagePresented = true;
-                        frame.Release();
-
                         if (FpsLayout != null)
                         {
                             var processingTime = frame.ProcessingTime;
@@ -1175,6 +1170,12 @@ namespace SelreBex.MakeupGeniusAndroid
                                 frame.FaceDetectionFps.ToString("F2"), frame.TrackingFps.ToString("F2"), frame.PaintingFps.ToString("F2"), _ProcessingFps.ToString("F2"),
                                 frame.Width, frame.Height);
                         }
+
+                        // The flag is reset and the frame released even when nothing was drawn;
+                        // otherwise one late frame would block every later frame for good. The
+                        // release comes after the diagnostics have read the frame.
+                        _ImagePresented = true;
+                        frame.Release();
                     });
             }
         }
